@@ -1,6 +1,6 @@
 namespace Core.TelreNex.Client.ZLGL.Report
 {
-    partial class MediumPlateSlabReport : Core.TelreNex.Client.ZLGL.Common.frmNormalRptBase
+    partial class MediumPlateSlabReport : Core.TelreNex.Client.ZLGL.Report.frmNormalRptBase
     {
         /// <summary>
         /// 必需的设计器变量。

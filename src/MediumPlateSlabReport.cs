@@ -7,7 +7,7 @@ using Core.Mes.ClientFrameWork;
 
 namespace Core.TelreNex.Client.ZLGL.Report
 {
-    public partial class MediumPlateSlabReport : Core.TelreNex.Client.ZLGL.Common.frmNormalRptBase
+    public partial class MediumPlateSlabReport : Core.TelreNex.Client.ZLGL.Report.frmNormalRptBase
     {
         /// <summary>
         /// This value selects the raw-material formula and the source table used in DoQuery.

@@ -10,7 +10,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
     /// <summary>
     /// 厚板月判定量统计 的摘要说明。
     /// </summary>
-    public class frmPerMonthJudgeCount : Core.TelreNex.Client.ZLGL.Common.frmNormalRptBase
+    public class frmPerMonthJudgeCount : Core.TelreNex.Client.ZLGL.Report.frmNormalRptBase
     {
         private Infragistics.Win.UltraWinEditors.UltraDateTimeEditor uldtpDate2;
         private System.Windows.Forms.Label label2;

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 
-using Core.TelreNex.Client.Common;
 
 using Core.Mes.ClientFrameWork;
 

@@ -623,7 +623,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
                 // the stored value and the second (NAME_) the display text in vl_Type. If the load
                 // fails, the form shows the error and closes.
                 object objResult = Core.Mes.ClientFrameWork.ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation", "Core.TelreNex.Server.ZLGL.GongYiFuZhu_Base_Info", "Select_Sort", 
-                    new object[]{"ID_, NAME_, MEMO, SORT_CODE","SORT_CODE in ('4002','4201')"}, out strErr);
+                    new object[]{"ID_, NAME_, MEMO, SORT_CODE","SORT_CODE in ('4002','4201')"}, ref strErr);
 
 				if(objResult!=null)
 				{
@@ -673,7 +673,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
                 _sql = "select A.SteelName C1,A.SteelName C2 from SCM_Steel A,SCM_R_PLine_Steels B where A.SteelName=B.SteelName and B.PLID='4001" + this.ulcmeSendUnit.SelectedItem.DataValue.ToString() + "'" + " order by C1";
 
                 DataSet ds = (DataSet)Core.Mes.ClientFrameWork.ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation", "Core.TelreNex.Server.ZLGL.BiaoMianJianYan_ZH", "FillCombox",
-                    new object[] { _sql }, out strErr);
+                    new object[] { _sql }, ref strErr);
 
                 // Only an empty error string counts as success. The combo is left unchanged
                 // otherwise.
@@ -825,7 +825,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
                 // unchecked.
                 object objResult = Core.Mes.ClientFrameWork.ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation", 
                     "Core.TelreNex.Server.ZLGL.Report_XiaoHao", "getLXQuery_ExceptionData", 
-                    new object[]{_plid,sd1,sd2,_steelname,bh1,bh2,phyResult}, out _err);
+                    new object[]{_plid,sd1,sd2,_steelname,bh1,bh2,phyResult}, ref _err);
 
                 if(objResult!=null)
                 {

@@ -400,7 +400,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
                 "改判损失(元)" + "\",sum(WBSS) \"" + "外部损失(吨)" + "\",sum(JEWBSS) \"" + "外部损失(元)" + "\" FROM ((" + strHG + ") union (" + strJZ + ") union (" + strCLQK + ") union (" + strFY + "))" +
                 " group by CX,CPMC";
 
-                rtn = ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation", "Core.TelreNex.Server.ZLGL.Report_XiaoHao", "ExecuteQuerySQL", strSQL, ref as_Message) as DataSet;
+                rtn = ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation", "Core.TelreNex.Server.ZLGL.Report_XiaoHao", "ExecuteQuerySQL", new object[] { strSQL }, ref as_Message) as DataSet;
 
                 this.ulgridShowData.DataSource = rtn.Tables[0];
                 this.ulgridShowData.DisplayLayout.Bands[0].UseRowLayout = true;
