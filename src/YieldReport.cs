@@ -29,7 +29,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
             // Windows 窗体设计器支持所必需的 
             // 
             InitializeComponent(); 
- 
+            this.ultraGrid1 = this.ulgridShowData;
         } 
  
         /// <summary> 
@@ -524,9 +524,9 @@ namespace Core.TelreNex.Client.ZLGL.Report
             for (int i = 5; i < this.ulgridShowData.DisplayLayout.Bands[0].Columns.Count; i++) 
             { 
                 // Tag is set as an int in the designer for most columns but as the string "1" for
-                // FPL, so comparing ToString() results matches both; a column with no Tag would
-                // throw here.
-                if (this.ulgridShowData.DisplayLayout.Bands[0].Columns[i].Tag.ToString() == "1" || this.ulgridShowData.DisplayLayout.Bands[0].Columns[i].Tag.ToString() == "2") 
+                // FPL, so comparing Convert.ToString() results matches both; a column with no Tag
+                // gives "" and gets no sum.
+                if (Convert.ToString(this.ulgridShowData.DisplayLayout.Bands[0].Columns[i].Tag) == "1" || Convert.ToString(this.ulgridShowData.DisplayLayout.Bands[0].Columns[i].Tag) == "2") 
                 { 
                     Infragistics.Win.UltraWinGrid.SummarySettings mySum = this.ulgridShowData.DisplayLayout.Bands[0].Summaries.Add(this.ulgridShowData.DisplayLayout.Bands[0].Columns[i].Key, Infragistics.Win.UltraWinGrid.SummaryType.Sum, this.ulgridShowData.DisplayLayout.Bands[0].Columns[i]); 
                     // Every total, including the rate columns tagged 2, is shown with three

@@ -30,6 +30,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
         private UltraGrid ulgridShowData;
         private UltraGridExcelExporter ulGridPHGGExport;
         private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _FrmBase_Toolbars_Dock_Area_Bottom;
+        private Infragistics.Win.UltraWinToolbars.UltraToolbarsManager ultlbrmPZGG;
         private System.ComponentModel.IContainer components;
         private String _PL = "";
         SortedList slstAllDate = new SortedList();
@@ -87,6 +88,15 @@ namespace Core.TelreNex.Client.ZLGL.Report
             Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn31 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("改判量", 1);
             Infragistics.Win.Appearance appearance2 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance3 = new Infragistics.Win.Appearance();
+            Infragistics.Win.UltraWinToolbars.UltraToolbar ultraToolbar1 = new Infragistics.Win.UltraWinToolbars.UltraToolbar("UltraToolbar1");
+            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool1 = new Infragistics.Win.UltraWinToolbars.ButtonTool("tlbtnQuery");
+            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool2 = new Infragistics.Win.UltraWinToolbars.ButtonTool("tlbtnXLS");
+            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool3 = new Infragistics.Win.UltraWinToolbars.ButtonTool("tlbtnClose");
+            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool4 = new Infragistics.Win.UltraWinToolbars.ButtonTool("tlbtnQuery");
+            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool5 = new Infragistics.Win.UltraWinToolbars.ButtonTool("tlbtnXLS");
+            Infragistics.Win.UltraWinToolbars.ButtonTool buttonTool6 = new Infragistics.Win.UltraWinToolbars.ButtonTool("tlbtnClose");
+            this.components = new System.ComponentModel.Container();
+            this.ultlbrmPZGG = new Infragistics.Win.UltraWinToolbars.UltraToolbarsManager(this.components);
             this.frmZHTJ_GX2_Fill_Panel = new System.Windows.Forms.Panel();
             this.ulgridShowData = new Infragistics.Win.UltraWinGrid.UltraGrid();
             this.ultraGroupBox1 = new Infragistics.Win.Misc.UltraGroupBox();
@@ -482,6 +492,24 @@ namespace Core.TelreNex.Client.ZLGL.Report
             this._FrmBase_Toolbars_Dock_Area_Bottom.Location = new System.Drawing.Point(0, 0);
             this._FrmBase_Toolbars_Dock_Area_Bottom.Name = "_FrmBase_Toolbars_Dock_Area_Bottom";
             // 
+            // ultlbrmPZGG
+            // 
+            this.ultlbrmPZGG.DockWithinContainer = this;
+            ultraToolbar1.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            buttonTool1,
+            buttonTool2,
+            buttonTool3});
+            this.ultlbrmPZGG.Toolbars.AddRange(new Infragistics.Win.UltraWinToolbars.UltraToolbar[] {
+            ultraToolbar1});
+            buttonTool4.SharedProps.Caption = "查询(&Q)";
+            buttonTool5.SharedProps.Caption = "导出到Excel(&X)";
+            buttonTool6.SharedProps.Caption = "关闭(&C)";
+            this.ultlbrmPZGG.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+            buttonTool4,
+            buttonTool5,
+            buttonTool6});
+            this.ultlbrmPZGG.ToolClick += new Infragistics.Win.UltraWinToolbars.ToolClickEventHandler(this.ultlbrmPZGG_ToolClick);
+            // 
             // frmZHTJ_GX2
             // 
             this.AutoScaleBaseSize = new System.Drawing.Size(6, 14);
@@ -561,12 +589,12 @@ namespace Core.TelreNex.Client.ZLGL.Report
                                         "when substr(LH, 3, 1) in ('4','5','6') THEN '三钢'" +
                                         "else '其它'end ) PLCD, " +
                     "CTM,ZPH,LH, BPGG, JHPH,PH, SUM(YL) YL,SUM(HGL) HGL, " +
-                    "SUM(FPL) FPL, SUM(CXBHG) CXBHG, '' CCN, SUM(ZJZFL) ZJZFL," +
+                    "SUM(FPL) FPL, SUM(CXBHG) CXBHG, '' CCN, SUM(ZJZFL) ZJZFL " +
                     "from ( select to_char(INTIME,'yyyy-MM-dd') CTM,ROLLNUMBER ZPH, " +
                     "PLANCARDNUMBER JHPH,DETERMINANTCARDNUMBER PH, STOVENO LH,  PLY BPGG, " +
                     "T2.WEIGHT YL, " +
-                    "CASE WHEN T.DETERMINANTRESULT NOT IN ('40140301','40140303','40140302') THEN T.THEORYWEIGHT ELSE 0 END HGL, " +
-                    "CASE WHEN T.DETERMINANTRESULT='40140303' THEN T.THEORYWEIGHT ELSE 0 END FPL, " +
+                    "CASE WHEN DETERMINANTRESULT NOT IN ('40140301','40140303','40140302') THEN THEORYWEIGHT ELSE 0 END HGL, " +
+                    "CASE WHEN DETERMINANTRESULT='40140303' THEN THEORYWEIGHT ELSE 0 END FPL, " +
                     "B.WEIGHT ZJZFL, ''CXBHG  " +
                     "from KCX_TURNOFFLIST  " +
                     "left join (SELECT  T2.ROLLNO, T2.WEIGHT " +
@@ -576,7 +604,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
                     "AND T2.OUTWHERE = '入炉') T2 ON (T2.ROLLNO = KCX_TURNOFFLIST.ROLLNUMBER)  " +
                     "LEFT JOIN XC_ZF B on( B.ROLLNO=KCX_TURNOFFLIST.ROLLNUMBER) " +
                     " where  KCX_TURNOFFLIST.ISVALID ='1 ' and to_char(INTIME, 'yyyy-mm-dd') between '" + _strKSSJ + "' and '" + _strJSSJ + 
-                    "') group by CTM,ZPH,LH,BPGG,JHPH,PH,";
+                    "') group by CTM,ZPH,LH,BPGG,JHPH,PH";
                 }
                 
 
@@ -585,9 +613,9 @@ namespace Core.TelreNex.Client.ZLGL.Report
 
                 double dblHGL = double.Parse(ulgridShowData.Rows.SummaryValues["HGL"].Value.ToString());
                 double dblYL = double.Parse(ulgridShowData.Rows.SummaryValues["YL"].Value.ToString());
-                double dblXJGPC = double.Parse(ulgridShowData.Rows.SummaryValues["XJGPC"].Value.ToString());
-
-                double dblHGLX = double.Parse(ulgridShowData.Rows.SummaryValues["XJYPC"].Value.ToString());
+                double dblXJGPC = 0, dblHGLX = 0;
+                if (ds.Tables[0].Columns.Contains("XJGPC")) double.TryParse(ds.Tables[0].Compute("Sum(XJGPC)", "").ToString(), out dblXJGPC);
+                if (ds.Tables[0].Columns.Contains("XJYPC")) double.TryParse(ds.Tables[0].Compute("Sum(XJYPC)", "").ToString(), out dblHGLX);
 
                 ulgridShowData.Rows.SummaryValues["CCN"].SummarySettings.DisplayFormat = ((dblYL - dblXJGPC) > 0) ? (Convert.ToDouble(100.0 * dblHGL / (dblYL - dblXJGPC * 1.12))).ToString("0.000") : "0.000";
                 ulgridShowData.Rows.SummaryValues["HGN"].SummarySettings.DisplayFormat = ((dblHGL + dblHGLX) > 0) ? (Convert.ToDouble(100.0 * dblHGL / (dblHGL + dblHGLX))).ToString("0.000") : "0.000";
@@ -604,7 +632,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
                 {
                     case "tlbtnQuery":
                         this.Cursor = Cursors.WaitCursor;
-                        this.QueryData1();
+                        this.QueryData();
                         this.Cursor = Cursors.Default;
                         break;
 
