@@ -30,6 +30,11 @@ namespace Infragistics.Win.UltraWinEditors
                 if (i < 0 && base.DropDownStyle == ComboBoxStyle.DropDown) Text = value == null ? "" : value.ToString();
             }
         }
+        public override string Text
+        {
+            get { return base.Text; }
+            set { int i = Items.ToList().FindIndex(x => x.ToString() == value); if (i >= 0) SelectedIndex = i; else base.Text = value; }
+        }
         public event EventHandler ValueChanged;
         protected override void OnSelectedIndexChanged(EventArgs e) { base.OnSelectedIndexChanged(e); ValueChanged?.Invoke(this, e); }
         public void BeginInit() { }
@@ -44,8 +49,9 @@ namespace Infragistics.Win.UltraWinEditors
             set { base.Value = value is DateTime ? (DateTime)value : Convert.ToDateTime(value); }
         }
         public DateTime DateTime { get { return base.Value; } set { base.Value = value; } }
-        public string FormatString { get { return CustomFormat; } set { Format = DateTimePickerFormat.Custom; CustomFormat = value; } }
-        public string MaskInput { get; set; }
+        public UltraDateTimeEditor() { Format = DateTimePickerFormat.Custom; CustomFormat = "yyyy-MM-dd"; }
+        public string FormatString { get { return CustomFormat; } set { if (value != "") CustomFormat = value; } }
+        public string MaskInput { set { if (value.Contains("hh")) CustomFormat = "yyyy-MM-dd HH:mm"; } }
         public void BeginInit() { }
         public void EndInit() { }
     }

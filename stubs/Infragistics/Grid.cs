@@ -113,6 +113,7 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridColumn(string key) { Key = key; Header.caption = key; }
         public UltraGridColumn(string key, int index) : this(key) { }
         public UltraGridColumn(string key, int index, object valueList, int sortIndex, SortIndicator sort, bool descending) : this(key) { SortIndicator = sort; }
+        internal bool Added;
         public string Key { get; }
         public UltraGridBand Band { get; internal set; }
         public ColumnHeader Header { get; } = new ColumnHeader();
@@ -182,7 +183,8 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class SortedColumnsCollection
     {
-        public void Clear() { }
+        internal UltraGridBand Band;
+        public void Clear() { foreach (var c in Band.Columns) c.SortIndicator = SortIndicator.None; }
     }
 
     public class FilterConditionsCollection
@@ -215,14 +217,14 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class UltraGridBand
     {
-        public UltraGridBand(string key, int parentIndex) { Key = key; Columns = new ColumnsCollection { Band = this }; }
+        public UltraGridBand(string key, int parentIndex) { Key = key; Columns = new ColumnsCollection { Band = this }; SortedColumns = new SortedColumnsCollection { Band = this }; }
         public string Key { get; internal set; }
         internal DataTable Table;
         public ColumnsCollection Columns { get; }
         public UltraGridOverride Override { get; } = new UltraGridOverride();
         public HeaderBase Header { get; } = new HeaderBase();
         public SummarySettingsCollection Summaries { get; } = new SummarySettingsCollection();
-        public SortedColumnsCollection SortedColumns { get; } = new SortedColumnsCollection();
+        public SortedColumnsCollection SortedColumns { get; }
         public ColumnFiltersCollection ColumnFilters { get; } = new ColumnFiltersCollection();
         public bool ColHeadersVisible { get; set; } = true;
         public bool UseRowLayout { get; set; }
@@ -258,7 +260,7 @@ namespace Infragistics.Win.UltraWinGrid
         public object Value
         {
             get { object v; return Column.Band.IsBound(Column) ? Row.DataRow[Column.Key] : Row.Unbound.TryGetValue(Column.Key, out v) ? v : null; }
-            set { if (Column.Band.IsBound(Column)) Row.DataRow[Column.Key] = value ?? DBNull.Value; else Row.Unbound[Column.Key] = value; Row.Grid.Invalidate(true); }
+            set { if (Column.Band.IsBound(Column)) Row.DataRow[Column.Key] = value ?? DBNull.Value; else { Row.Unbound[Column.Key] = value; Row.Grid.Changed(); } }
         }
         public string Text { get { return UltraGrid.TextOf(Column, Value); } }
     }
@@ -351,10 +353,47 @@ namespace Infragistics.Win.UltraWinGrid
     public class UltraGrid : UserControl, ISupportInitialize
     {
         object dataSource;
+        bool initializing, syncing, dirty = true;
+        DataTable table;
+        DataRelation relation;
+        List<UltraGridRow> shown;
+        string sig;
+        readonly DataGridView view = new DataGridView(), childView = new DataGridView();
+        readonly Label footer = new Label { Dock = DockStyle.Bottom, AutoSize = false, Height = 20, Visible = false };
+
         public UltraGrid()
         {
             Rows = new RowsCollection { Grid = this };
+            foreach (var v in new[] { view, childView })
+            {
+                v.AllowUserToAddRows = v.AllowUserToDeleteRows = false;
+                v.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+                v.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+                v.ColumnHeadersDefaultCellStyle.WrapMode = DataGridViewTriState.True;
+                v.RowHeadersWidth = 30;
+            }
+            view.Dock = DockStyle.Fill;
+            view.VirtualMode = true;
+            view.CellValueNeeded += (s, e) => { var c = CellAt(e.RowIndex, e.ColumnIndex); if (c != null) e.Value = c.Column.Style == ColumnStyle.CheckBox ? (object)IsTrue(c.Value) : c.Text; };
+            view.CellValuePushed += (s, e) => { var c = CellAt(e.RowIndex, e.ColumnIndex); if (c != null) c.Value = e.Value; };
+            view.CellFormatting += (s, e) => Paint(CellAt(e.RowIndex, e.ColumnIndex), e.CellStyle);
+            view.CurrentCellChanged += (s, e) => { if (!syncing && view.CurrentCell != null) Activate(CellAt(view.CurrentCell.RowIndex, view.CurrentCell.ColumnIndex)); };
+            view.CellClick += (s, e) => Activate(CellAt(e.RowIndex, e.ColumnIndex));
+            view.SelectionChanged += (s, e) =>
+            {
+                if (syncing) return;
+                Selected.Rows.List.Clear();
+                Selected.Rows.List.AddRange(view.SelectedRows.Cast<DataGridViewRow>().OrderBy(r => r.Index).Where(r => r.Index < ShownRows.Count).Select(r => ShownRows[r.Index]));
+            };
+            childView.Dock = DockStyle.Bottom;
+            childView.ReadOnly = true;
+            childView.Visible = false;
+            Controls.Add(view);
+            Controls.Add(footer);
+            Controls.Add(childView);
+            Application.Idle += OnIdle;
         }
+
         public UltraGridLayout DisplayLayout { get; } = new UltraGridLayout();
         public RowsCollection Rows { get; }
         public Selected Selected { get; } = new Selected();
@@ -363,17 +402,223 @@ namespace Infragistics.Win.UltraWinGrid
         public event InitializeLayoutEventHandler InitializeLayout;
         public event InitializeRowEventHandler InitializeRow;
         public event EventHandler AfterRowActivate;
-        public void BeginInit() { }
-        public void EndInit() { }
-        public object DataSource { get { return dataSource; } set { dataSource = value; } }
-        public UltraGridRow GetRow(ChildRow which) { var s = ShownRows; return s.Count == 0 ? null : s[0]; }
-        public void UpdateData() { }
+        public void BeginInit() { initializing = true; }
+        public void EndInit() { initializing = false; Bind(); }
+        public object DataSource { get { return dataSource; } set { dataSource = value; if (!initializing) Bind(); } }
+        public UltraGridRow GetRow(ChildRow which) { return ShownRows.FirstOrDefault(); }
+        public void UpdateData() { view.EndEdit(); }
 
         internal UltraGridBand Band0 { get { return DisplayLayout.Bands[0]; } }
-        internal List<UltraGridRow> ShownRows { get { return Rows.List; } }
-        internal void ShowSelection() { }
-        internal object Compute(SummarySettings s) { return null; }
-        internal static string TextOf(UltraGridColumn c, object v) { return v == null ? "" : v.ToString(); }
+
+        // Binding: the designer band (or a new one) takes the data columns it lacks; rows are made per data row.
+        void Bind()
+        {
+            if (table != null)
+            {
+                table.Columns.CollectionChanged -= OnColumns;
+                table.RowChanged -= OnRow;
+                table.RowDeleted -= OnRow;
+                table.TableCleared -= OnCleared;
+            }
+            var ds = dataSource as DataSet;
+            table = ds != null ? (ds.Tables.Count > 0 ? ds.Tables[0] : null) : dataSource as DataTable ?? (dataSource as UltraDataSource)?.Table;
+            relation = table != null && table.ChildRelations.Count > 0 ? table.ChildRelations[0] : null;
+            if (DisplayLayout.Bands.Count == 0) DisplayLayout.Bands.Add(new UltraGridBand(table == null ? "Band 0" : table.TableName, -1));
+            BindBand(Band0, table);
+            if (relation != null)
+            {
+                if (DisplayLayout.Bands.Count < 2) DisplayLayout.Bands.Add(new UltraGridBand(relation.RelationName, 0));
+                BindBand(DisplayLayout.Bands[1], relation.ChildTable);
+            }
+            Band0.ColumnFilters.Changed = () => { shown = null; dirty = true; };
+            ActiveRow = null;
+            ActiveCell = null;
+            Selected.Rows.List.Clear();
+            InitializeLayout?.Invoke(this, new InitializeLayoutEventArgs { Layout = DisplayLayout });
+            Rows.List.Clear();
+            if (table != null)
+            {
+                foreach (DataRow r in table.Rows) if (r.RowState != DataRowState.Deleted) AddRow(r);
+                table.Columns.CollectionChanged += OnColumns;
+                table.RowChanged += OnRow;
+                table.RowDeleted += OnRow;
+                table.TableCleared += OnCleared;
+            }
+            Changed();
+        }
+
+        static void BindBand(UltraGridBand band, DataTable t)
+        {
+            band.Table = t;
+            band.Columns.List.RemoveAll(c => c.Added && (t == null || !t.Columns.Contains(c.Key)));
+            if (t != null)
+                foreach (DataColumn dc in t.Columns)
+                    if (!band.Columns.Exists(dc.ColumnName)) band.Columns.Add(new UltraGridColumn(dc.ColumnName) { Added = true, DataType = dc.DataType });
+        }
+
+        void AddRow(DataRow r)
+        {
+            var row = new UltraGridRow(this, Band0, r);
+            Rows.List.Add(row);
+            InitializeRow?.Invoke(this, new InitializeRowEventArgs { Row = row });
+        }
+
+        void OnColumns(object sender, CollectionChangeEventArgs e) { Bind(); }
+        void OnCleared(object sender, DataTableClearEventArgs e) { Rows.List.Clear(); Changed(); }
+        void OnRow(object sender, DataRowChangeEventArgs e)
+        {
+            if (e.Action == DataRowAction.Add) AddRow(e.Row);
+            else if (e.Action == DataRowAction.Delete) Rows.List.RemoveAll(r => r.DataRow == e.Row);
+            Changed();
+        }
+        internal void Changed() { shown = null; dirty = true; }
+
+        // Rows left after the band's column filters, in the order of a sorted designer column if any.
+        internal List<UltraGridRow> ShownRows
+        {
+            get
+            {
+                if (shown != null) return shown;
+                var f = Band0.ColumnFilters.Map.Where(p => Band0.Columns.Exists(p.Key)).ToList();
+                IEnumerable<UltraGridRow> q = Rows.List.Where(r => f.All(p => p.Value.FilterConditions.List.All(c => Matches(r.Cells[p.Key], c.Key, c.Value))));
+                var sc = Band0.Columns.FirstOrDefault(c => c.SortIndicator == SortIndicator.Ascending || c.SortIndicator == SortIndicator.Descending);
+                if (sc != null) q = sc.SortIndicator == SortIndicator.Ascending ? q.OrderBy(r => r.Cells[sc.Key].Value as IComparable) : q.OrderByDescending(r => r.Cells[sc.Key].Value as IComparable);
+                return shown = q.ToList();
+            }
+        }
+
+        static bool Matches(UltraGridCell cell, FilterComparisionOperator op, object operand)
+        {
+            object v = cell.Value;
+            bool eq = operand == null || operand is DBNull ? v == null || v is DBNull
+                : v != null && !(v is DBNull) && (string.Equals(v.ToString(), operand.ToString(), StringComparison.OrdinalIgnoreCase) || cell.Text == operand.ToString());
+            return op == FilterComparisionOperator.Equals ? eq : !eq;
+        }
+
+        // Columns as shown: designer order (row-layout origin or visible position), then the added data columns.
+        internal static List<UltraGridColumn> ShownColumns(UltraGridBand band, BandsCollection bands)
+        {
+            return band.Columns.Where(c => !c.Hidden && c.RowLayoutColumnInfo.LabelPosition != LabelPosition.LabelOnly && !(bands.Any(b => b.Key == c.Key) && !band.IsBound(c)))
+                .Select((c, i) => new { c, i })
+                .OrderBy(x => x.c.Added ? 1 : 0)
+                .ThenBy(x => x.c.Added ? x.i : band.UseRowLayout ? x.c.RowLayoutColumnInfo.OriginX * 1000 + x.c.RowLayoutColumnInfo.OriginY : x.c.Header.VisiblePosition)
+                .ThenBy(x => x.i).Select(x => x.c).ToList();
+        }
+        internal List<UltraGridColumn> ShownColumns() { return ShownColumns(Band0, DisplayLayout.Bands); }
+
+        internal static string TextOf(UltraGridColumn c, object v)
+        {
+            if (v == null || v is DBNull) return "";
+            var combo = c.EditorControl as UltraWinEditors.UltraComboEditor;
+            string t = c.ValueList != null ? c.ValueList.ValueListItems.TextOf(v) : combo != null ? combo.Items.TextOf(v) : null;
+            if (t != null) return t;
+            if (!string.IsNullOrEmpty(c.Format) && v is IFormattable) return ((IFormattable)v).ToString(c.Format, null);
+            return v.ToString();
+        }
+
+        static bool IsTrue(object v) { return v is bool ? (bool)v : v != null && (string.Equals(v.ToString(), "True", StringComparison.OrdinalIgnoreCase) || v.ToString() == "1"); }
+
+        internal object Compute(SummarySettings s)
+        {
+            if (s.SummaryType == SummaryType.Count) return ShownRows.Count;
+            decimal sum = 0, d;
+            foreach (var r in ShownRows) { var v = r.Cells[s.SourceColumnKey].Value; if (v != null && decimal.TryParse(v.ToString(), out d)) sum += d; }
+            return sum;
+        }
+
+        UltraGridCell CellAt(int row, int col)
+        {
+            var cols = view.Columns;
+            return row >= 0 && row < ShownRows.Count && col >= 0 && col < cols.Count ? new UltraGridCell(ShownRows[row], (UltraGridColumn)cols[col].Tag) : null;
+        }
+
+        static void Paint(UltraGridCell c, DataGridViewCellStyle style)
+        {
+            if (c == null) return;
+            Appearance a;
+            foreach (var ap in new[] { c.Column.CellAppearance, c.Row.Appearance, c.Row.CellAppearances.TryGetValue(c.Column.Key, out a) ? a : null })
+            {
+                if (ap == null) continue;
+                if (!ap.ForeColor.IsEmpty) style.ForeColor = ap.ForeColor;
+                if (!ap.BackColor.IsEmpty) style.BackColor = ap.BackColor;
+            }
+        }
+
+        void Activate(UltraGridCell cell)
+        {
+            if (cell == null) return;
+            ActiveCell = cell;
+            if (ActiveRow == cell.Row) return;
+            ActiveRow = cell.Row;
+            ShowChildRows();
+            AfterRowActivate?.Invoke(this, EventArgs.Empty);
+        }
+
+        void ShowChildRows()
+        {
+            childView.Visible = relation != null;
+            if (relation == null) return;
+            var band = DisplayLayout.Bands[1];
+            var cols = ShownColumns(band, DisplayLayout.Bands);
+            childView.Columns.Clear();
+            foreach (var c in cols) childView.Columns[childView.Columns.Add(c.Key, c.Header.Caption)].Width = c.Width;
+            if (ActiveRow != null)
+                foreach (var r in ActiveRow.DataRow.GetChildRows(relation))
+                    childView.Rows.Add(cols.Select(c => (object)TextOf(c, r[c.Key])).ToArray());
+        }
+
+        internal void ShowSelection()
+        {
+            syncing = true;
+            view.ClearSelection();
+            foreach (var r in Selected.Rows.List) { int i = ShownRows.IndexOf(r); if (i >= 0 && i < view.RowCount) view.Rows[i].Selected = true; }
+            syncing = false;
+        }
+
+        // Column captions, widths and hidden flags are plain properties the screens set at any time,
+        // so the view is brought in line with the model whenever the application is idle.
+        void OnIdle(object sender, EventArgs e)
+        {
+            if (IsDisposed || DisplayLayout.Bands.Count == 0) return;
+            var cols = ShownColumns();
+            string s = string.Join("|", cols.Select(c => c.Key + "\t" + c.Header.Caption + "\t" + c.Width + "\t" + c.CellActivation)) + Band0.ColHeadersVisible;
+            if (s == sig && !dirty) return;
+            syncing = true;
+            if (s != sig)
+            {
+                view.Columns.Clear();
+                foreach (var c in cols)
+                {
+                    var vc = c.Style == ColumnStyle.CheckBox ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+                    vc.Name = c.Key;
+                    vc.HeaderText = c.Header.Caption;
+                    vc.Width = Math.Max(c.Width, 5);
+                    vc.Tag = c;
+                    vc.SortMode = DataGridViewColumnSortMode.NotSortable;
+                    vc.ReadOnly = c.CellActivation != Activation.AllowEdit || DisplayLayout.Override.AllowUpdate == DefaultableBoolean.False;
+                    view.Columns.Add(vc);
+                }
+                view.ColumnHeadersVisible = Band0.ColHeadersVisible;
+                sig = s;
+            }
+            view.RowCount = 0;
+            view.RowCount = ShownRows.Count;
+            view.Invalidate();
+            var sums = Band0.Summaries.Select(x => string.Format(x.DisplayFormat ?? "{0}", Compute(x))).ToList();
+            footer.Visible = sums.Count > 0;
+            footer.Text = (string.IsNullOrEmpty(Band0.SummaryFooterCaption) ? "" : Band0.SummaryFooterCaption + "    ") + string.Join("    ", sums);
+            if (ActiveRow != null && !ShownRows.Contains(ActiveRow)) { ActiveRow = null; ActiveCell = null; }
+            ShowChildRows();
+            dirty = false;
+            syncing = false;
+            ShowSelection();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            Application.Idle -= OnIdle;
+            base.Dispose(disposing);
+        }
     }
 
     public class UltraGridPrintDocument : System.Drawing.Printing.PrintDocument
