@@ -621,9 +621,34 @@ namespace Infragistics.Win.UltraWinGrid
         }
     }
 
+    // Prints the grid's shown columns and rows as a table, as many rows per page as fit.
     public class UltraGridPrintDocument : System.Drawing.Printing.PrintDocument
     {
+        int next;
         public UltraGridPrintDocument(IContainer container) { container.Add(this); }
         public UltraGrid Grid { get; set; }
+        protected override void OnBeginPrint(System.Drawing.Printing.PrintEventArgs e) { next = 0; base.OnBeginPrint(e); }
+        protected override void OnPrintPage(System.Drawing.Printing.PrintPageEventArgs e)
+        {
+            base.OnPrintPage(e);
+            var cols = Grid.ShownColumns();
+            var rows = Grid.ShownRows;
+            var font = Grid.Font;
+            float h = font.GetHeight(e.Graphics) + 4, y = e.MarginBounds.Top;
+            Action<Func<UltraGridColumn, string>> line = text =>
+            {
+                float x = e.MarginBounds.Left;
+                foreach (var c in cols)
+                {
+                    e.Graphics.DrawRectangle(Pens.Black, x, y, c.Width, h);
+                    e.Graphics.DrawString(text(c), font, Brushes.Black, new RectangleF(x + 1, y + 2, c.Width - 2, h - 2));
+                    x += c.Width;
+                }
+                y += h;
+            };
+            line(c => c.Header.Caption);
+            while (next < rows.Count && y + 2 * h <= e.MarginBounds.Bottom) { var row = rows[next++]; line(c => row.Cells[c.Key].Text); }
+            e.HasMorePages = next < rows.Count;
+        }
     }
 }
