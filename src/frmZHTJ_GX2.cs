@@ -106,6 +106,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
             this.ulchkBYSJ = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
             this.ulGridPHGGExport = new Infragistics.Win.UltraWinGrid.ExcelExport.UltraGridExcelExporter();
             this._FrmBase_Toolbars_Dock_Area_Bottom = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
+            ((System.ComponentModel.ISupportInitialize)(this.ultlbrmPZGG)).BeginInit();
             this.frmZHTJ_GX2_Fill_Panel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ulgridShowData)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ultraGroupBox1)).BeginInit();
@@ -519,6 +520,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
             this.Text = "二线综合统计";
             this.Load += new System.EventHandler(this.frmZHTJ_GX2_Load);
             this.frmZHTJ_GX2_Fill_Panel.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.ultlbrmPZGG)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ulgridShowData)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ultraGroupBox1)).EndInit();
             this.ultraGroupBox1.ResumeLayout(false);
