@@ -42,7 +42,16 @@ namespace Infragistics.Win.UltraWinDataSource
         public int Count { get { return Table.Rows.Count; } }
         public UltraDataRow this[int i] { get { return new UltraDataRow(null) { Row = Table.Rows[i] }; } }
         public UltraDataRow Add(object[] values) { return new UltraDataRow(values) { Row = Table.Rows.Add(values) }; }
-        public void AddRange(object[] rows) { foreach (UltraDataRow r in rows) r.Row = Table.Rows.Add(r.Values); }
+        // Designer rows list column keys and values in pairs.
+        public void AddRange(object[] rows)
+        {
+            foreach (UltraDataRow r in rows)
+            {
+                r.Row = Table.NewRow();
+                for (int i = 0; i + 1 < r.Values.Length; i += 2) if (r.Values[i] != null) r.Row[(string)r.Values[i]] = r.Values[i + 1];
+                Table.Rows.Add(r.Row);
+            }
+        }
         public void Clear() { Table.Rows.Clear(); }
     }
 

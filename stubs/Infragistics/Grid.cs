@@ -220,6 +220,7 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridBand(string key, int parentIndex) { Key = key; Columns = new ColumnsCollection { Band = this }; SortedColumns = new SortedColumnsCollection { Band = this }; }
         public string Key { get; internal set; }
         internal DataTable Table;
+        internal bool Auto;
         public ColumnsCollection Columns { get; }
         public UltraGridOverride Override { get; } = new UltraGridOverride();
         public HeaderBase Header { get; } = new HeaderBase();
@@ -232,7 +233,15 @@ namespace Infragistics.Win.UltraWinGrid
         internal bool IsBound(UltraGridColumn c) { return Table != null && Table.Columns.Contains(c.Key); }
     }
 
-    public class BandsCollection : Collection<UltraGridBand> { }
+    public class BandsCollection : Collection<UltraGridBand>
+    {
+        // Designer bands replace the band made by a binding before them (a base form's).
+        protected override void InsertItem(int index, UltraGridBand band)
+        {
+            if (Count == 1 && this[0].Auto) { Clear(); index = 0; }
+            base.InsertItem(index, band);
+        }
+    }
 
     public class UltraGridLayout
     {
@@ -423,7 +432,7 @@ namespace Infragistics.Win.UltraWinGrid
             var ds = dataSource as DataSet;
             table = ds != null ? (ds.Tables.Count > 0 ? ds.Tables[0] : null) : dataSource as DataTable ?? (dataSource as UltraDataSource)?.Table;
             relation = table != null && table.ChildRelations.Count > 0 ? table.ChildRelations[0] : null;
-            if (DisplayLayout.Bands.Count == 0) DisplayLayout.Bands.Add(new UltraGridBand(table == null ? "Band 0" : table.TableName, -1));
+            if (DisplayLayout.Bands.Count == 0) DisplayLayout.Bands.Add(new UltraGridBand(table == null ? "Band 0" : table.TableName, -1) { Auto = true });
             BindBand(Band0, table);
             if (relation != null)
             {

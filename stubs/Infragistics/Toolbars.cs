@@ -92,14 +92,17 @@ namespace Infragistics.Win.UltraWinToolbars
         public void EndInit()
         {
             if (DockWithinContainer == null) return;
-            Control host = DockWithinContainer.Controls.OfType<UltraToolbarsDockArea>().FirstOrDefault(d => d.DockedPosition == DockedPosition.Top) ?? DockWithinContainer;
+            var tops = DockWithinContainer.Controls.OfType<UltraToolbarsDockArea>().Where(d => d.DockedPosition == DockedPosition.Top).OrderBy(d => d.Top).ToList();
+            foreach (var d in tops.Skip(1)) d.Visible = false;
+            Control host = tops.FirstOrDefault() ?? DockWithinContainer;
             foreach (var bar in Toolbars)
             {
+                bar.Strip?.Dispose();
                 bar.Strip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden };
                 foreach (var t in bar.Tools)
                 {
                     if (Tools.Contains(t.Key)) t.SharedProps = Tools[t.Key].SharedProps;
-                    if (t.InstanceProps.IsFirstInGroup) bar.Strip.Items.Add(new ToolStripSeparator());
+                    if (t.InstanceProps.IsFirstInGroup && bar.Strip.Items.Count > 0) bar.Strip.Items.Add(new ToolStripSeparator());
                     var tool = t;
                     var b = new ToolStripButton(t.SharedProps.Caption ?? t.Key) { Visible = t.SharedProps.Visible };
                     b.Click += (s, e) => ToolClick?.Invoke(this, new ToolClickEventArgs(tool));
