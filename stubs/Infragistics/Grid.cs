@@ -367,13 +367,13 @@ namespace Infragistics.Win.UltraWinGrid
         DataRelation relation;
         List<UltraGridRow> shown;
         string sig;
-        readonly DataGridView view = new DataGridView(), childView = new DataGridView();
-        readonly Label footer = new Label { Dock = DockStyle.Bottom, AutoSize = false, Height = 20, Visible = false };
+        // view: the band's rows; sumView: one row of summaries under their columns; childView: child band rows of the active row.
+        readonly DataGridView view = new DataGridView(), sumView = new DataGridView(), childView = new DataGridView();
 
         public UltraGrid()
         {
             Rows = new RowsCollection { Grid = this };
-            foreach (var v in new[] { view, childView })
+            foreach (var v in new[] { view, sumView, childView })
             {
                 v.AllowUserToAddRows = v.AllowUserToDeleteRows = false;
                 v.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
@@ -394,11 +394,18 @@ namespace Infragistics.Win.UltraWinGrid
                 Selected.Rows.List.Clear();
                 Selected.Rows.List.AddRange(view.SelectedRows.Cast<DataGridViewRow>().OrderBy(r => r.Index).Where(r => r.Index < ShownRows.Count).Select(r => ShownRows[r.Index]));
             };
-            childView.Dock = DockStyle.Bottom;
-            childView.ReadOnly = true;
-            childView.Visible = false;
+            view.Scroll += (s, e) => sumView.HorizontalScrollingOffset = view.HorizontalScrollingOffset;
+            view.ColumnWidthChanged += (s, e) => sumView.Columns[e.Column.Index].Width = e.Column.Width;
+            sumView.ColumnHeadersVisible = false;
+            sumView.DefaultCellStyle.BackColor = sumView.DefaultCellStyle.SelectionBackColor = SystemColors.Control;
+            sumView.DefaultCellStyle.SelectionForeColor = SystemColors.ControlText;
+            sumView.ScrollBars = ScrollBars.None;
+            sumView.Height = 24;
+            sumView.Dock = childView.Dock = DockStyle.Bottom;
+            sumView.ReadOnly = childView.ReadOnly = true;
+            sumView.Visible = childView.Visible = false;
             Controls.Add(view);
-            Controls.Add(footer);
+            Controls.Add(sumView);
             Controls.Add(childView);
             Application.Idle += OnIdle;
         }
@@ -596,6 +603,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (s != sig)
             {
                 view.Columns.Clear();
+                sumView.Columns.Clear();
                 foreach (var c in cols)
                 {
                     var vc = c.Style == ColumnStyle.CheckBox ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
@@ -606,6 +614,7 @@ namespace Infragistics.Win.UltraWinGrid
                     vc.SortMode = DataGridViewColumnSortMode.NotSortable;
                     vc.ReadOnly = c.CellActivation != Activation.AllowEdit || DisplayLayout.Override.AllowUpdate == DefaultableBoolean.False;
                     view.Columns.Add(vc);
+                    sumView.Columns[sumView.Columns.Add(c.Key, "")].Width = vc.Width;
                 }
                 view.ColumnHeadersVisible = Band0.ColHeadersVisible;
                 sig = s;
@@ -613,9 +622,14 @@ namespace Infragistics.Win.UltraWinGrid
             view.RowCount = 0;
             view.RowCount = ShownRows.Count;
             view.Invalidate();
-            var sums = Band0.Summaries.Select(x => string.Format(x.DisplayFormat ?? "{0}", Compute(x))).ToList();
-            footer.Visible = sums.Count > 0;
-            footer.Text = (string.IsNullOrEmpty(Band0.SummaryFooterCaption) ? "" : Band0.SummaryFooterCaption + "    ") + string.Join("    ", sums);
+            sumView.Rows.Clear();
+            sumView.Visible = Band0.Summaries.Count > 0 && cols.Count > 0;
+            if (sumView.Visible)
+            {
+                sumView.Rows.Add(cols.Select(c => (object)string.Join(" ", Band0.Summaries.Where(x => string.Equals(x.SourceColumnKey, c.Key, StringComparison.OrdinalIgnoreCase))
+                    .Select(x => string.Format(x.DisplayFormat ?? "{0}", Compute(x))))).ToArray());
+                sumView.Rows[0].HeaderCell.Value = Band0.SummaryFooterCaption;
+            }
             if (ActiveRow != null && !ShownRows.Contains(ActiveRow)) { ActiveRow = null; ActiveCell = null; }
             ShowChildRows();
             dirty = false;
