@@ -51,6 +51,7 @@ namespace Core.TelreNex.Client.ZLGL.Main
         {
             Text = "质量管理 - 报表";
             IsMdiContainer = true;
+            Size = new System.Drawing.Size(1260, 880);
             WindowState = FormWindowState.Maximized;
             MenuStrip menu = new MenuStrip();
             foreach (Entry entry in Entries)
