@@ -15,7 +15,7 @@ namespace Core.TelreNex.Server
         static void Main()
         {
             Hashtable props = new Hashtable();
-            props["port"] = int.Parse(ConfigurationManager.AppSettings["Port"]);
+            props["port"] = int.Parse(Environment.GetEnvironmentVariable("ZLGL_SERVER_PORT") ?? ConfigurationManager.AppSettings["Port"]);
             props["bindTo"] = "127.0.0.1";
             ChannelServices.RegisterChannel(new TcpChannel(props, null, null), false);
             RemotingConfiguration.RegisterWellKnownServiceType(typeof(ZlOperation), "ZlOperation", WellKnownObjectMode.SingleCall);
