@@ -64,8 +64,7 @@ namespace Infragistics.Win.UltraWinEditors
 
     public class UltraCheckEditor : CheckBox
     {
-        Appearance a;
-        public new Appearance Appearance { get { return a; } set { a = value; if (value != null && !value.ForeColor.IsEmpty) ForeColor = value.ForeColor; } }
+        public new Appearance Appearance { set { if (!value.ForeColor.IsEmpty) ForeColor = value.ForeColor; } }
         public EditCheckStyle Style { get; set; }
     }
 }

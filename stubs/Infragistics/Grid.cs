@@ -13,27 +13,27 @@ using Infragistics.Win.UltraWinDataSource;
 namespace Infragistics.Win.UltraWinGrid
 {
     public enum Activation { AllowEdit, ActivateOnly, NoEdit, Disabled }
-    public enum ScrollStyle { Default, Immediate }
-    public enum ScrollBounds { Default, ScrollToFill, ScrollToLastItem }
-    public enum SortIndicator { Default, None, Disabled, Ascending, Descending }
-    public enum SummaryType { Average, Count, Maximum, Minimum, Sum }
-    public enum SelectType { Default, None, Extended }
-    public enum HeaderClickAction { Default, SortSingle, SortMulti }
-    public enum FixedHeaderIndicator { Default, Button }
-    public enum RowSelectorNumberStyle { None, RowIndex, VisibleIndex, RowNumbers, RowNumber, ListIndex }
-    public enum SummaryPosition { UseSummaryPositionColumn, Left, Right, Center }
+    public enum ScrollStyle { Immediate }
+    public enum ScrollBounds { ScrollToFill, ScrollToLastItem }
+    public enum SortIndicator { None, Disabled, Ascending }
+    public enum SummaryType { Count, Sum }
+    public enum SelectType { None, Extended }
+    public enum HeaderClickAction { SortSingle, SortMulti }
+    public enum FixedHeaderIndicator { Button }
+    public enum RowSelectorNumberStyle { RowIndex, VisibleIndex, RowNumbers, RowNumber, ListIndex }
+    public enum SummaryPosition { UseSummaryPositionColumn, Left, Right }
     public enum FilterComparisionOperator { Equals, NotEquals }
     public enum ColumnStyle { Default, CheckBox }
-    [Flags] public enum SummaryDisplayAreas { Default = 0, Bottom = 1, TopFixed = 2 }
+    [Flags] public enum SummaryDisplayAreas { Bottom = 1, TopFixed = 2 }
     public enum LabelPosition { Default, LabelOnly, CellWithinBand }
-    public enum MergedCellStyle { Default, Always }
-    public enum CellClickAction { Default, RowSelect, EditAndSelectText }
+    public enum MergedCellStyle { Always }
+    public enum CellClickAction { RowSelect, EditAndSelectText }
     public enum ViewStyleBand { Vertical, OutlookGroupBy }
-    public enum FilterUIType { Default, HeaderIcons }
-    public enum ChildRow { First, Last }
-    public enum SiblingRow { First, Previous, Next, Last }
-    public enum AllowRowSummaries { Default, False }
-    public enum AllowAddNew { Default, No, FixedAddRowOnBottom, TemplateOnTopWithTabRepeat }
+    public enum FilterUIType { HeaderIcons }
+    public enum ChildRow { First }
+    public enum SiblingRow { Next }
+    public enum AllowRowSummaries { False }
+    public enum AllowAddNew { FixedAddRowOnBottom, TemplateOnTopWithTabRepeat }
 
     public class UltraGridOverride
     {
@@ -89,8 +89,7 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class ColumnHeader : HeaderBase
     {
-        internal string caption;
-        public string Caption { get { return caption; } set { caption = value; } }
+        public string Caption { get; set; }
         public int VisiblePosition { get; set; }
     }
 
@@ -110,7 +109,7 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class UltraGridColumn
     {
-        public UltraGridColumn(string key) { Key = key; Header.caption = key; }
+        public UltraGridColumn(string key) { Key = key; Header.Caption = key; }
         public UltraGridColumn(string key, int index) : this(key) { }
         public UltraGridColumn(string key, int index, object valueList, int sortIndex, SortIndicator sort, bool descending) : this(key) { SortIndicator = sort; }
         internal bool Added;
@@ -346,10 +345,7 @@ namespace Infragistics.Win.UltraWinGrid
         public SelectedRowsCollection Rows { get; } = new SelectedRowsCollection();
     }
 
-    public class InitializeLayoutEventArgs : EventArgs
-    {
-        public UltraGridLayout Layout { get; internal set; }
-    }
+    public class InitializeLayoutEventArgs : EventArgs { }
 
     public class InitializeRowEventArgs : EventArgs
     {
@@ -446,11 +442,11 @@ namespace Infragistics.Win.UltraWinGrid
                 if (DisplayLayout.Bands.Count < 2) DisplayLayout.Bands.Add(new UltraGridBand(relation.RelationName, 0));
                 BindBand(DisplayLayout.Bands[1], relation.ChildTable);
             }
-            Band0.ColumnFilters.Changed = () => { shown = null; dirty = true; };
+            Band0.ColumnFilters.Changed = Changed;
             ActiveRow = null;
             ActiveCell = null;
             Selected.Rows.List.Clear();
-            InitializeLayout?.Invoke(this, new InitializeLayoutEventArgs { Layout = DisplayLayout });
+            InitializeLayout?.Invoke(this, new InitializeLayoutEventArgs());
             Rows.List.Clear();
             if (table != null)
             {
@@ -497,8 +493,8 @@ namespace Infragistics.Win.UltraWinGrid
                 if (shown != null) return shown;
                 var f = Band0.ColumnFilters.Map.Where(p => Band0.Columns.Exists(p.Key)).ToList();
                 IEnumerable<UltraGridRow> q = Rows.List.Where(r => f.All(p => p.Value.FilterConditions.List.All(c => Matches(r.Cells[p.Key], c.Key, c.Value))));
-                var sc = Band0.Columns.FirstOrDefault(c => c.SortIndicator == SortIndicator.Ascending || c.SortIndicator == SortIndicator.Descending);
-                if (sc != null) q = sc.SortIndicator == SortIndicator.Ascending ? q.OrderBy(r => r.Cells[sc.Key].Value as IComparable) : q.OrderByDescending(r => r.Cells[sc.Key].Value as IComparable);
+                var sc = Band0.Columns.FirstOrDefault(c => c.SortIndicator == SortIndicator.Ascending);
+                if (sc != null) q = q.OrderBy(r => r.Cells[sc.Key].Value as IComparable);
                 return shown = q.ToList();
             }
         }

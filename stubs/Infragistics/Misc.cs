@@ -6,14 +6,16 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.Misc
 {
-    public enum GroupBoxViewStyle { Default, Office2003, Excel }
-    public enum GroupBoxHeaderPosition { Default, TopLeft, LeftInsideBorder }
-    public enum GroupBoxVerticalTextOrientation { Default, UpRotated, Down }
+    public enum GroupBoxViewStyle { Office2003, Excel }
+    public enum GroupBoxHeaderPosition { TopLeft, LeftInsideBorder }
+    public enum GroupBoxVerticalTextOrientation { UpRotated, Down }
 
     public class UltraLabel : Label
     {
-        Appearance a;
-        public new Appearance Appearance { get { return a; } set { a = value; Ap.Apply(this, value); } }
+        public new Appearance Appearance
+        {
+            set { if (!value.ForeColor.IsEmpty) ForeColor = value.ForeColor; if (!value.BackColor.IsEmpty) BackColor = value.BackColor; }
+        }
     }
 
     public class UltraGroupBox : GroupBox, ISupportInitialize
@@ -34,26 +36,17 @@ namespace Infragistics.Win.Misc
 
     public class UltraExpandableGroupBoxPanel : Panel { }
 
-    static class Ap
-    {
-        internal static void Apply(Control c, Appearance a)
-        {
-            if (a == null) return;
-            if (!a.ForeColor.IsEmpty) c.ForeColor = a.ForeColor;
-            if (!a.BackColor.IsEmpty) c.BackColor = a.BackColor;
-        }
-    }
 }
 
 namespace Infragistics.Win.UltraWinTabs
 {
-    public enum TabLayoutStyle { Default, MultiLine }
-    public enum TextOrientation { Default, VerticalLeftFacing }
+    public enum TabLayoutStyle { MultiLine }
+    public enum TextOrientation { VerticalLeftFacing }
 }
 
 namespace Infragistics.Win.UltraWinTabControl
 {
-    public enum ViewStyle { Default, Standard }
+    public enum ViewStyle { Standard }
 
     public class UltraTabPageControl : TabPage { }
     public class UltraTabSharedControlsPage : Panel { }

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinToolbars
 {
-    public enum ToolDisplayStyle { Default, ImageAndText, TextOnlyAlways, ImageOnlyOnToolbars }
+    public enum ToolDisplayStyle { ImageAndText, TextOnlyAlways, ImageOnlyOnToolbars }
     public enum DockedPosition { Top, Bottom, Left, Right }
 
     public class SharedProps

@@ -5,15 +5,15 @@ using System.Drawing;
 
 namespace Infragistics.Win
 {
-    public enum DefaultableBoolean { Default, True, False }
-    public enum GradientStyle { None, Vertical, Horizontal, Elliptical }
-    public enum GradientAlignment { Default, Element }
-    public enum UIElementBorderStyle { Default, None, Solid, Dotted, Dashed }
-    public enum HeaderStyle { Default, Standard, WindowsXPCommand }
-    public enum HAlign { Default, Left, Center, Right }
-    public enum DropDownStyle { Default, DropDown, DropDownList }
-    public enum TextTrimming { Default, EllipsisCharacter }
-    public enum EditCheckStyle { Default, Switch }
+    public enum DefaultableBoolean { True, False }
+    public enum GradientStyle { Vertical, Horizontal, Elliptical }
+    public enum GradientAlignment { Element }
+    public enum UIElementBorderStyle { Solid, Dotted, Dashed }
+    public enum HeaderStyle { Standard, WindowsXPCommand }
+    public enum HAlign { Left, Center }
+    public enum DropDownStyle { DropDown, DropDownList }
+    public enum TextTrimming { EllipsisCharacter }
+    public enum EditCheckStyle { Switch }
 
     public class FontData
     {
