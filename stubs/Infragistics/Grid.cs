@@ -363,6 +363,7 @@ namespace Infragistics.Win.UltraWinGrid
         DataRelation relation;
         List<UltraGridRow> shown;
         string sig;
+        readonly System.Threading.Thread owner = System.Threading.Thread.CurrentThread;
         // view: the band's rows; sumView: one row of summaries under their columns; childView: child band rows of the active row.
         readonly DataGridView view = new DataGridView(), sumView = new DataGridView(), childView = new DataGridView();
 
@@ -588,12 +589,13 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         // Column captions, widths and hidden flags are plain properties the screens set at any time,
-        // so the view is brought in line with the model whenever the application is idle.
+        // so the view is brought in line with the model whenever the application is idle (on the grid's own thread:
+        // Mono raises Idle for every thread's loop).
         void OnIdle(object sender, EventArgs e)
         {
-            if (IsDisposed || DisplayLayout.Bands.Count == 0) return;
+            if (IsDisposed || DisplayLayout.Bands.Count == 0 || System.Threading.Thread.CurrentThread != owner) return;
             var cols = ShownColumns();
-            string s = string.Join("|", cols.Select(c => c.Key + "\t" + c.Header.Caption + "\t" + c.Width + "\t" + c.CellActivation)) + Band0.ColHeadersVisible;
+            string s = string.Join("|", cols.Select(c => c.Key + "\t" + c.Header.Caption + "\t" + c.Width + "\t" + c.CellActivation)) + Band0.ColHeadersVisible + string.Join("|", Band0.Summaries.Select(x => x.DisplayFormat));
             if (s == sig && !dirty) return;
             syncing = true;
             if (s != sig)
