@@ -84,7 +84,8 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class HeaderBase
     {
-        public Appearance Appearance { get; set; }
+        Appearance a;
+        public Appearance Appearance { get { return a ?? (a = new Appearance()); } set { a = value; } }
     }
 
     public class ColumnHeader : HeaderBase
@@ -380,6 +381,7 @@ namespace Infragistics.Win.UltraWinGrid
             }
             view.Dock = DockStyle.Fill;
             view.VirtualMode = true;
+            view.EnableHeadersVisualStyles = false;
             view.CellValueNeeded += (s, e) => { var c = CellAt(e.RowIndex, e.ColumnIndex); if (c != null) e.Value = c.Column.Style == ColumnStyle.CheckBox ? (object)IsTrue(c.Value) : c.Text; };
             view.CellValuePushed += (s, e) => { var c = CellAt(e.RowIndex, e.ColumnIndex); if (c != null) c.Value = e.Value; };
             view.CellFormatting += (s, e) => Paint(CellAt(e.RowIndex, e.ColumnIndex), e.CellStyle);
@@ -595,7 +597,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             if (IsDisposed || DisplayLayout.Bands.Count == 0 || System.Threading.Thread.CurrentThread != owner) return;
             var cols = ShownColumns();
-            string s = string.Join("|", cols.Select(c => c.Key + "\t" + c.Header.Caption + "\t" + c.Width + "\t" + c.CellActivation)) + Band0.ColHeadersVisible + string.Join("|", Band0.Summaries.Select(x => x.DisplayFormat));
+            string s = string.Join("|", cols.Select(c => c.Key + "\t" + c.Header.Caption + "\t" + c.Width + "\t" + c.CellActivation + "\t" + c.Header.Appearance.BackColor.ToArgb())) + Band0.ColHeadersVisible + string.Join("|", Band0.Summaries.Select(x => x.DisplayFormat));
             if (s == sig && !dirty) return;
             syncing = true;
             if (s != sig)
@@ -610,6 +612,7 @@ namespace Infragistics.Win.UltraWinGrid
                     vc.Width = Math.Max(c.Width, 5);
                     vc.Tag = c;
                     vc.SortMode = DataGridViewColumnSortMode.NotSortable;
+                    if (!c.Header.Appearance.BackColor.IsEmpty) vc.HeaderCell.Style.BackColor = c.Header.Appearance.BackColor;
                     vc.ReadOnly = c.CellActivation != Activation.AllowEdit || DisplayLayout.Override.AllowUpdate == DefaultableBoolean.False;
                     view.Columns.Add(vc);
                     sumView.Columns[sumView.Columns.Add(c.Key, "")].Width = vc.Width;
@@ -627,6 +630,7 @@ namespace Infragistics.Win.UltraWinGrid
                 sumView.Rows.Add(cols.Select(c => (object)string.Join(" ", Band0.Summaries.Where(x => string.Equals(x.SourceColumnKey, c.Key, StringComparison.OrdinalIgnoreCase))
                     .Select(x => string.Format(x.DisplayFormat ?? "{0}", Compute(x))))).ToArray());
                 sumView.Rows[0].HeaderCell.Value = Band0.SummaryFooterCaption;
+                sumView.CurrentCell = null;
             }
             if (ActiveRow != null && !ShownRows.Contains(ActiveRow)) { ActiveRow = null; ActiveCell = null; }
             ShowChildRows();
