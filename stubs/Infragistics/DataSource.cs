@@ -41,7 +41,7 @@ namespace Infragistics.Win.UltraWinDataSource
         internal DataTable Table;
         public int Count { get { return Table.Rows.Count; } }
         public UltraDataRow this[int i] { get { return new UltraDataRow(null) { Row = Table.Rows[i] }; } }
-        public UltraDataRow Add(object[] values) { return new UltraDataRow(values) { Row = Table.Rows.Add(values) }; }
+        public void Add(object[] values) { Table.Rows.Add(values); }
         // Designer rows list column keys and values in pairs.
         public void AddRange(object[] rows)
         {

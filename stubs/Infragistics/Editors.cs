@@ -25,7 +25,7 @@ namespace Infragistics.Win.UltraWinEditors
             get { return SelectedIndex >= 0 ? Items[SelectedIndex].DataValue : (Text.Length > 0 ? Text : null); }
             set
             {
-                int i = Items.ToList().FindIndex(x => Equals(x.DataValue, value) || (x.DataValue != null && value != null && x.DataValue.ToString() == value.ToString()));
+                int i = Items.Find(value);
                 SelectedIndex = i;
                 if (i < 0 && base.DropDownStyle == ComboBoxStyle.DropDown) Text = value == null ? "" : value.ToString();
             }

@@ -52,11 +52,12 @@ namespace Infragistics.Win
         protected override void InsertItem(int index, ValueListItem item) { base.InsertItem(index, item); Changed?.Invoke(); }
         protected override void RemoveItem(int index) { base.RemoveItem(index); Changed?.Invoke(); }
         protected override void ClearItems() { base.ClearItems(); Changed?.Invoke(); }
-        internal string TextOf(object v)
+        internal int Find(object v)
         {
-            foreach (var i in this) if (Equals(i.DataValue, v) || (i.DataValue != null && v != null && i.DataValue.ToString() == v.ToString())) return i.ToString();
-            return null;
+            for (int i = 0; i < Count; i++) if (Equals(this[i].DataValue, v) || (this[i].DataValue != null && v != null && this[i].DataValue.ToString() == v.ToString())) return i;
+            return -1;
         }
+        internal string TextOf(object v) { int i = Find(v); return i < 0 ? null : this[i].ToString(); }
     }
 
     public class ValueList
