@@ -3,10 +3,9 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
+using System.Windows.Forms;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
-using System.Windows.Forms;
-using Infragistics.Win.UltraWinGrid;
 
 namespace Infragistics.Win.UltraWinGrid.ExcelExport
 {

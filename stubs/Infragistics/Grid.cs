@@ -115,7 +115,7 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridColumn(string key, int index, object valueList, int sortIndex, SortIndicator sort, bool descending) : this(key) { SortIndicator = sort; }
         internal bool Added;
         public string Key { get; }
-        public UltraGridBand Band { get; internal set; }
+        internal UltraGridBand Band;
         public ColumnHeader Header { get; } = new ColumnHeader();
         public RowLayoutColumnInfo RowLayoutColumnInfo { get; } = new RowLayoutColumnInfo();
         public DefaultableBoolean AllowGroupBy { get; set; }
@@ -218,7 +218,7 @@ namespace Infragistics.Win.UltraWinGrid
     public class UltraGridBand
     {
         public UltraGridBand(string key, int parentIndex) { Key = key; Columns = new ColumnsCollection { Band = this }; SortedColumns = new SortedColumnsCollection { Band = this }; }
-        public string Key { get; internal set; }
+        public string Key { get; }
         internal DataTable Table;
         internal bool Auto;
         public ColumnsCollection Columns { get; }
@@ -262,13 +262,13 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class UltraGridCell
     {
+        internal readonly UltraGridRow Row;
         internal UltraGridCell(UltraGridRow row, UltraGridColumn column) { Row = row; Column = column; }
-        public UltraGridRow Row { get; }
         public UltraGridColumn Column { get; }
         public Appearance Appearance { get { Appearance a; if (!Row.CellAppearances.TryGetValue(Column.Key, out a)) Row.CellAppearances[Column.Key] = a = new Appearance(); return a; } }
         public object Value
         {
-            get { object v; return Column.Band.IsBound(Column) ? Row.DataRow[Column.Key] : Row.Unbound.TryGetValue(Column.Key, out v) ? v : null; }
+            get { object v; return Column.Band.IsBound(Column) ? Row.DataRow[Column.Key] : Row.Unbound.TryGetValue(Column.Key, out v) ? v : Column.DefaultCellValue; }
             set { if (Column.Band.IsBound(Column)) Row.DataRow[Column.Key] = value ?? DBNull.Value; else { Row.Unbound[Column.Key] = value; Row.Grid.Changed(); } }
         }
         public string Text { get { return UltraGrid.TextOf(Column, Value); } }
@@ -288,8 +288,8 @@ namespace Infragistics.Win.UltraWinGrid
         internal DataRow DataRow;
         internal readonly Dictionary<string, object> Unbound = new Dictionary<string, object>();
         internal readonly Dictionary<string, Appearance> CellAppearances = new Dictionary<string, Appearance>();
+        internal UltraGridBand Band;
         internal UltraGridRow(UltraGrid grid, UltraGridBand band, DataRow row) { Grid = grid; Band = band; DataRow = row; Cells = new CellsCollection { Row = this }; }
-        public UltraGridBand Band { get; }
         public CellsCollection Cells { get; }
         public Appearance Appearance { get; } = new Appearance();
         public int Index { get { return Grid.Rows.List.IndexOf(this); } }
@@ -309,15 +309,14 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class SummaryValue
     {
-        internal object value;
-        public object Value { get { return value; } }
+        public object Value { get; internal set; }
         public SummarySettings SummarySettings { get; internal set; }
     }
 
     public class SummaryValuesCollection
     {
         internal UltraGrid Grid;
-        public SummaryValue this[string key] { get { var s = Grid.Band0.Summaries.First(x => x.Key == key); return new SummaryValue { SummarySettings = s, value = Grid.Compute(s) }; } }
+        public SummaryValue this[string key] { get { var s = Grid.Band0.Summaries.First(x => x.Key == key); return new SummaryValue { SummarySettings = s, Value = Grid.Compute(s) }; } }
     }
 
     public class RowsCollection : IEnumerable<UltraGridRow>
@@ -574,7 +573,7 @@ namespace Infragistics.Win.UltraWinGrid
             childView.Visible = relation != null;
             if (relation == null) return;
             var band = DisplayLayout.Bands[1];
-            var cols = ShownColumns(band, DisplayLayout.Bands);
+            var cols = ShownColumns(band, DisplayLayout.Bands).Where(band.IsBound).ToList();
             childView.Columns.Clear();
             foreach (var c in cols) childView.Columns[childView.Columns.Add(c.Key, c.Header.Caption)].Width = c.Width;
             if (ActiveRow != null)

@@ -35,7 +35,6 @@ namespace Infragistics.Win.Misc
     }
 
     public class UltraExpandableGroupBoxPanel : Panel { }
-
 }
 
 namespace Infragistics.Win.UltraWinTabs

@@ -52,7 +52,7 @@ namespace Infragistics.Win.UltraWinToolbars
         public int DockedColumn { get; set; }
         public int DockedRow { get; set; }
         public ToolsCollection Tools { get; } = new ToolsCollection();
-        public int Height { get { return Strip == null ? 25 : Strip.Height; } }
+        public int Height { get { return Strip.Height; } }
     }
 
     public class UltraToolbarsCollection : Collection<UltraToolbar>
@@ -91,7 +91,6 @@ namespace Infragistics.Win.UltraWinToolbars
         // Each toolbar becomes a ToolStrip in the top dock area of DockWithinContainer (or the container itself).
         public void EndInit()
         {
-            if (DockWithinContainer == null) return;
             var tops = DockWithinContainer.Controls.OfType<UltraToolbarsDockArea>().Where(d => d.DockedPosition == DockedPosition.Top).OrderBy(d => d.Top).ToList();
             foreach (var d in tops.Skip(1)) d.Visible = false;
             Control host = tops.FirstOrDefault() ?? DockWithinContainer;
