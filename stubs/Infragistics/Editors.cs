@@ -25,10 +25,15 @@ namespace Infragistics.Win.UltraWinEditors
             get { return SelectedIndex >= 0 ? Items[SelectedIndex].DataValue : (Text.Length > 0 ? Text : null); }
             set
             {
-                int i = Items.ToList().FindIndex(x => Equals(x.DataValue, value) || (x.DataValue != null && value != null && x.DataValue.ToString() == value.ToString()));
+                int i = Items.Find(value);
                 SelectedIndex = i;
                 if (i < 0 && base.DropDownStyle == ComboBoxStyle.DropDown) Text = value == null ? "" : value.ToString();
             }
+        }
+        public override string Text
+        {
+            get { return base.Text; }
+            set { int i = Items.ToList().FindIndex(x => x.ToString() == value); if (i >= 0) SelectedIndex = i; else base.Text = value; }
         }
         public event EventHandler ValueChanged;
         protected override void OnSelectedIndexChanged(EventArgs e) { base.OnSelectedIndexChanged(e); ValueChanged?.Invoke(this, e); }
@@ -44,8 +49,9 @@ namespace Infragistics.Win.UltraWinEditors
             set { base.Value = value is DateTime ? (DateTime)value : Convert.ToDateTime(value); }
         }
         public DateTime DateTime { get { return base.Value; } set { base.Value = value; } }
-        public string FormatString { get { return CustomFormat; } set { Format = DateTimePickerFormat.Custom; CustomFormat = value; } }
-        public string MaskInput { get; set; }
+        public UltraDateTimeEditor() { Format = DateTimePickerFormat.Custom; CustomFormat = "yyyy-MM-dd"; }
+        public string FormatString { get { return CustomFormat; } set { if (value != "") CustomFormat = value; } }
+        public string MaskInput { set { if (value.Contains("hh")) CustomFormat = "yyyy-MM-dd HH:mm"; } }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -58,8 +64,7 @@ namespace Infragistics.Win.UltraWinEditors
 
     public class UltraCheckEditor : CheckBox
     {
-        Appearance a;
-        public new Appearance Appearance { get { return a; } set { a = value; if (value != null && !value.ForeColor.IsEmpty) ForeColor = value.ForeColor; } }
+        public new Appearance Appearance { set { if (!value.ForeColor.IsEmpty) ForeColor = value.ForeColor; } }
         public EditCheckStyle Style { get; set; }
     }
 }

@@ -5,15 +5,15 @@ using System.Drawing;
 
 namespace Infragistics.Win
 {
-    public enum DefaultableBoolean { Default, True, False }
-    public enum GradientStyle { None, Vertical, Horizontal, Elliptical }
-    public enum GradientAlignment { Default, Element }
-    public enum UIElementBorderStyle { Default, None, Solid, Dotted, Dashed }
-    public enum HeaderStyle { Default, Standard, WindowsXPCommand }
-    public enum HAlign { Default, Left, Center, Right }
-    public enum DropDownStyle { Default, DropDown, DropDownList }
-    public enum TextTrimming { Default, EllipsisCharacter }
-    public enum EditCheckStyle { Default, Switch }
+    public enum DefaultableBoolean { True, False }
+    public enum GradientStyle { Vertical, Horizontal, Elliptical }
+    public enum GradientAlignment { Element }
+    public enum UIElementBorderStyle { Solid, Dotted, Dashed }
+    public enum HeaderStyle { Standard, WindowsXPCommand }
+    public enum HAlign { Left, Center }
+    public enum DropDownStyle { DropDown, DropDownList }
+    public enum TextTrimming { EllipsisCharacter }
+    public enum EditCheckStyle { Switch }
 
     public class FontData
     {
@@ -52,11 +52,12 @@ namespace Infragistics.Win
         protected override void InsertItem(int index, ValueListItem item) { base.InsertItem(index, item); Changed?.Invoke(); }
         protected override void RemoveItem(int index) { base.RemoveItem(index); Changed?.Invoke(); }
         protected override void ClearItems() { base.ClearItems(); Changed?.Invoke(); }
-        internal string TextOf(object v)
+        internal int Find(object v)
         {
-            foreach (var i in this) if (Equals(i.DataValue, v) || (i.DataValue != null && v != null && i.DataValue.ToString() == v.ToString())) return i.ToString();
-            return null;
+            for (int i = 0; i < Count; i++) if (Equals(this[i].DataValue, v) || (this[i].DataValue != null && v != null && this[i].DataValue.ToString() == v.ToString())) return i;
+            return -1;
         }
+        internal string TextOf(object v) { int i = Find(v); return i < 0 ? null : this[i].ToString(); }
     }
 
     public class ValueList
