@@ -13,27 +13,27 @@ using Infragistics.Win.UltraWinDataSource;
 namespace Infragistics.Win.UltraWinGrid
 {
     public enum Activation { AllowEdit, ActivateOnly, NoEdit, Disabled }
-    public enum ScrollStyle { Default, Immediate }
-    public enum ScrollBounds { Default, ScrollToFill, ScrollToLastItem }
-    public enum SortIndicator { Default, None, Disabled, Ascending, Descending }
-    public enum SummaryType { Average, Count, Maximum, Minimum, Sum }
-    public enum SelectType { Default, None, Extended }
-    public enum HeaderClickAction { Default, SortSingle, SortMulti }
-    public enum FixedHeaderIndicator { Default, Button }
-    public enum RowSelectorNumberStyle { None, RowIndex, VisibleIndex, RowNumbers, RowNumber, ListIndex }
-    public enum SummaryPosition { UseSummaryPositionColumn, Left, Right, Center }
+    public enum ScrollStyle { Immediate }
+    public enum ScrollBounds { ScrollToFill, ScrollToLastItem }
+    public enum SortIndicator { None, Disabled, Ascending }
+    public enum SummaryType { Count, Sum }
+    public enum SelectType { None, Extended }
+    public enum HeaderClickAction { SortSingle, SortMulti }
+    public enum FixedHeaderIndicator { Button }
+    public enum RowSelectorNumberStyle { RowIndex, VisibleIndex, RowNumbers, RowNumber, ListIndex }
+    public enum SummaryPosition { UseSummaryPositionColumn, Left, Right }
     public enum FilterComparisionOperator { Equals, NotEquals }
     public enum ColumnStyle { Default, CheckBox }
-    [Flags] public enum SummaryDisplayAreas { Default = 0, Bottom = 1, TopFixed = 2 }
+    [Flags] public enum SummaryDisplayAreas { Bottom = 1, TopFixed = 2 }
     public enum LabelPosition { Default, LabelOnly, CellWithinBand }
-    public enum MergedCellStyle { Default, Always }
-    public enum CellClickAction { Default, RowSelect, EditAndSelectText }
+    public enum MergedCellStyle { Always }
+    public enum CellClickAction { RowSelect, EditAndSelectText }
     public enum ViewStyleBand { Vertical, OutlookGroupBy }
-    public enum FilterUIType { Default, HeaderIcons }
-    public enum ChildRow { First, Last }
-    public enum SiblingRow { First, Previous, Next, Last }
-    public enum AllowRowSummaries { Default, False }
-    public enum AllowAddNew { Default, No, FixedAddRowOnBottom, TemplateOnTopWithTabRepeat }
+    public enum FilterUIType { HeaderIcons }
+    public enum ChildRow { First }
+    public enum SiblingRow { Next }
+    public enum AllowRowSummaries { False }
+    public enum AllowAddNew { FixedAddRowOnBottom, TemplateOnTopWithTabRepeat }
 
     public class UltraGridOverride
     {
@@ -89,8 +89,7 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class ColumnHeader : HeaderBase
     {
-        internal string caption;
-        public string Caption { get { return caption; } set { caption = value; } }
+        public string Caption { get; set; }
         public int VisiblePosition { get; set; }
     }
 
@@ -110,7 +109,7 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class UltraGridColumn
     {
-        public UltraGridColumn(string key) { Key = key; Header.caption = key; }
+        public UltraGridColumn(string key) { Key = key; Header.Caption = key; }
         public UltraGridColumn(string key, int index) : this(key) { }
         public UltraGridColumn(string key, int index, object valueList, int sortIndex, SortIndicator sort, bool descending) : this(key) { SortIndicator = sort; }
         internal bool Added;
@@ -220,6 +219,7 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridBand(string key, int parentIndex) { Key = key; Columns = new ColumnsCollection { Band = this }; SortedColumns = new SortedColumnsCollection { Band = this }; }
         public string Key { get; internal set; }
         internal DataTable Table;
+        internal bool Auto;
         public ColumnsCollection Columns { get; }
         public UltraGridOverride Override { get; } = new UltraGridOverride();
         public HeaderBase Header { get; } = new HeaderBase();
@@ -232,7 +232,15 @@ namespace Infragistics.Win.UltraWinGrid
         internal bool IsBound(UltraGridColumn c) { return Table != null && Table.Columns.Contains(c.Key); }
     }
 
-    public class BandsCollection : Collection<UltraGridBand> { }
+    public class BandsCollection : Collection<UltraGridBand>
+    {
+        // Designer bands replace the band made by a binding before them (a base form's).
+        protected override void InsertItem(int index, UltraGridBand band)
+        {
+            if (Count == 1 && this[0].Auto) { Clear(); index = 0; }
+            base.InsertItem(index, band);
+        }
+    }
 
     public class UltraGridLayout
     {
@@ -337,10 +345,7 @@ namespace Infragistics.Win.UltraWinGrid
         public SelectedRowsCollection Rows { get; } = new SelectedRowsCollection();
     }
 
-    public class InitializeLayoutEventArgs : EventArgs
-    {
-        public UltraGridLayout Layout { get; internal set; }
-    }
+    public class InitializeLayoutEventArgs : EventArgs { }
 
     public class InitializeRowEventArgs : EventArgs
     {
@@ -358,13 +363,14 @@ namespace Infragistics.Win.UltraWinGrid
         DataRelation relation;
         List<UltraGridRow> shown;
         string sig;
-        readonly DataGridView view = new DataGridView(), childView = new DataGridView();
-        readonly Label footer = new Label { Dock = DockStyle.Bottom, AutoSize = false, Height = 20, Visible = false };
+        readonly System.Threading.Thread owner = System.Threading.Thread.CurrentThread;
+        // view: the band's rows; sumView: one row of summaries under their columns; childView: child band rows of the active row.
+        readonly DataGridView view = new DataGridView(), sumView = new DataGridView(), childView = new DataGridView();
 
         public UltraGrid()
         {
             Rows = new RowsCollection { Grid = this };
-            foreach (var v in new[] { view, childView })
+            foreach (var v in new[] { view, sumView, childView })
             {
                 v.AllowUserToAddRows = v.AllowUserToDeleteRows = false;
                 v.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
@@ -385,11 +391,18 @@ namespace Infragistics.Win.UltraWinGrid
                 Selected.Rows.List.Clear();
                 Selected.Rows.List.AddRange(view.SelectedRows.Cast<DataGridViewRow>().OrderBy(r => r.Index).Where(r => r.Index < ShownRows.Count).Select(r => ShownRows[r.Index]));
             };
-            childView.Dock = DockStyle.Bottom;
-            childView.ReadOnly = true;
-            childView.Visible = false;
+            view.Scroll += (s, e) => sumView.HorizontalScrollingOffset = view.HorizontalScrollingOffset;
+            view.ColumnWidthChanged += (s, e) => sumView.Columns[e.Column.Index].Width = e.Column.Width;
+            sumView.ColumnHeadersVisible = false;
+            sumView.DefaultCellStyle.BackColor = sumView.DefaultCellStyle.SelectionBackColor = SystemColors.Control;
+            sumView.DefaultCellStyle.SelectionForeColor = SystemColors.ControlText;
+            sumView.ScrollBars = ScrollBars.None;
+            sumView.Height = 24;
+            sumView.Dock = childView.Dock = DockStyle.Bottom;
+            sumView.ReadOnly = childView.ReadOnly = true;
+            sumView.Visible = childView.Visible = false;
             Controls.Add(view);
-            Controls.Add(footer);
+            Controls.Add(sumView);
             Controls.Add(childView);
             Application.Idle += OnIdle;
         }
@@ -423,18 +436,18 @@ namespace Infragistics.Win.UltraWinGrid
             var ds = dataSource as DataSet;
             table = ds != null ? (ds.Tables.Count > 0 ? ds.Tables[0] : null) : dataSource as DataTable ?? (dataSource as UltraDataSource)?.Table;
             relation = table != null && table.ChildRelations.Count > 0 ? table.ChildRelations[0] : null;
-            if (DisplayLayout.Bands.Count == 0) DisplayLayout.Bands.Add(new UltraGridBand(table == null ? "Band 0" : table.TableName, -1));
+            if (DisplayLayout.Bands.Count == 0) DisplayLayout.Bands.Add(new UltraGridBand(table == null ? "Band 0" : table.TableName, -1) { Auto = true });
             BindBand(Band0, table);
             if (relation != null)
             {
                 if (DisplayLayout.Bands.Count < 2) DisplayLayout.Bands.Add(new UltraGridBand(relation.RelationName, 0));
                 BindBand(DisplayLayout.Bands[1], relation.ChildTable);
             }
-            Band0.ColumnFilters.Changed = () => { shown = null; dirty = true; };
+            Band0.ColumnFilters.Changed = Changed;
             ActiveRow = null;
             ActiveCell = null;
             Selected.Rows.List.Clear();
-            InitializeLayout?.Invoke(this, new InitializeLayoutEventArgs { Layout = DisplayLayout });
+            InitializeLayout?.Invoke(this, new InitializeLayoutEventArgs());
             Rows.List.Clear();
             if (table != null)
             {
@@ -481,8 +494,8 @@ namespace Infragistics.Win.UltraWinGrid
                 if (shown != null) return shown;
                 var f = Band0.ColumnFilters.Map.Where(p => Band0.Columns.Exists(p.Key)).ToList();
                 IEnumerable<UltraGridRow> q = Rows.List.Where(r => f.All(p => p.Value.FilterConditions.List.All(c => Matches(r.Cells[p.Key], c.Key, c.Value))));
-                var sc = Band0.Columns.FirstOrDefault(c => c.SortIndicator == SortIndicator.Ascending || c.SortIndicator == SortIndicator.Descending);
-                if (sc != null) q = sc.SortIndicator == SortIndicator.Ascending ? q.OrderBy(r => r.Cells[sc.Key].Value as IComparable) : q.OrderByDescending(r => r.Cells[sc.Key].Value as IComparable);
+                var sc = Band0.Columns.FirstOrDefault(c => c.SortIndicator == SortIndicator.Ascending);
+                if (sc != null) q = q.OrderBy(r => r.Cells[sc.Key].Value as IComparable);
                 return shown = q.ToList();
             }
         }
@@ -576,17 +589,19 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         // Column captions, widths and hidden flags are plain properties the screens set at any time,
-        // so the view is brought in line with the model whenever the application is idle.
+        // so the view is brought in line with the model whenever the application is idle (on the grid's own thread:
+        // Mono raises Idle for every thread's loop).
         void OnIdle(object sender, EventArgs e)
         {
-            if (IsDisposed || DisplayLayout.Bands.Count == 0) return;
+            if (IsDisposed || DisplayLayout.Bands.Count == 0 || System.Threading.Thread.CurrentThread != owner) return;
             var cols = ShownColumns();
-            string s = string.Join("|", cols.Select(c => c.Key + "\t" + c.Header.Caption + "\t" + c.Width + "\t" + c.CellActivation)) + Band0.ColHeadersVisible;
+            string s = string.Join("|", cols.Select(c => c.Key + "\t" + c.Header.Caption + "\t" + c.Width + "\t" + c.CellActivation)) + Band0.ColHeadersVisible + string.Join("|", Band0.Summaries.Select(x => x.DisplayFormat));
             if (s == sig && !dirty) return;
             syncing = true;
             if (s != sig)
             {
                 view.Columns.Clear();
+                sumView.Columns.Clear();
                 foreach (var c in cols)
                 {
                     var vc = c.Style == ColumnStyle.CheckBox ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
@@ -597,6 +612,7 @@ namespace Infragistics.Win.UltraWinGrid
                     vc.SortMode = DataGridViewColumnSortMode.NotSortable;
                     vc.ReadOnly = c.CellActivation != Activation.AllowEdit || DisplayLayout.Override.AllowUpdate == DefaultableBoolean.False;
                     view.Columns.Add(vc);
+                    sumView.Columns[sumView.Columns.Add(c.Key, "")].Width = vc.Width;
                 }
                 view.ColumnHeadersVisible = Band0.ColHeadersVisible;
                 sig = s;
@@ -604,9 +620,14 @@ namespace Infragistics.Win.UltraWinGrid
             view.RowCount = 0;
             view.RowCount = ShownRows.Count;
             view.Invalidate();
-            var sums = Band0.Summaries.Select(x => string.Format(x.DisplayFormat ?? "{0}", Compute(x))).ToList();
-            footer.Visible = sums.Count > 0;
-            footer.Text = (string.IsNullOrEmpty(Band0.SummaryFooterCaption) ? "" : Band0.SummaryFooterCaption + "    ") + string.Join("    ", sums);
+            sumView.Rows.Clear();
+            sumView.Visible = Band0.Summaries.Count > 0 && cols.Count > 0;
+            if (sumView.Visible)
+            {
+                sumView.Rows.Add(cols.Select(c => (object)string.Join(" ", Band0.Summaries.Where(x => string.Equals(x.SourceColumnKey, c.Key, StringComparison.OrdinalIgnoreCase))
+                    .Select(x => string.Format(x.DisplayFormat ?? "{0}", Compute(x))))).ToArray());
+                sumView.Rows[0].HeaderCell.Value = Band0.SummaryFooterCaption;
+            }
             if (ActiveRow != null && !ShownRows.Contains(ActiveRow)) { ActiveRow = null; ActiveCell = null; }
             ShowChildRows();
             dirty = false;
