@@ -512,7 +512,7 @@ namespace Infragistics.Win.UltraWinGrid
         // Columns as shown: designer order (row-layout origin or visible position), then the added data columns.
         internal static List<UltraGridColumn> ShownColumns(UltraGridBand band, BandsCollection bands)
         {
-            return band.Columns.Where(c => !c.Hidden && c.RowLayoutColumnInfo.LabelPosition != LabelPosition.LabelOnly && !(bands.Any(b => b.Key == c.Key) && !band.IsBound(c)))
+            return band.Columns.Where(c => !c.Hidden && c.RowLayoutColumnInfo.LabelPosition == LabelPosition.Default && !(bands.Any(b => b.Key == c.Key) && !band.IsBound(c)))
                 .Select((c, i) => new { c, i })
                 .OrderBy(x => x.c.Added ? 1 : 0)
                 .ThenBy(x => x.c.Added ? x.i : band.UseRowLayout ? x.c.RowLayoutColumnInfo.OriginX * 1000 + x.c.RowLayoutColumnInfo.OriginY : x.c.Header.VisiblePosition)
