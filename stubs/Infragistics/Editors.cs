@@ -49,7 +49,7 @@ namespace Infragistics.Win.UltraWinEditors
             set { base.Value = value is DateTime ? (DateTime)value : Convert.ToDateTime(value); }
         }
         public DateTime DateTime { get { return base.Value; } set { base.Value = value; } }
-        public UltraDateTimeEditor() { Format = DateTimePickerFormat.Custom; CustomFormat = "yyyy-MM-dd"; }
+        public UltraDateTimeEditor() { Format = DateTimePickerFormat.Custom; CustomFormat = "yyyy-MM-dd"; base.Value = DateTime.Today; }
         public string FormatString { get { return CustomFormat; } set { if (value != "") CustomFormat = value; } }
         public string MaskInput { set { if (value.Contains("hh")) CustomFormat = "yyyy-MM-dd HH:mm"; } }
         public void BeginInit() { }
