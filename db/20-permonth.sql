@@ -1,0 +1,7 @@
+-- 钢板判定记录：谁在何时判定了哪块板（StorageTestInfo_ZH.getPerMonthJudgeCount）
+CREATE TABLE ZL_PLATEJUDGE_REC (
+  BILLETID VARCHAR2(20),
+  PLID VARCHAR2(10),
+  JUDGETIME DATE,
+  OPERATOR VARCHAR2(20)
+);
