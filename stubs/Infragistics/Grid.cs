@@ -505,7 +505,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             object v = cell.Value;
             bool eq = operand == null || operand is DBNull ? v == null || v is DBNull
-                : v != null && !(v is DBNull) && (string.Equals(v.ToString(), operand.ToString(), StringComparison.OrdinalIgnoreCase) || cell.Text == operand.ToString());
+                : string.Equals(Convert.ToString(v), operand.ToString(), StringComparison.OrdinalIgnoreCase) || cell.Text == operand.ToString();
             return op == FilterComparisionOperator.Equals ? eq : !eq;
         }
 
