@@ -29,8 +29,9 @@ namespace Report.Tests
             return Ui.Run(() => View(g).Rows.Cast<DataGridViewRow>().Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.FormattedValue)).ToArray()).ToArray());
         }
 
-        public static string Column(UltraGrid g, int i)
+        public static string Column(UltraGrid g, string caption)
         {
+            int i = Array.IndexOf(Captions(g), caption);
             return string.Join(",", Rows(g).Select(r => r[i]));
         }
 

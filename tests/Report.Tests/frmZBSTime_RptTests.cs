@@ -26,7 +26,7 @@ namespace Report.Tests
                 if (box != null) Ui.Field<UltraTextEditor>(form, box).Text = text;
             });
             Ui.Click(form, "tlbtnQuery");
-            return Shown.Column(Grid, 0);
+            return Shown.Column(Grid, "发货号");
         }
 
         [Fact]
