@@ -105,13 +105,11 @@ namespace Report.Tests
         public void ExportWritesTheShownGrid()
         {
             Query(new DateTime(2025, 7, 1), new DateTime(2025, 7, 31));
-            Ui.SavePath = Path.Combine(Path.GetTempPath(), "permonth.xls");
-            // Mono 6.8 hands no document to xdg-open: Process.Start throws "Access denied" once the file is written.
-            Exception opening = Record.Exception(() => Ui.Click(form, "tlbtnExcel"));
-            Ui.SavePath = null;
-            Assert.True(opening == null || opening is System.ComponentModel.Win32Exception);
+            string file = Ui.SavePath = Path.Combine(Path.GetTempPath(), "permonth.xls");
+            try { frmLXJY_QueryTests.Opened(() => Ui.Click(form, "tlbtnExcel")); }
+            finally { Ui.SavePath = null; }
             HSSFWorkbook book;
-            using (FileStream fs = File.OpenRead(Path.Combine(Path.GetTempPath(), "permonth.xls")))
+            using (FileStream fs = File.OpenRead(file))
                 book = new HSSFWorkbook(fs);
             string[][] sheet = Enumerable.Range(0, 4).Select(i => Enumerable.Range(0, 4).Select(j => book.GetSheetAt(0).GetRow(i).GetCell(j).StringCellValue).ToArray()).ToArray();
             Assert.Equal(new[] { new[] { "日期", "张三", "李四", "王五" } }.Concat(July), sheet);
