@@ -1438,7 +1438,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
                     string sSteelNo, sPMCID, sPlanNo, sPactNo;
 
                     sSteelNo = sPMCID = sPlanNo = sPactNo = "";
-
+                    sSteelNo = ulcmeSteelName.Text;
                     if (rdbtnSteel.Checked) // 按钢种
                         Condition += " AND A.PLANCARDNUMBER='" + sSteelNo + "'";
 
