@@ -362,6 +362,9 @@ namespace Infragistics.Win.UltraWinGrid
         DataTable table;
         DataRelation relation;
         List<UltraGridRow> shown;
+        List<object> lines = new List<object>();
+        UltraGridColumn groupBy, dragged;
+        readonly Label groupByBox = new Label { Dock = DockStyle.Top, Height = 24, BorderStyle = BorderStyle.FixedSingle, Visible = false };
         string sig;
         readonly System.Threading.Thread owner = System.Threading.Thread.CurrentThread;
         // view: the band's rows; sumView: one row of summaries under their columns; childView: child band rows of the active row.
@@ -381,7 +384,10 @@ namespace Infragistics.Win.UltraWinGrid
             view.Dock = DockStyle.Fill;
             view.VirtualMode = true;
             view.EnableHeadersVisualStyles = false;
-            view.CellValueNeeded += (s, e) => { var c = CellAt(e.RowIndex, e.ColumnIndex); if (c != null) e.Value = c.Column.Style == ColumnStyle.CheckBox ? (object)IsTrue(c.Value) : c.Text; };
+            view.CellValueNeeded += (s, e) => { var c = CellAt(e.RowIndex, e.ColumnIndex); if (c != null) e.Value = c.Column.Style == ColumnStyle.CheckBox ? (object)IsTrue(c.Value) : c.Text; else if (e.ColumnIndex == 0 && e.RowIndex < lines.Count) e.Value = lines[e.RowIndex]; };
+            // OutlookGroupBy: a column header dragged up onto the group-by box groups the rows by that column.
+            view.MouseDown += (s, e) => { var h = view.HitTest(e.X, e.Y); dragged = h.Type == DataGridViewHitTestType.ColumnHeader && groupByBox.Visible ? (UltraGridColumn)view.Columns[h.ColumnIndex].Tag : null; };
+            view.MouseUp += (s, e) => { if (dragged != null && e.Y < 0) { groupBy = dragged; dirty = true; } dragged = null; };
             view.CellValuePushed += (s, e) => { var c = CellAt(e.RowIndex, e.ColumnIndex); if (c != null) c.Value = e.Value; };
             view.CellFormatting += (s, e) => Paint(CellAt(e.RowIndex, e.ColumnIndex), e.CellStyle);
             view.CurrentCellChanged += (s, e) => { if (!syncing && view.CurrentCell != null) Activate(CellAt(view.CurrentCell.RowIndex, view.CurrentCell.ColumnIndex)); };
@@ -390,7 +396,7 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 if (syncing) return;
                 Selected.Rows.List.Clear();
-                Selected.Rows.List.AddRange(view.SelectedRows.Cast<DataGridViewRow>().OrderBy(r => r.Index).Where(r => r.Index < ShownRows.Count).Select(r => ShownRows[r.Index]));
+                Selected.Rows.List.AddRange(view.SelectedRows.Cast<DataGridViewRow>().OrderBy(r => r.Index).Where(r => r.Index < lines.Count).Select(r => lines[r.Index]).OfType<UltraGridRow>());
             };
             view.Scroll += (s, e) => sumView.HorizontalScrollingOffset = view.HorizontalScrollingOffset;
             view.ColumnWidthChanged += (s, e) => sumView.Columns[e.Column.Index].Width = e.Column.Width;
@@ -403,6 +409,7 @@ namespace Infragistics.Win.UltraWinGrid
             sumView.ReadOnly = childView.ReadOnly = true;
             sumView.Visible = childView.Visible = false;
             Controls.Add(view);
+            Controls.Add(groupByBox);
             Controls.Add(sumView);
             Controls.Add(childView);
             Application.Idle += OnIdle;
@@ -543,7 +550,7 @@ namespace Infragistics.Win.UltraWinGrid
         UltraGridCell CellAt(int row, int col)
         {
             var cols = view.Columns;
-            return row >= 0 && row < ShownRows.Count && col >= 0 && col < cols.Count ? new UltraGridCell(ShownRows[row], (UltraGridColumn)cols[col].Tag) : null;
+            return row >= 0 && row < lines.Count && lines[row] is UltraGridRow && col >= 0 && col < cols.Count ? new UltraGridCell((UltraGridRow)lines[row], (UltraGridColumn)cols[col].Tag) : null;
         }
 
         static void Paint(UltraGridCell c, DataGridViewCellStyle style)
@@ -585,7 +592,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             syncing = true;
             view.ClearSelection();
-            foreach (var r in Selected.Rows.List) { int i = ShownRows.IndexOf(r); if (i >= 0 && i < view.RowCount) view.Rows[i].Selected = true; }
+            foreach (var r in Selected.Rows.List) { int i = lines.IndexOf(r); if (i >= 0 && i < view.RowCount) view.Rows[i].Selected = true; }
             syncing = false;
         }
 
@@ -596,7 +603,8 @@ namespace Infragistics.Win.UltraWinGrid
         {
             if (IsDisposed || DisplayLayout.Bands.Count == 0 || System.Threading.Thread.CurrentThread != owner) return;
             var cols = ShownColumns();
-            string s = string.Join("|", cols.Select(c => c.Key + "\t" + c.Header.Caption + "\t" + c.Width + "\t" + c.CellActivation + "\t" + c.Header.Appearance.BackColor.ToArgb())) + Band0.ColHeadersVisible + string.Join("|", Band0.Summaries.Select(x => x.DisplayFormat));
+            bool grouping = DisplayLayout.ViewStyleBand == ViewStyleBand.OutlookGroupBy && !DisplayLayout.GroupByBox.Hidden;
+            string s = grouping + string.Join("|", cols.Select(c => c.Key + "\t" + c.Header.Caption + "\t" + c.Width + "\t" + c.CellActivation + "\t" + c.Header.Appearance.BackColor.ToArgb())) + Band0.ColHeadersVisible + string.Join("|", Band0.Summaries.Select(x => x.DisplayFormat));
             if (s == sig && !dirty) return;
             syncing = true;
             if (s != sig)
@@ -619,8 +627,14 @@ namespace Infragistics.Win.UltraWinGrid
                 view.ColumnHeadersVisible = Band0.ColHeadersVisible;
                 sig = s;
             }
+            var by = grouping && Band0.Columns.List.Contains(groupBy) ? groupBy : null;
+            groupByBox.Visible = grouping;
+            groupByBox.Text = by != null ? by.Header.Caption : DisplayLayout.GroupByBox.Prompt ?? "拖动列标题到此处，按该列分组";
+            lines = by != null
+                ? ShownRows.GroupBy(r => r.Cells[by.Key].Text).OrderBy(g => g.Key, StringComparer.Ordinal).SelectMany(g => new object[] { by.Header.Caption + " : " + g.Key + " (" + g.Count() + ")" }.Concat(g)).ToList()
+                : ShownRows.Cast<object>().ToList();
             view.RowCount = 0;
-            view.RowCount = ShownRows.Count;
+            view.RowCount = lines.Count;
             view.Invalidate();
             sumView.Rows.Clear();
             sumView.Visible = Band0.Summaries.Count > 0 && cols.Count > 0;
