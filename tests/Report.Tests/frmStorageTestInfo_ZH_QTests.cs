@@ -164,6 +164,27 @@ namespace Report.Tests
         }
 
         [Fact]
+        public void GroupingGroupsTheRowsByAHeaderDraggedOntoTheBox()
+        {
+            Query(() => F<UltraCheckEditor>("ulchkGroup").Checked = true);
+            UltraGrid g = F<UltraGrid>("ultraGrid1");
+            DataGridView view = Ui.Field<DataGridView>(g, "view");
+            Func<object[], object> on = a => typeof(DataGridView).GetMethod((string)a[0], BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, a.Skip(1).ToArray());
+            Ui.Run(() =>
+            {
+                Application.RaiseIdle(EventArgs.Empty);
+                Rectangle r = view.GetCellDisplayRectangle(view.Columns["PID"].Index, -1, true);
+                on(new object[] { "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, r.X + 5, r.Y + 5, 0) });
+                on(new object[] { "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, r.X + 5, -10, 0) });
+                Application.RaiseIdle(EventArgs.Empty);
+            });
+            Assert.Equal(new[] { "轧批号 : T2506001 (2)", "轧批号 : T2506002 (2)", "轧批号 : T2506003 (3)", "轧批号 : T2506004 (1)" }, Ui.Field<List<object>>(g, "lines").OfType<string>());
+            Ui.Run(() => { F<UltraCheckEditor>("ulchkGroup").Checked = false; Application.RaiseIdle(EventArgs.Empty); });
+            Assert.Equal(8, Ui.Field<List<object>>(g, "lines").OfType<UltraGridRow>().Count());
+            Assert.Empty(Ui.Field<List<object>>(g, "lines").OfType<string>());
+        }
+
+        [Fact]
         public void ExportWritesTheShownRows()
         {
             Query(() => Check("rdbtnPMCID", "T2506003", "ultxtBH"));
