@@ -169,13 +169,15 @@ namespace Report.Tests
             Query(() => F<UltraCheckEditor>("ulchkGroup").Checked = true);
             UltraGrid g = F<UltraGrid>("ultraGrid1");
             DataGridView view = Ui.Field<DataGridView>(g, "view");
-            Func<object[], object> on = a => typeof(DataGridView).GetMethod((string)a[0], BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, a.Skip(1).ToArray());
+            void Mouse(string on, int x, int y) =>
+                typeof(DataGridView).GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+            // the 轧批号 header dragged up onto the group-by box
             Ui.Run(() =>
             {
                 Application.RaiseIdle(EventArgs.Empty);
                 Rectangle r = view.GetCellDisplayRectangle(view.Columns["PID"].Index, -1, true);
-                on(new object[] { "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, r.X + 5, r.Y + 5, 0) });
-                on(new object[] { "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, r.X + 5, -10, 0) });
+                Mouse("OnMouseDown", r.X + 5, r.Y + 5);
+                Mouse("OnMouseUp", r.X + 5, -10);
                 Application.RaiseIdle(EventArgs.Empty);
             });
             Assert.Equal(new[] { "轧批号 : T2506001 (2)", "轧批号 : T2506002 (2)", "轧批号 : T2506003 (3)", "轧批号 : T2506004 (1)" }, Ui.Field<List<object>>(g, "lines").OfType<string>());
