@@ -58,9 +58,22 @@ namespace Infragistics.Win.UltraWinGrid.ExcelExport
 
 namespace Infragistics.Win.Printing
 {
-    public class UltraPrintPreviewDialog : PrintPreviewDialog
+    // A window showing the grid document's pages one under another.
+    public class UltraPrintPreviewDialog : Form
     {
-        public UltraPrintPreviewDialog(IContainer container) { container.Add(this); }
+        public UltraPrintPreviewDialog(IContainer container) { container.Add(this); Text = "打印预览"; AutoScroll = true; Size = new System.Drawing.Size(1200, 800); }
+        public System.Drawing.Printing.PrintDocument Document { get; set; }
+        public new DialogResult ShowDialog()
+        {
+            Controls.Clear();
+            int y = 0;
+            foreach (var page in ((UltraWinGrid.UltraGridPrintDocument)Document).Pages())
+            {
+                Controls.Add(new PictureBox { Image = page, Size = page.Size, Top = y });
+                y += page.Height + 8;
+            }
+            return base.ShowDialog();
+        }
     }
 }
 

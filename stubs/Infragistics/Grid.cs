@@ -674,5 +674,25 @@ namespace Infragistics.Win.UltraWinGrid
             while (next < rows.Count && y + 2 * h <= e.MarginBounds.Bottom) { var row = rows[next++]; line(c => row.Cells[c.Key].Text); }
             e.HasMorePages = next < rows.Count;
         }
+
+        // The pages drawn on A4 landscape images at 100 dpi (Mono's PrintDocument.Print needs an installed printer).
+        internal List<Image> Pages()
+        {
+            var pages = new List<Image>();
+            System.Drawing.Printing.PrintPageEventArgs e;
+            OnBeginPrint(new System.Drawing.Printing.PrintEventArgs());
+            do
+            {
+                var page = new Bitmap(1169, 827);
+                using (var g = Graphics.FromImage(page))
+                {
+                    g.Clear(Color.White);
+                    e = new System.Drawing.Printing.PrintPageEventArgs(g, new Rectangle(100, 100, 969, 627), new Rectangle(0, 0, 1169, 827), null);
+                    OnPrintPage(e);
+                }
+                pages.Add(page);
+            } while (e.HasMorePages);
+            return pages;
+        }
     }
 }
