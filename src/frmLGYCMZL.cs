@@ -240,6 +240,18 @@ namespace Core.TelreNex.Client.ZLGL.Report
             DoQuery();
             this.Cursor = Cursors.Default;
         }
+
+        private void bPrint_Click(object sender, EventArgs e)
+        {
+            ultraPrintPreviewDialog1.ShowDialog();
+        }
+
+        private void bExc_Click(object sender, EventArgs e)
+        {
+            string fileName = System.IO.Path.Combine(System.IO.Directory.GetCurrentDirectory(), this.Text + DateTime.Now.ToString("yyMMdd") + ".xls");
+            ultraGridExcelExporter1.Export(ultraGrid1, fileName);
+            Process.Start(fileName);
+        }
         #region Component Designer generated code
 
         /// <summary> 
@@ -755,6 +767,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
             this.bExc.Size = new System.Drawing.Size(72, 24);
             this.bExc.TabIndex = 26;
             this.bExc.Text = "导出Excel";
+            this.bExc.Click += new System.EventHandler(this.bExc_Click);
             // 
             // bPrint
             // 
@@ -763,6 +776,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
             this.bPrint.Size = new System.Drawing.Size(48, 24);
             this.bPrint.TabIndex = 25;
             this.bPrint.Text = "打印";
+            this.bPrint.Click += new System.EventHandler(this.bPrint_Click);
             // 
             // ultraGridPrintDocument1
             // 
