@@ -366,6 +366,8 @@ namespace Infragistics.Win.UltraWinGrid
         readonly System.Threading.Thread owner = System.Threading.Thread.CurrentThread;
         // view: the band's rows; sumView: one row of summaries under their columns; childView: child band rows of the active row.
         readonly DataGridView view = new DataGridView(), sumView = new DataGridView(), childView = new DataGridView();
+        // head: the row layout's label-only group headers over their columns, a line per OriginY.
+        readonly Panel head = new Panel { Dock = DockStyle.Top, Height = 0 };
 
         public UltraGrid()
         {
@@ -392,7 +394,8 @@ namespace Infragistics.Win.UltraWinGrid
                 Selected.Rows.List.Clear();
                 Selected.Rows.List.AddRange(view.SelectedRows.Cast<DataGridViewRow>().OrderBy(r => r.Index).Where(r => r.Index < ShownRows.Count).Select(r => ShownRows[r.Index]));
             };
-            view.Scroll += (s, e) => sumView.HorizontalScrollingOffset = view.HorizontalScrollingOffset;
+            view.Scroll += (s, e) => { sumView.HorizontalScrollingOffset = view.HorizontalScrollingOffset; head.Invalidate(); };
+            head.Paint += PaintHead;
             view.ColumnWidthChanged += (s, e) => sumView.Columns[e.Column.Index].Width = e.Column.Width;
             sumView.ColumnHeadersVisible = false;
             sumView.DefaultCellStyle.BackColor = sumView.DefaultCellStyle.SelectionBackColor = SystemColors.Control;
@@ -405,6 +408,7 @@ namespace Infragistics.Win.UltraWinGrid
             Controls.Add(view);
             Controls.Add(sumView);
             Controls.Add(childView);
+            Controls.Add(head);
             Application.Idle += OnIdle;
         }
 
@@ -596,7 +600,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             if (IsDisposed || DisplayLayout.Bands.Count == 0 || System.Threading.Thread.CurrentThread != owner) return;
             var cols = ShownColumns();
-            string s = string.Join("|", cols.Select(c => c.Key + "\t" + c.Header.Caption + "\t" + c.Width + "\t" + c.CellActivation + "\t" + c.Header.Appearance.BackColor.ToArgb())) + Band0.ColHeadersVisible + string.Join("|", Band0.Summaries.Select(x => x.DisplayFormat));
+            string s = string.Join("|", cols.Select(c => c.Key + "\t" + c.Header.Caption + "\t" + c.Width + "\t" + c.CellActivation + "\t" + c.Header.Appearance.BackColor.ToArgb())) + Band0.ColHeadersVisible + string.Join("|", Band0.Summaries.Select(x => x.DisplayFormat)) + string.Join("|", Groups().Select(c => c.Header.Caption));
             if (s == sig && !dirty) return;
             syncing = true;
             if (s != sig)
@@ -617,6 +621,8 @@ namespace Infragistics.Win.UltraWinGrid
                     sumView.Columns[sumView.Columns.Add(c.Key, "")].Width = vc.Width;
                 }
                 view.ColumnHeadersVisible = Band0.ColHeadersVisible;
+                head.Height = 22 * Groups().Select(c => c.RowLayoutColumnInfo.OriginY).Distinct().Count();
+                head.Invalidate();
                 sig = s;
             }
             view.RowCount = 0;
@@ -636,6 +642,30 @@ namespace Infragistics.Win.UltraWinGrid
             dirty = false;
             syncing = false;
             ShowSelection();
+        }
+
+        IEnumerable<UltraGridColumn> Groups()
+        {
+            return Band0.UseRowLayout ? Band0.Columns.Where(c => !c.Hidden && c.RowLayoutColumnInfo.LabelPosition == LabelPosition.LabelOnly) : Enumerable.Empty<UltraGridColumn>();
+        }
+
+        void PaintHead(object sender, PaintEventArgs e)
+        {
+            var levels = Groups().Select(c => c.RowLayoutColumnInfo.OriginY).Distinct().OrderBy(y => y).ToList();
+            var centre = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center };
+            foreach (var g in Groups())
+            {
+                var info = g.RowLayoutColumnInfo;
+                int x = (view.RowHeadersVisible ? view.RowHeadersWidth : 0) - view.HorizontalScrollingOffset, w = 0;
+                foreach (DataGridViewColumn vc in view.Columns)
+                {
+                    int ox = ((UltraGridColumn)vc.Tag).RowLayoutColumnInfo.OriginX;
+                    if (ox < info.OriginX) x += vc.Width; else if (ox < info.OriginX + info.SpanX) w += vc.Width;
+                }
+                var r = new Rectangle(x, levels.IndexOf(info.OriginY) * 22, w, 22);
+                e.Graphics.DrawRectangle(SystemPens.ControlDark, r.X, r.Y, r.Width - 1, r.Height - 1);
+                e.Graphics.DrawString(g.Header.Caption, Font, Brushes.Black, r, centre);
+            }
         }
 
         protected override void Dispose(bool disposing)
