@@ -71,14 +71,14 @@ namespace Report.Tests
         {
             Assert.Equal(new[] { "CZ2501001", "CZ2501002" }, Query());
             Assert.Equal("已判", Cell(0, "DETERMINANTSTATE"));
-            Assert.Equal("0.1600", Cell(0, "C"));
-            Assert.Equal("0.0250", Cell(1, "NB"));
+            Assert.Equal("0.16", Cell(0, "C"));
+            Assert.Equal("0.025", Cell(1, "NB"));
             Assert.Equal("合格", Cell(0, "P_401804"));
-            Assert.Equal("120.00", Cell(0, "P_401807_A"));
+            Assert.Equal("120", Cell(0, "P_401807_A"));
             Assert.Equal("0.71", Cell(1, "P_401816"));
-            Assert.Equal(new[] { "-20", "80.00", "85.00", "96.00", "87.00" }, new[] { "T", "1", "2", "3", "A" }.Select(k => Cell(1, "P_401806_" + k)));
-            Assert.Equal("62.50", Cell(1, "P_401810_A"));
-            Assert.Equal("38.00", Cell(1, "P_401813_A"));
+            Assert.Equal(new[] { "-20", "80", "85", "96", "87" }, new[] { "T", "1", "2", "3", "A" }.Select(k => Cell(1, "P_401806_" + k)));
+            Assert.Equal("62.5", Cell(1, "P_401810_A"));
+            Assert.Equal("38", Cell(1, "P_401813_A"));
             Assert.Equal(86, Ui.Run(() => ((System.Data.DataSet)Grid.DataSource).Tables[0].Columns.Count));
         }
 

@@ -59,7 +59,7 @@ namespace Report.Tests
             Assert.Equal(new[] { "Z向", "冲击", "落锤", "冲击" }, Texts("PHYNAME"));
             Assert.Equal(new[] { "正常样", "正常样", "复验样", "正常样" }, Texts("SAMPLINGTYPE"));
             Assert.Equal("复验样", Texts("S_TYPE")[2]);
-            Assert.Equal("128.00", Texts("VAL3")[1]);
+            Assert.Equal("128", Texts("VAL3")[1]);
         }
 
         [Fact]
