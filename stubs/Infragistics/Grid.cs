@@ -646,7 +646,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         IEnumerable<UltraGridColumn> Groups()
         {
-            return Band0.UseRowLayout ? Band0.Columns.Where(c => !c.Hidden && c.RowLayoutColumnInfo.LabelPosition == LabelPosition.LabelOnly) : Enumerable.Empty<UltraGridColumn>();
+            return Band0.UseRowLayout ? Band0.Columns.Where(c => !c.Hidden && c.RowLayoutColumnInfo.LabelPosition != LabelPosition.Default) : Enumerable.Empty<UltraGridColumn>();
         }
 
         void PaintHead(object sender, PaintEventArgs e)
