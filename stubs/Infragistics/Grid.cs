@@ -366,7 +366,7 @@ namespace Infragistics.Win.UltraWinGrid
         readonly System.Threading.Thread owner = System.Threading.Thread.CurrentThread;
         // view: the band's rows; sumView: one row of summaries under their columns; childView: child band rows of the active row.
         readonly DataGridView view = new DataGridView(), sumView = new DataGridView(), childView = new DataGridView();
-        // head: the row layout's label-only group headers over their columns, a line per OriginY.
+        // head: the row layout's group heads (columns shown as a label only) over their columns, a line per OriginY.
         readonly Panel head = new Panel { Dock = DockStyle.Top, Height = 0 };
 
         public UltraGrid()
