@@ -369,6 +369,8 @@ namespace Infragistics.Win.UltraWinGrid
         readonly System.Threading.Thread owner = System.Threading.Thread.CurrentThread;
         // view: the band's rows; sumView: one row of summaries under their columns; childView: child band rows of the active row.
         readonly DataGridView view = new DataGridView(), sumView = new DataGridView(), childView = new DataGridView();
+        // head: the row layout's group heads (columns shown as a label only) over their columns, a line per OriginY.
+        readonly Panel head = new Panel { Dock = DockStyle.Top, Height = 0 };
 
         public UltraGrid()
         {
@@ -398,7 +400,8 @@ namespace Infragistics.Win.UltraWinGrid
                 Selected.Rows.List.Clear();
                 Selected.Rows.List.AddRange(view.SelectedRows.Cast<DataGridViewRow>().OrderBy(r => r.Index).Where(r => r.Index < lines.Count).Select(r => lines[r.Index]).OfType<UltraGridRow>());
             };
-            view.Scroll += (s, e) => sumView.HorizontalScrollingOffset = view.HorizontalScrollingOffset;
+            view.Scroll += (s, e) => { sumView.HorizontalScrollingOffset = view.HorizontalScrollingOffset; head.Invalidate(); };
+            head.Paint += PaintHead;
             view.ColumnWidthChanged += (s, e) => sumView.Columns[e.Column.Index].Width = e.Column.Width;
             sumView.ColumnHeadersVisible = false;
             sumView.DefaultCellStyle.BackColor = sumView.DefaultCellStyle.SelectionBackColor = SystemColors.Control;
@@ -412,6 +415,7 @@ namespace Infragistics.Win.UltraWinGrid
             Controls.Add(groupByBox);
             Controls.Add(sumView);
             Controls.Add(childView);
+            Controls.Add(head);
             Application.Idle += OnIdle;
         }
 
@@ -604,7 +608,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (IsDisposed || DisplayLayout.Bands.Count == 0 || System.Threading.Thread.CurrentThread != owner) return;
             var cols = ShownColumns();
             bool grouping = DisplayLayout.ViewStyleBand == ViewStyleBand.OutlookGroupBy && !DisplayLayout.GroupByBox.Hidden;
-            string s = grouping + string.Join("|", cols.Select(c => c.Key + "\t" + c.Header.Caption + "\t" + c.Width + "\t" + c.CellActivation + "\t" + c.Header.Appearance.BackColor.ToArgb())) + Band0.ColHeadersVisible + string.Join("|", Band0.Summaries.Select(x => x.DisplayFormat));
+            string s = grouping + string.Join("|", cols.Select(c => c.Key + "\t" + c.Header.Caption + "\t" + c.Width + "\t" + c.CellActivation + "\t" + c.Header.Appearance.BackColor.ToArgb())) + Band0.ColHeadersVisible + string.Join("|", Band0.Summaries.Select(x => x.DisplayFormat)) + string.Join("|", Groups().Select(c => c.Header.Caption));
             if (s == sig && !dirty) return;
             syncing = true;
             if (s != sig)
@@ -625,6 +629,8 @@ namespace Infragistics.Win.UltraWinGrid
                     sumView.Columns[sumView.Columns.Add(c.Key, "")].Width = vc.Width;
                 }
                 view.ColumnHeadersVisible = Band0.ColHeadersVisible;
+                head.Height = 22 * Groups().Select(c => c.RowLayoutColumnInfo.OriginY).Distinct().Count();
+                head.Invalidate();
                 sig = s;
             }
             var by = grouping && Band0.Columns.List.Contains(groupBy) ? groupBy : null;
@@ -650,6 +656,30 @@ namespace Infragistics.Win.UltraWinGrid
             dirty = false;
             syncing = false;
             ShowSelection();
+        }
+
+        IEnumerable<UltraGridColumn> Groups()
+        {
+            return Band0.UseRowLayout ? Band0.Columns.Where(c => !c.Hidden && c.RowLayoutColumnInfo.LabelPosition != LabelPosition.Default) : Enumerable.Empty<UltraGridColumn>();
+        }
+
+        void PaintHead(object sender, PaintEventArgs e)
+        {
+            var levels = Groups().Select(c => c.RowLayoutColumnInfo.OriginY).Distinct().OrderBy(y => y).ToList();
+            var centre = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center };
+            foreach (var g in Groups())
+            {
+                var info = g.RowLayoutColumnInfo;
+                int x = (view.RowHeadersVisible ? view.RowHeadersWidth : 0) - view.HorizontalScrollingOffset, w = 0;
+                foreach (DataGridViewColumn vc in view.Columns)
+                {
+                    int ox = ((UltraGridColumn)vc.Tag).RowLayoutColumnInfo.OriginX;
+                    if (ox < info.OriginX) x += vc.Width; else if (ox < info.OriginX + info.SpanX) w += vc.Width;
+                }
+                var r = new Rectangle(x, levels.IndexOf(info.OriginY) * 22, w, 22);
+                e.Graphics.DrawRectangle(SystemPens.ControlDark, r.X, r.Y, r.Width - 1, r.Height - 1);
+                e.Graphics.DrawString(g.Header.Caption, Font, Brushes.Black, r, centre);
+            }
         }
 
         protected override void Dispose(bool disposing)
@@ -687,6 +717,26 @@ namespace Infragistics.Win.UltraWinGrid
             line(c => c.Header.Caption);
             while (next < rows.Count && y + 2 * h <= e.MarginBounds.Bottom) { var row = rows[next++]; line(c => row.Cells[c.Key].Text); }
             e.HasMorePages = next < rows.Count;
+        }
+
+        // The pages drawn on A4 landscape images at 100 dpi (Mono's PrintDocument.Print needs an installed printer).
+        internal List<Image> Pages()
+        {
+            var pages = new List<Image>();
+            System.Drawing.Printing.PrintPageEventArgs e;
+            OnBeginPrint(new System.Drawing.Printing.PrintEventArgs());
+            do
+            {
+                var page = new Bitmap(1169, 827);
+                using (var g = Graphics.FromImage(page))
+                {
+                    g.Clear(Color.White);
+                    e = new System.Drawing.Printing.PrintPageEventArgs(g, new Rectangle(100, 100, 969, 627), new Rectangle(0, 0, 1169, 827), null);
+                    OnPrintPage(e);
+                }
+                pages.Add(page);
+            } while (e.HasMorePages);
+            return pages;
         }
     }
 }
