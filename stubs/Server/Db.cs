@@ -19,6 +19,7 @@ namespace Core.TelreNex.Server
         public static DataSet Query(string sql, params object[] values)
         {
             sql = Regex.Replace(sql, @"(REPLACE\s*\((?:[^,()']|\([^()]*\))+,\s*'[^']*')\s*\)", "$1,'')", RegexOptions.IgnoreCase);
+            sql = Regex.Replace(sql, @"\bto_char\s*\(\s*(\w+)\s*\)", "($1||'')", RegexOptions.IgnoreCase);
             DataSet raw = new DataSet();
             using (MySqlConnection conn = new MySqlConnection(ConnectionString))
             {
