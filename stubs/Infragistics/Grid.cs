@@ -467,7 +467,7 @@ namespace Infragistics.Win.UltraWinGrid
             band.Columns.List.RemoveAll(c => c.Added && (t == null || !t.Columns.Contains(c.Key)));
             if (t != null)
                 foreach (DataColumn dc in t.Columns)
-                    if (!band.Columns.Exists(dc.ColumnName)) band.Columns.Add(new UltraGridColumn(dc.ColumnName) { Added = true, DataType = dc.DataType });
+                    if (!band.Columns.Exists(dc.ColumnName)) band.Columns.Add(new UltraGridColumn(dc.ColumnName) { Added = true, DataType = dc.DataType, Header = { Caption = dc.Caption } });
         }
 
         void AddRow(DataRow r)
