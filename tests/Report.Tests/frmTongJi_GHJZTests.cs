@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Core.TelreNex.Client.ZLGL.Report;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using NPOI.HSSF.UserModel;
@@ -9,160 +10,175 @@ using Xunit;
 
 namespace Report.Tests
 {
-    [Collection("ui")]
-    public class frmTongJi_GHJZTests
+    [Collection("services")]
+    public class frmTongJi_GHJZTests : IDisposable
     {
-        static Form Open() { return Ui.Open("高附加值产量统计"); }
+        frmTongJi_GHJZ form = Ui.Open<frmTongJi_GHJZ>("frmTongJi_GHJZ");
 
-        static void Activate(Form f, int row, int col)
+        public void Dispose()
         {
-            var g = f.Get<UltraGrid>("ulgridSSteel");
-            g.ActiveRow = g.Rows[row];
-            g.ActiveCell = g.Rows[row].Cells[col];
+            Ui.Run(() => { if (!form.IsDisposed) form.Close(); });
         }
 
-        // 显示所选产线的牌号，选中 grades 后加入第 col 栏的牌号行
-        static void AddSteel(Form f, int col, params string[] grades)
+        T F<T>(string name) { return Ui.Field<T>(form, name); }
+        UltraGrid Config { get { return F<UltraGrid>("ulgridSSteel"); } }
+        void Press(string button) { F<Button>(button).PerformClick(); }
+
+        /// <summary>Clicks the toolbar button with this caption (the GHJZ/Spec_GP toolbar manager is ultlbrmPZGG).</summary>
+        internal static bool Tool(Control c, string caption)
         {
-            f.Get<TabControl>("ultraTabControl1").SelectedIndex = 0;
-            var lines = f.Get<ListView>("lvwCX");
-            foreach (ListViewItem i in lines.Items) i.Checked = (string)i.Tag == "4001HB1" || (string)i.Tag == "4001ZB1";
-            f.Press("btnShowSteel");
-            var all = f.Get<UltraGrid>("ulgridAllSteel");
-            foreach (var r in all.Rows) r.Selected = grades.Contains(r.Cells[0].Text);
-            Activate(f, 0, col);
-            f.Press("btnAddSteel");
+            foreach (Control x in c.Controls)
+            {
+                ToolStripItem i = (x as ToolStrip)?.Items.Cast<ToolStripItem>().FirstOrDefault(t => t.Text == caption);
+                if (i != null) { i.PerformClick(); return true; }
+                if (Tool(x, caption)) return true;
+            }
+            return false;
         }
 
-        static void AddSpec(Form f, int col, string lo, string op, string hi)
+        string[] Messages(Action a)
         {
-            f.Get<TabControl>("ultraTabControl1").SelectedIndex = 1;
-            var spec = f.Get<UltraGrid>("ulgridSpecInfo");
+            Ui.Messages.Clear();
+            Ui.Run(a);
+            return Ui.Messages.ToArray();
+        }
+
+        void Activate(int row, int col)
+        {
+            Config.ActiveRow = Config.Rows[row];
+            Config.ActiveCell = Config.Rows[row].Cells[col];
+        }
+
+        // On the PH tab: the grades of the plate and medium plate mills shown, grades selected, added into slot col.
+        void AddSteel(int col, params string[] grades)
+        {
+            F<TabControl>("ultraTabControl1").SelectedIndex = 0;
+            foreach (ListViewItem i in F<ListView>("lvwCX").Items) i.Checked = (string)i.Tag == "4001HB1" || (string)i.Tag == "4001ZB1";
+            Press("btnShowSteel");
+            foreach (var r in F<UltraGrid>("ulgridAllSteel").Rows) r.Selected = grades.Contains(r.Cells[0].Text);
+            Activate(0, col);
+            Press("btnAddSteel");
+        }
+
+        // On the GG tab: the first spec row set to lo op hi, added into the spec row of slot col.
+        void AddSpec(int col, string lo, string op, string hi)
+        {
+            F<TabControl>("ultraTabControl1").SelectedIndex = 1;
+            var spec = F<UltraGrid>("ulgridSpecInfo");
             spec.ActiveRow = spec.Rows[0];
             spec.Rows[0].Cells[0].Value = lo;
             spec.Rows[0].Cells[1].Value = op;
             spec.Rows[0].Cells[2].Value = hi;
-            Activate(f, 2, col);
-            f.Press("btnAddSpec");
+            Activate(2, col);
+            Press("btnAddSpec");
         }
 
-        static UltraGridRow[] Config(Form f) { return f.Get<UltraGrid>("ulgridSSteel").Rows.ToArray(); }
-
-        // 两个统计项（牌号、别名、规格）经按钮配置好，第三栏清空；查询 2024-05-01 至 2024-05-25
-        static void Configure(Form f)
+        // Two slots (grades, alias, spec) set through the buttons, the third cleared; 2024-05-01 to 2024-05-25.
+        void Configure()
         {
-            AddSteel(f, 1, "GHQ345R", "GHAH36");
-            AddSteel(f, 2, "GHX70");
-            AddSpec(f, 1, "", "<=", "40");
-            AddSpec(f, 2, "20", "~", "60");
-            var rows = Config(f);
-            rows[1].Cells[1].Value = "船容板";
-            rows[1].Cells[2].Value = "管线钢";
-            Activate(f, 0, 3);
-            f.Press("btnClear");
-            f.Get<UltraDateTimeEditor>("uldteBYSJ_S").Value = new DateTime(2024, 5, 1);
-            f.Get<UltraDateTimeEditor>("uldteBYSJ_E").Value = new DateTime(2024, 5, 25);
+            AddSteel(1, "GHQ345R", "GHAH36");
+            AddSteel(2, "GHX70");
+            AddSpec(1, "", "<=", "40");
+            AddSpec(2, "20", "~", "60");
+            Config.Rows[1].Cells[1].Value = "船容板";
+            Config.Rows[1].Cells[2].Value = "管线钢";
+            Activate(0, 3);
+            Press("btnClear");
+            F<UltraDateTimeEditor>("uldteBYSJ_S").Value = new DateTime(2024, 5, 1);
+            F<UltraDateTimeEditor>("uldteBYSJ_E").Value = new DateTime(2024, 5, 25);
         }
 
         [Fact]
-        public void Load_lists_the_lines_and_the_configuration_rows()
+        public void LoadListsTheLinesAndTheConfigurationRows()
         {
-            var f = Open();
-            var lines = f.Get<ListView>("lvwCX").Items.Cast<ListViewItem>();
-            Assert.Contains(lines, i => i.Text == "厚板厂" && (string)i.Tag == "4001HB1");
-            var g = f.Get<UltraGrid>("ulgridSSteel");
-            Assert.Equal(3, g.Rows.Count);
-            Assert.Equal("ZHBGHJZ", g.Rows[0].Cells[0].Text);
-            Assert.False(g.DisplayLayout.Bands[0].ColHeadersVisible);
-            Assert.True(g.DisplayLayout.Bands[0].Columns[0].Hidden);
-            Assert.True(g.DisplayLayout.Bands[0].Columns["SELVALUE"].Hidden);
-            Ui.Done(f);
+            Ui.Run(() =>
+            {
+                Assert.Contains(F<ListView>("lvwCX").Items.Cast<ListViewItem>(), i => i.Text == "厚板厂" && (string)i.Tag == "4001HB1");
+                var band = Config.DisplayLayout.Bands[0];
+                Assert.Equal(3, Config.Rows.Count);
+                Assert.Equal("ZHBGHJZ", Config.Rows[0].Cells[0].Text);
+                Assert.False(band.ColHeadersVisible);
+                Assert.True(band.Columns[0].Hidden && band.Columns["SELVALUE"].Hidden);
+            });
         }
 
         [Fact]
-        public void Show_steel_lists_the_grades_of_the_checked_lines()
+        public void ShowSteelListsTheGradesOfTheCheckedLines()
         {
-            var f = Open();
-            foreach (ListViewItem i in f.Get<ListView>("lvwCX").Items) i.Checked = (string)i.Tag == "4001HB1";
-            f.Press("btnShowSteel");
-            var grades = f.Get<UltraGrid>("ulgridAllSteel").Rows.Select(r => r.Cells[0].Text).ToList();
+            var grades = Ui.Run(() =>
+            {
+                foreach (ListViewItem i in F<ListView>("lvwCX").Items) i.Checked = (string)i.Tag == "4001HB1";
+                Press("btnShowSteel");
+                return F<UltraGrid>("ulgridAllSteel").Rows.Select(r => r.Cells[0].Text).ToList();
+            });
             Assert.Contains("GHQ345R", grades);
             Assert.Contains("GHAH36", grades);
             Assert.DoesNotContain("GHX70", grades);
-            Ui.Done(f);
         }
 
         [Fact]
-        public void Add_steel_joins_the_selected_grades_into_the_first_row_only()
+        public void AddSteelJoinsTheSelectedGradesAndRefusesTheAliasRow()
         {
-            var f = Open();
-            AddSteel(f, 1, "GHQ345R", "GHAH36");
-            Assert.Equal("GHAH36、GHQ345R", Config(f)[0].Cells[1].Text);
-            Activate(f, 1, 1);
-            Assert.Equal(new[] { "请在第一行进行统计牌号维护，请重新点击第一行！" }, Ui.Messages(() => f.Press("btnAddSteel")));
-            Ui.Done(f);
+            Assert.Equal("GHAH36、GHQ345R", Ui.Run(() => { AddSteel(1, "GHQ345R", "GHAH36"); return Config.Rows[0].Cells[1].Text; }));
+            Assert.Equal(new[] { "请在第一行进行统计牌号维护，请重新点击第一行！" }, Messages(() => { Activate(1, 1); Press("btnAddSteel"); }));
         }
 
         [Fact]
-        public void Add_spec_writes_the_thickness_condition_and_clear_empties_the_cell()
+        public void AddSpecWritesTheThicknessConditionAndClearEmptiesTheCell()
         {
-            var f = Open();
-            AddSpec(f, 1, "", "<", "40");
-            Assert.Equal("ply < 40 ", Config(f)[2].Cells[1].Text);
-            AddSpec(f, 1, "20", "~", "60");
-            Assert.Equal("(ply >=20 and ply <=60)", Config(f)[2].Cells[1].Text);
-            Assert.Equal(new[] { "下限或上限不能为空，请检查！" }, Ui.Messages(() => AddSpec(f, 1, "", "~", "60")));
-            Activate(f, 0, 1);
-            Assert.Equal(new[] { "请在第三行进行统计规格维护，请重新点击第三行！" }, Ui.Messages(() => f.Press("btnAddSpec")));
-            Activate(f, 2, 1);
-            f.Press("btnClear");
-            Assert.Equal("", Config(f)[2].Cells[1].Text);
-            Ui.Done(f);
+            Assert.Equal("ply < 40 ", Ui.Run(() => { AddSpec(1, "", "<", "40"); return Config.Rows[2].Cells[1].Text; }));
+            Assert.Equal("(ply >=20 and ply <=60)", Ui.Run(() => { AddSpec(1, "20", "~", "60"); return Config.Rows[2].Cells[1].Text; }));
+            Assert.Equal(new[] { "下限或上限不能为空，请检查！" }, Messages(() => AddSpec(1, "", "~", "60")));
+            Assert.Equal(new[] { "请在第三行进行统计规格维护，请重新点击第三行！" }, Messages(() => { Activate(0, 1); Press("btnAddSpec"); }));
+            Assert.Equal("", Ui.Run(() => { Activate(2, 1); Press("btnClear"); return Config.Rows[2].Cells[1].Text; }));
         }
 
         [Fact]
-        public void Query_sums_the_output_per_alias_and_saves_the_configuration()
+        public void QuerySumsTheOutputPerAliasAndTheSavedConfigurationLoadsNextTime()
         {
-            var f = Open();
-            Configure(f);
-            f.Tool("查询(&Q)");
-            var r = f.Get<UltraGrid>("ulgridShowData").Rows.Single();
-            Assert.Equal("高附加值", r.Cells["高附加值"].Text);
-            Assert.Equal(97m, r.Cells["船容板"].Value);
-            Assert.Equal(55m, r.Cells["管线钢"].Value);
-            f.Tool("关闭(&C)");
-            Assert.True(f.IsDisposed);
-            Ui.Done(f);
-
-            f = Open();
-            var c = Config(f);
-            Assert.Equal(new[] { "GHAH36、GHQ345R", "船容板", "ply <= 40 " }, c.Select(x => x.Cells[1].Text));
-            Assert.Equal(new[] { "GHX70", "管线钢", "(ply >=20 and ply <=60)" }, c.Select(x => x.Cells[2].Text));
-            Ui.Done(f);
+            var row = Ui.Run(() =>
+            {
+                Configure();
+                Tool(form, "查询(&Q)");
+                return F<UltraGrid>("ulgridShowData").Rows.Single().Cells;
+            });
+            Ui.Run(() =>
+            {
+                Assert.Equal("高附加值", row["高附加值"].Text);
+                Assert.Equal(97m, row["船容板"].Value);
+                Assert.Equal(55m, row["管线钢"].Value);
+                Tool(form, "关闭(&C)");
+                Assert.True(form.IsDisposed);
+            });
+            form = Ui.Open<frmTongJi_GHJZ>("frmTongJi_GHJZ");
+            Ui.Run(() =>
+            {
+                Assert.Equal(new[] { "GHAH36、GHQ345R", "船容板", "ply <= 40 " }, Config.Rows.Select(r => r.Cells[1].Text));
+                Assert.Equal(new[] { "GHX70", "管线钢", "(ply >=20 and ply <=60)" }, Config.Rows.Select(r => r.Cells[2].Text));
+            });
         }
 
         [Fact]
-        public void Query_needs_an_alias_and_a_spec_and_at_least_one_grade()
+        public void QueryNeedsAnAliasAndASpecAndAtLeastOneGrade()
         {
-            var f = Open();
-            Configure(f);
-            Config(f)[1].Cells[2].Value = "";
-            Assert.Equal(new[] { "需统计的牌号对应的牌号别名和规格不能为空！请设置好再重新查询。" }, Ui.Messages(() => f.Tool("查询(&Q)")));
-            Activate(f, 0, 1);
-            f.Press("btnClear");
-            Assert.Equal(new[] { "您还没有添加要查询的牌号！请先添加您要查询的牌号！" }, Ui.Messages(() => f.Tool("查询(&Q)")));
-            Ui.Done(f);
+            Ui.Run(Configure);
+            Assert.Equal(new[] { "需统计的牌号对应的牌号别名和规格不能为空！请设置好再重新查询。" },
+                Messages(() => { Config.Rows[1].Cells[2].Value = ""; Tool(form, "查询(&Q)"); }));
+            Assert.Equal(new[] { "您还没有添加要查询的牌号！请先添加您要查询的牌号！" },
+                Messages(() => { Config.Rows[0].Cells[1].Value = ""; Tool(form, "查询(&Q)"); }));
         }
 
         [Fact]
-        public void Export_writes_the_titled_workbook()
+        public void ExportWritesTheTitledWorkbook()
         {
-            var f = Open();
-            Configure(f);
-            f.Tool("查询(&Q)");
             string file = Path.Combine(Directory.GetCurrentDirectory(), "高附加值产量统计.xls");
             File.Delete(file);
-            f.Tool("导出到Excel(&X)");
+            Ui.Run(() =>
+            {
+                Configure();
+                Tool(form, "查询(&Q)");
+                Tool(form, "导出到Excel(&X)");
+            });
             using (var fs = File.OpenRead(file))
             {
                 var s = new HSSFWorkbook(fs).GetSheetAt(0);
@@ -172,7 +188,6 @@ namespace Report.Tests
                 Assert.Equal(97, s.GetRow(3).GetCell(1).NumericCellValue);
                 Assert.Equal(55, s.GetRow(3).GetCell(2).NumericCellValue);
             }
-            Ui.Done(f);
         }
     }
 }
