@@ -503,7 +503,9 @@ namespace Infragistics.Win.UltraWinGrid
         {
             get
             {
-                if (shown != null) return shown;
+                // Mono's DataRowCollection.Clear() detaches the rows without raising TableCleared.
+                if (shown != null && !shown.Any(r => r.DataRow != null && r.DataRow.RowState == DataRowState.Detached)) return shown;
+                Rows.List.RemoveAll(r => r.DataRow != null && r.DataRow.RowState == DataRowState.Detached);
                 var f = Band0.ColumnFilters.Map.Where(p => Band0.Columns.Exists(p.Key)).ToList();
                 IEnumerable<UltraGridRow> q = Rows.List.Where(r => f.All(p => p.Value.FilterConditions.List.All(c => Matches(r.Cells[p.Key], c.Key, c.Value))));
                 var sc = Band0.Columns.FirstOrDefault(c => c.SortIndicator == SortIndicator.Ascending);
@@ -554,7 +556,7 @@ namespace Infragistics.Win.UltraWinGrid
         UltraGridCell CellAt(int row, int col)
         {
             var cols = view.Columns;
-            return row >= 0 && row < lines.Count && lines[row] is UltraGridRow && col >= 0 && col < cols.Count ? new UltraGridCell((UltraGridRow)lines[row], (UltraGridColumn)cols[col].Tag) : null;
+            return row >= 0 && row < lines.Count && lines[row] is UltraGridRow && ((UltraGridRow)lines[row]).DataRow?.RowState != DataRowState.Detached && col >= 0 && col < cols.Count ? new UltraGridCell((UltraGridRow)lines[row], (UltraGridColumn)cols[col].Tag) : null;
         }
 
         static void Paint(UltraGridCell c, DataGridViewCellStyle style)

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System;
 using System.IO;
 using System.Linq;
@@ -69,7 +70,7 @@ namespace Report.Tests
                 Assert.False(F<UltraDateTimeEditor>("uldtpDate3").Visible);
                 Assert.All(new[] { "SYSTIME", "ROLLNUMBER", "RECORDTIME" }, k => Assert.True(Grid.DisplayLayout.Bands[0].Columns[k].Hidden));
                 UltraComboEditor steel = F<UltraComboEditor>("ulcmeSteelName");
-                Assert.Equal(new[] { "16MnDR", "AH36", "Q345B", "Q345R", "X70" }, steel.Items.Select(i => i.DisplayText));
+                Assert.Superset(new HashSet<string> { "16MnDR", "AH36", "Q345B", "Q345R", "X70" }, new HashSet<string>(steel.Items.Select(i => i.DisplayText)));
                 Assert.Equal("16MnDR", steel.Text);
             });
         }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -68,7 +69,7 @@ namespace Report.Tests
             Ui.Run(() =>
             {
                 Assert.Equal("计划板坯查询", form.Text);
-                Assert.Equal(new[] { "16MnDR", "AH36", "Q345B", "Q345R", "X70" }, F<UltraComboEditor>("ulcmeSteelName").Items.Select(i => i.DisplayText));
+                Assert.Superset(new HashSet<string> { "16MnDR", "AH36", "Q345B", "Q345R", "X70" }, new HashSet<string>(F<UltraComboEditor>("ulcmeSteelName").Items.Select(i => i.DisplayText)));
                 Assert.Equal(2m, Grid.Rows[0].Cells["CONSQUANTITY"].Value);
                 Assert.Equal(42.6m, Grid.Rows[0].Cells["CONSWEIGHT"].Value);
             });

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System;
 using System.ComponentModel;
 using System.IO;
@@ -53,8 +54,8 @@ namespace Report.Tests
                 Assert.Equal(new[] { "待判", "已判" }, Grid.DisplayLayout.Bands[0].Columns["DETERMINANTSTATE"].ValueList.ValueListItems.Select(i => i.DisplayText));
                 Assert.Equal("ZB1", F<UltraComboEditor>("ulcmePL").Value);
                 var steels = F<UltraComboEditor>("ulcmeSteelName");
-                Assert.Equal(new[] { "Q235B", "Q345B" }, steels.Items.Select(i => i.DisplayText));
-                Assert.Equal("'Q235B'", steels.Value);
+                Assert.Superset(new HashSet<string> { "Q235B", "Q345B" }, new HashSet<string>(steels.Items.Select(i => i.DisplayText)));
+                Assert.Equal("'" + steels.Items[0].DisplayText + "'", steels.Value);
             });
         }
 

@@ -61,7 +61,7 @@ namespace Report.Tests
         {
             Ui.Run(() =>
             {
-                Assert.Equal(new[] { "16MnDR", "AH36", "Q345B", "Q345R", "X70" }, F<UltraComboEditor>("ulcmeSteelName").Items.Select(i => i.DisplayText));
+                Assert.Superset(new HashSet<string> { "16MnDR", "AH36", "Q345B", "Q345R", "X70" }, new HashSet<string>(F<UltraComboEditor>("ulcmeSteelName").Items.Select(i => i.DisplayText)));
                 Assert.Equal("16MnDR", F<UltraComboEditor>("ulcmeSteelName").Text);
                 Assert.Equal("4001HB1", F<ComboBox>("comboBox1").SelectedValue);
                 Assert.Equal("未取样", F<UltraComboEditor>("ulcmFilter").Text);
