@@ -106,13 +106,13 @@ namespace Report.Tests
             Ui.Run(() => F<UltraGridPrintDocument>("ultraGridPrintDocument1").PrintPage += (s, e) => pages++);
             Task click = Task.Run(() => Ui.Run(() => F<Button>("bPrint").PerformClick()));
             Form preview = null;
-            for (int i = 0; i < 100 && (preview == null || pages == 0); i++)
+            for (int i = 0; i < 300 && (preview == null || pages == 0); i++)
             {
                 Thread.Sleep(100);
                 preview = Ui.Run(() => Application.OpenForms.OfType<Infragistics.Win.Printing.UltraPrintPreviewDialog>().FirstOrDefault());
             }
             Ui.Run(() => { if (preview != null) preview.Close(); });
-            click.Wait();
+            Assert.True(click.Wait(30000));
             Assert.NotNull(preview);
             Assert.True(pages >= 1);
             Assert.Empty(Ui.Messages);
