@@ -24,18 +24,6 @@ namespace Report.Tests
         UltraGrid Config { get { return F<UltraGrid>("ulgridSSteel"); } }
         void Press(string button) { F<Button>(button).PerformClick(); }
 
-        /// <summary>Clicks the toolbar button with this caption (the GHJZ/Spec_GP toolbar manager is ultlbrmPZGG).</summary>
-        internal static bool Tool(Control c, string caption)
-        {
-            foreach (Control x in c.Controls)
-            {
-                ToolStripItem i = (x as ToolStrip)?.Items.Cast<ToolStripItem>().FirstOrDefault(t => t.Text == caption);
-                if (i != null) { i.PerformClick(); return true; }
-                if (Tool(x, caption)) return true;
-            }
-            return false;
-        }
-
         string[] Messages(Action a)
         {
             Ui.Messages.Clear();
@@ -139,7 +127,7 @@ namespace Report.Tests
             var row = Ui.Run(() =>
             {
                 Configure();
-                Tool(form, "查询(&Q)");
+                Ui.Press(form, "查询(&Q)");
                 return F<UltraGrid>("ulgridShowData").Rows.Single().Cells;
             });
             Ui.Run(() =>
@@ -147,7 +135,7 @@ namespace Report.Tests
                 Assert.Equal("高附加值", row["高附加值"].Text);
                 Assert.Equal(97m, row["船容板"].Value);
                 Assert.Equal(55m, row["管线钢"].Value);
-                Tool(form, "关闭(&C)");
+                Ui.Press(form, "关闭(&C)");
                 Assert.True(form.IsDisposed);
             });
             form = Ui.Open<frmTongJi_GHJZ>("frmTongJi_GHJZ");
@@ -163,9 +151,9 @@ namespace Report.Tests
         {
             Ui.Run(Configure);
             Assert.Equal(new[] { "需统计的牌号对应的牌号别名和规格不能为空！请设置好再重新查询。" },
-                Messages(() => { Config.Rows[1].Cells[2].Value = ""; Tool(form, "查询(&Q)"); }));
+                Messages(() => { Config.Rows[1].Cells[2].Value = ""; Ui.Press(form, "查询(&Q)"); }));
             Assert.Equal(new[] { "您还没有添加要查询的牌号！请先添加您要查询的牌号！" },
-                Messages(() => { Config.Rows[0].Cells[1].Value = ""; Tool(form, "查询(&Q)"); }));
+                Messages(() => { Config.Rows[0].Cells[1].Value = ""; Ui.Press(form, "查询(&Q)"); }));
         }
 
         [Fact]
@@ -176,8 +164,8 @@ namespace Report.Tests
             Ui.Run(() =>
             {
                 Configure();
-                Tool(form, "查询(&Q)");
-                Tool(form, "导出到Excel(&X)");
+                Ui.Press(form, "查询(&Q)");
+                Ui.Press(form, "导出到Excel(&X)");
             });
             using (var fs = File.OpenRead(file))
             {

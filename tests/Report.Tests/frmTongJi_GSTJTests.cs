@@ -35,7 +35,7 @@ namespace Report.Tests
                 Ui.Field<UltraDateTimeEditor>(form, "uldteBYSJ_E").Value = new DateTime(2024, 8, 31);
                 if (set != null) set();
             });
-            frmTongJi_ZLSSTests.Click(form, "查询(&Q)");
+            Ui.Press(form, "查询(&Q)");
             return Ui.Run(() => Grid.Rows.Select(r => string.Join(" ", Grid.DisplayLayout.Bands[0].Columns.Select(c => r.Cells[c.Key].Text))).ToArray());
         }
 
@@ -87,7 +87,7 @@ namespace Report.Tests
         [Fact]
         public void ExportWithoutActiveRowSaysThereIsNothing()
         {
-            frmTongJi_ZLSSTests.Click(form, "导出到Excel(&X)");
+            Ui.Press(form, "导出到Excel(&X)");
             Assert.Equal(new[] { "没有要导出的数据。" }, Ui.Messages);
         }
 
@@ -98,7 +98,7 @@ namespace Report.Tests
             Ui.Run(() => Grid.ActiveRow = Grid.Rows[0]);
             string file = Directory.GetCurrentDirectory() + "\\力学工时统计报表.xls";
             File.Delete(file);
-            frmTongJi_ZLSSTests.Click(form, "导出到Excel(&X)");
+            Ui.Press(form, "导出到Excel(&X)");
             Assert.Empty(Ui.Messages);
             ISheet sheet;
             using (FileStream fs = File.OpenRead(file)) sheet = new HSSFWorkbook(fs).GetSheetAt(0);
@@ -112,7 +112,7 @@ namespace Report.Tests
         [Fact]
         public void CloseClosesTheForm()
         {
-            frmTongJi_ZLSSTests.Click(form, "关闭(&C)");
+            Ui.Press(form, "关闭(&C)");
             Assert.True(form.IsDisposed);
         }
     }

@@ -46,7 +46,7 @@ namespace Report.Tests
         string[] Query(Action set)
         {
             Ui.Messages.Clear();
-            Ui.Run(() => { Configure(); set(); frmTongJi_GHJZTests.Tool(form, "查询(&Q)"); });
+            Ui.Run(() => { Configure(); set(); Ui.Press(form, "查询(&Q)"); });
             return Ui.Messages.ToArray();
         }
 
@@ -138,7 +138,7 @@ namespace Report.Tests
             string file = Path.Combine(Directory.GetCurrentDirectory(), "厚板改判分品种规格明细表.xls");
             File.Delete(file);
             Query(() => { });
-            Ui.Run(() => frmTongJi_GHJZTests.Tool(form, "导出到Excel(&X)"));
+            Ui.Run(() => Ui.Press(form, "导出到Excel(&X)"));
             using (var fs = File.OpenRead(file))
             {
                 var s = new HSSFWorkbook(fs).GetSheetAt(0);
@@ -148,7 +148,7 @@ namespace Report.Tests
                 Assert.Equal("合计", s.GetRow(17).GetCell(0).StringCellValue);
                 Assert.Equal(21, s.GetRow(17).GetCell(2).NumericCellValue);
             }
-            Assert.True(Ui.Run(() => { frmTongJi_GHJZTests.Tool(form, "关闭(&C)"); return form.IsDisposed; }));
+            Assert.True(Ui.Run(() => { Ui.Press(form, "关闭(&C)"); return form.IsDisposed; }));
         }
     }
 }

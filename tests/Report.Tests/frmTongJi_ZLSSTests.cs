@@ -22,17 +22,6 @@ namespace Report.Tests
             Ui.Run(form.Close);
         }
 
-        /// <summary>Clicks the toolbar button with this caption (these forms name their toolbar manager otherwise than Ui.Tool expects).</summary>
-        internal static void Click(Control form, string caption)
-        {
-            Ui.Run(() => Items(form).First(i => i.Text == caption).PerformClick());
-        }
-
-        static IEnumerable<ToolStripItem> Items(Control c)
-        {
-            return c.Controls.Cast<Control>().SelectMany(x => x is ToolStrip ? ((ToolStrip)x).Items.Cast<ToolStripItem>() : Items(x));
-        }
-
         UltraGrid Grid { get { return Ui.Field<UltraGrid>(form, "ulgridShowData"); } }
 
         void Query()
@@ -42,7 +31,7 @@ namespace Report.Tests
                 Ui.Field<UltraDateTimeEditor>(form, "uldteBYSJ_S").Value = new DateTime(2024, 7, 1);
                 Ui.Field<UltraDateTimeEditor>(form, "uldteBYSJ_E").Value = new DateTime(2024, 7, 31);
             });
-            Click(form, "查询(&Q)");
+            Ui.Press(form, "查询(&Q)");
         }
 
         [Fact]
@@ -64,7 +53,7 @@ namespace Report.Tests
             Query();
             string file = Directory.GetCurrentDirectory() + @"\质量损失统计表.xls";
             File.Delete(file);
-            Click(form, "导出到Excel(&X)");
+            Ui.Press(form, "导出到Excel(&X)");
             Assert.Empty(Ui.Messages);
             ISheet sheet;
             using (FileStream fs = File.OpenRead(file)) sheet = new HSSFWorkbook(fs).GetSheetAt(0);
@@ -80,7 +69,7 @@ namespace Report.Tests
         [Fact]
         public void CloseClosesTheForm()
         {
-            Click(form, "关闭(&C)");
+            Ui.Press(form, "关闭(&C)");
             Assert.True(form.IsDisposed);
         }
     }

@@ -21,11 +21,6 @@ namespace Report.Tests
             Ui.Run(form.Close);
         }
 
-        void Click(string caption)
-        {
-            Ui.Run(() => form.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().First(i => i.Text == caption).PerformClick());
-        }
-
         // Load (summaries under the tagged columns) and a query of April 2024 (the sample rows' month).
         void Query(string line)
         {
@@ -36,7 +31,7 @@ namespace Report.Tests
                 Ui.Field<UltraDateTimeEditor>(form, "uldteBYSJ_S").Value = new DateTime(2024, 4, 1);
                 Ui.Field<UltraDateTimeEditor>(form, "uldteBYSJ_E").Value = new DateTime(2024, 4, 30);
             });
-            Click("查询(&Q)");
+            Ui.Press(form, "查询(&Q)");
             Assert.Empty(Ui.Messages);
         }
 
@@ -76,7 +71,7 @@ namespace Report.Tests
         public void ExportWritesTheTitledReport()
         {
             Query("GX1");
-            Click("导出到Excel(&X)");
+            Ui.Press(form, "导出到Excel(&X)");
             Assert.Empty(Ui.Messages);
             using (FileStream fs = File.OpenRead(Directory.GetCurrentDirectory() + "\\线材检验统计报表.xls"))
             {
@@ -92,7 +87,7 @@ namespace Report.Tests
         public void CloseClosesTheForm()
         {
             form = Ui.Open<frmZHTJ_GX2>("frmZHTJ_GX2@GX2");
-            Click("关闭(&C)");
+            Ui.Press(form, "关闭(&C)");
             Assert.True(form.IsDisposed);
         }
     }
