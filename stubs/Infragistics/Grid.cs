@@ -503,9 +503,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             get
             {
-                // Mono's DataRowCollection.Clear() detaches the rows without raising TableCleared.
-                if (shown != null && !shown.Any(r => r.DataRow != null && r.DataRow.RowState == DataRowState.Detached)) return shown;
-                Rows.List.RemoveAll(r => r.DataRow != null && r.DataRow.RowState == DataRowState.Detached);
+                if (shown != null) return shown;
                 var f = Band0.ColumnFilters.Map.Where(p => Band0.Columns.Exists(p.Key)).ToList();
                 IEnumerable<UltraGridRow> q = Rows.List.Where(r => f.All(p => p.Value.FilterConditions.List.All(c => Matches(r.Cells[p.Key], c.Key, c.Value))));
                 var sc = Band0.Columns.FirstOrDefault(c => c.SortIndicator == SortIndicator.Ascending);

@@ -135,10 +135,8 @@ namespace Report.Tests
         public void ExportWritesTheShownGrid()
         {
             ByInDate(new DateTime(2024, 11, 1), new DateTime(2024, 11, 10));
-            string file = Ui.SavePath = Path.Combine(Path.GetTempPath(), "bj-" + Guid.NewGuid() + ".xls");
-            try { Ui.Click(form, "tlbtnExcel"); }
-            catch (System.ComponentModel.Win32Exception) { } // Mono 6.8 refuses to hand the .xls to xdg-open ("Access denied")
-            finally { Ui.SavePath = null; }
+            string file = Path.Combine(Path.GetTempPath(), "bj-" + Guid.NewGuid() + ".xls");
+            Ui.Export(() => Ui.Click(form, "tlbtnExcel"), file);
             using (FileStream fs = File.OpenRead(file))
             {
                 NPOI.SS.UserModel.ISheet sheet = new HSSFWorkbook(fs).GetSheetAt(0);

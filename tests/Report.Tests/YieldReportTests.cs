@@ -70,11 +70,7 @@ namespace Report.Tests
         public void ExportWritesTheShownRows()
         {
             Query("GX1");
-            Ui.SavePath = Path.Combine(Path.GetTempPath(), "yield-export.xls");
-            // Mono 6.8 here finds the xdg-open stand-in but never runs it: opening the written file throws.
-            try { Ui.Click(form, "tlbtnExcel"); }
-            catch (Exception e) when ((e.InnerException ?? e) is System.ComponentModel.Win32Exception) { }
-            Ui.SavePath = null;
+            Ui.Export(() => Ui.Click(form, "tlbtnExcel"), Path.Combine(Path.GetTempPath(), "yield-export.xls"));
             using (FileStream fs = File.OpenRead(Path.Combine(Path.GetTempPath(), "yield-export.xls")))
             {
                 var sheet = new HSSFWorkbook(fs).GetSheetAt(0);

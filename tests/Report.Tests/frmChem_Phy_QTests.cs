@@ -39,13 +39,6 @@ namespace Report.Tests
 
         string Cell(int row, string key) { return Ui.Run(() => Grid.Rows[row].Cells[key].Text); }
 
-        // Mono 6.8 here never runs xdg-open: Process.Start of a document throws "Access denied" after the export.
-        static void Opened(Action click)
-        {
-            try { click(); }
-            catch (Win32Exception) { }
-        }
-
         [Fact]
         public void LoadListsTheStatesAndTheFirstLinesGrades()
         {
@@ -143,9 +136,7 @@ namespace Report.Tests
             Assert.Equal("中板厂_成分力学" + DateTime.Now.ToString("yyMMdd") + ".xls", Ui.Run(() => F<System.Windows.Forms.SaveFileDialog>("saveFileDialog1").FileName));
             string file = Path.Combine(Path.GetTempPath(), "chem_export.xls");
             File.Delete(file);
-            Ui.SavePath = file;
-            try { Opened(() => Ui.Click(form, "tlbtnExcel")); }
-            finally { Ui.SavePath = null; }
+            Ui.Export(() => Ui.Click(form, "tlbtnExcel"), file);
             using (var fs = File.OpenRead(file))
             {
                 var sheet = new HSSFWorkbook(fs).GetSheetAt(0);

@@ -84,9 +84,7 @@ namespace Report.Tests
             Query(new DateTime(2025, 3, 10), new DateTime(2025, 3, 12));
             string file = Path.Combine(Directory.GetCurrentDirectory(), "现场一次命中率统计表" + DateTime.Now.ToString("yyMMdd") + ".xls");
             File.Delete(file);
-            // Mono 6.8 here never runs xdg-open: opening the written file throws "Access denied".
-            try { Ui.Run(() => F<Button>("bExc").PerformClick()); }
-            catch (Win32Exception) { }
+            Ui.Export(() => Ui.Run(() => F<Button>("bExc").PerformClick()));
             using (var fs = File.OpenRead(file))
             {
                 var sheet = new HSSFWorkbook(fs).GetSheetAt(0);

@@ -36,13 +36,6 @@ namespace Report.Tests
             return Ui.Run(() => Grid.Rows.Select(r => r.Cells["PID"].Text).ToArray());
         }
 
-        // Mono 6.8 on this machine finds xdg-open but never runs it: Process.Start of a document throws "Access denied".
-        internal static bool Opened(Action click)
-        {
-            try { click(); return true; }
-            catch (Exception e) when ((e.InnerException ?? e) is System.ComponentModel.Win32Exception) { return false; }
-        }
-
         Color Fore(int row, string key) { return Ui.Run(() => Grid.Rows[row].Cells[key].Appearance.ForeColor); }
 
         [Fact]
@@ -177,9 +170,7 @@ namespace Report.Tests
             string file = Path.Combine(Path.GetTempPath(), "中板厂_力学性能.xls");
             File.Delete(file);
             Query();
-            Ui.SavePath = file;
-            try { Opened(() => Ui.Click(form, "tlbtnExcel")); }
-            finally { Ui.SavePath = null; }
+            Ui.Export(() => Ui.Click(form, "tlbtnExcel"), file);
             using (var fs = File.OpenRead(file))
             {
                 var sheet = new HSSFWorkbook(fs).GetSheetAt(0);

@@ -105,9 +105,8 @@ namespace Report.Tests
         public void ExportWritesTheShownGrid()
         {
             Query(new DateTime(2025, 7, 1), new DateTime(2025, 7, 31));
-            string file = Ui.SavePath = Path.Combine(Path.GetTempPath(), "permonth.xls");
-            try { frmLXJY_QueryTests.Opened(() => Ui.Click(form, "tlbtnExcel")); }
-            finally { Ui.SavePath = null; }
+            string file = Path.Combine(Path.GetTempPath(), "permonth.xls");
+            Ui.Export(() => Ui.Click(form, "tlbtnExcel"), file);
             HSSFWorkbook book;
             using (FileStream fs = File.OpenRead(file))
                 book = new HSSFWorkbook(fs);

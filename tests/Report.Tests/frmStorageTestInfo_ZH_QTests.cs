@@ -192,11 +192,7 @@ namespace Report.Tests
             Query(() => Check("rdbtnPMCID", "T2506003", "ultxtBH"));
             string path = Path.Combine(Path.GetTempPath(), "storagetestinfo-export.xls");
             File.Delete(path);
-            Ui.SavePath = path;
-            // Mono 6.8 here never runs the opener: opening the written file throws "Access denied".
-            try { Ui.Click(form, "tlbtnExcel"); }
-            catch (System.ComponentModel.Win32Exception e) when (e.Message == "Access denied") { }
-            finally { Ui.SavePath = null; }
+            Ui.Export(() => Ui.Click(form, "tlbtnExcel"), path);
             using (FileStream fs = File.OpenRead(path))
             {
                 var sheet = new HSSFWorkbook(fs).GetSheetAt(0);

@@ -154,7 +154,7 @@ namespace Report.Tests
             Query();
             Directory.SetCurrentDirectory(dir);
             bool opened;
-            try { opened = frmLXJY_QueryTests.Opened(() => Ui.Click(form, "tlbtnExcel")); }
+            try { opened = Ui.Export(() => Ui.Click(form, "tlbtnExcel")); }
             finally { Directory.SetCurrentDirectory(cwd); }
             Func<int, int> rows = n =>
             {
