@@ -470,6 +470,15 @@ namespace Infragistics.Win.UltraWinGrid
                 table.TableCleared += OnCleared;
             }
             Changed();
+            ActivateFirst();
+        }
+
+        // A bound grid's active row follows the binding's position: the first shown row once there are rows.
+        void ActivateFirst()
+        {
+            ActiveCell = null;
+            ActiveRow = null;
+            ActivateRow(ShownRows.FirstOrDefault());
         }
 
         static void BindBand(UltraGridBand band, DataTable t)
@@ -489,12 +498,13 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         void OnColumns(object sender, CollectionChangeEventArgs e) { Bind(); }
-        void OnCleared(object sender, DataTableClearEventArgs e) { Rows.List.Clear(); Changed(); }
+        void OnCleared(object sender, DataTableClearEventArgs e) { Rows.List.Clear(); Changed(); ActivateFirst(); }
         void OnRow(object sender, DataRowChangeEventArgs e)
         {
             if (e.Action == DataRowAction.Add) AddRow(e.Row);
             else if (e.Action == DataRowAction.Delete) Rows.List.RemoveAll(r => r.DataRow == e.Row);
             Changed();
+            if (ActiveRow == null || !Rows.List.Contains(ActiveRow)) ActivateFirst();
         }
         internal void Changed() { shown = null; dirty = true; }
 
@@ -573,8 +583,13 @@ namespace Infragistics.Win.UltraWinGrid
         {
             if (cell == null) return;
             ActiveCell = cell;
-            if (ActiveRow == cell.Row) return;
-            ActiveRow = cell.Row;
+            ActivateRow(cell.Row);
+        }
+
+        void ActivateRow(UltraGridRow row)
+        {
+            if (row == null || ActiveRow == row) return;
+            ActiveRow = row;
             ShowChildRows();
             AfterRowActivate?.Invoke(this, EventArgs.Empty);
         }
@@ -651,7 +666,7 @@ namespace Infragistics.Win.UltraWinGrid
                 sumView.Rows[0].HeaderCell.Value = Band0.SummaryFooterCaption;
                 sumView.CurrentCell = null;
             }
-            if (ActiveRow != null && !ShownRows.Contains(ActiveRow)) { ActiveRow = null; ActiveCell = null; }
+            if (ActiveRow != null && !ShownRows.Contains(ActiveRow)) ActivateFirst();
             ShowChildRows();
             dirty = false;
             syncing = false;

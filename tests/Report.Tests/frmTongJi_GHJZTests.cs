@@ -53,7 +53,6 @@ namespace Report.Tests
         {
             F<TabControl>("ultraTabControl1").SelectedIndex = 1;
             var spec = F<UltraGrid>("ulgridSpecInfo");
-            spec.ActiveRow = spec.Rows[0];
             spec.Rows[0].Cells[0].Value = lo;
             spec.Rows[0].Cells[1].Value = op;
             spec.Rows[0].Cells[2].Value = hi;

@@ -95,7 +95,6 @@ namespace Report.Tests
         public void ExportWritesTheTitledReportWithThePeriod()
         {
             Query();
-            Ui.Run(() => Grid.ActiveRow = Grid.Rows[0]);
             string file = Directory.GetCurrentDirectory() + "\\力学工时统计报表.xls";
             File.Delete(file);
             Ui.Press(form, "导出到Excel(&X)");
