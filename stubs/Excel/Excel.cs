@@ -171,9 +171,21 @@ namespace Excel
             if (Row1 <= Sheet.LastRowNum) Sheet.ShiftRows(Row1, Sheet.LastRowNum, Row2 - Row1 + 1);
         }
 
-        /// <summary>Merges the range into one cell, taking in merged areas it overlaps.</summary>
+        /// <summary>Merges the range into one cell, taking in merged areas it overlaps; when the
+        /// top-left cell is empty, the range's first value (row by row) is moved into it.</summary>
         public void Merge(object Across)
         {
+            ICell first = Cell(Row1, Col1);
+            for (int r = Row1; r <= Row2 && Empty(first); r++)
+                for (int c = Col1; c <= Col2 && Sheet.GetRow(r) != null; c++)
+                {
+                    ICell from = Sheet.GetRow(r).GetCell(c);
+                    if (Empty(from)) continue;
+                    if (from.CellType == CellType.Numeric) first.SetCellValue(from.NumericCellValue); else first.SetCellValue(from.ToString());
+                    first.CellStyle = from.CellStyle;
+                    from.SetCellType(CellType.Blank);
+                    break;
+                }
             for (int i = Sheet.NumMergedRegions - 1; i >= 0; i--)
             {
                 CellRangeAddress m = Sheet.GetMergedRegion(i);
@@ -183,6 +195,11 @@ namespace Excel
         }
 
         public bool MergeCells { set { if (value) Merge(null); } }
+
+        private static bool Empty(ICell cell)
+        {
+            return cell == null || cell.CellType == CellType.Blank || (cell.CellType == CellType.String && cell.StringCellValue == "");
+        }
         public void Select() { }
 
         public double RowHeight

@@ -142,7 +142,7 @@ namespace Report.Tests
             using (var fs = File.OpenRead(file))
             {
                 var s = new HSSFWorkbook(fs).GetSheetAt(0);
-                Assert.Equal("2024年厚板改判分品种规格明细表", s.GetRow(0).GetCell(1).StringCellValue);
+                Assert.Equal("2024年厚板改判分品种规格明细表", s.GetRow(0).GetCell(0).StringCellValue);
                 Assert.Equal(new DateTime(2024, 6, 11), s.GetRow(1).GetCell(0).DateCellValue);
                 Assert.Equal("月累", s.GetRow(2).GetCell(4).StringCellValue);
                 Assert.Equal("合计", s.GetRow(17).GetCell(0).StringCellValue);
