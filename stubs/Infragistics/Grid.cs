@@ -355,6 +355,14 @@ namespace Infragistics.Win.UltraWinGrid
     public delegate void InitializeLayoutEventHandler(object sender, InitializeLayoutEventArgs e);
     public delegate void InitializeRowEventHandler(object sender, InitializeRowEventArgs e);
 
+    // A group head (a row-layout column shown as a label only) over the shown columns: its line, first column and column count.
+    internal class HeadCell
+    {
+        internal int Line, First, Count;
+        internal string Caption;
+        internal static int Lines(List<HeadCell> heads) { return heads.Select(h => h.Line + 1).DefaultIfEmpty(0).Max(); }
+    }
+
     public class UltraGrid : UserControl, ISupportInitialize
     {
         object dataSource;
@@ -598,14 +606,22 @@ namespace Infragistics.Win.UltraWinGrid
         {
             childView.Visible = relation != null;
             if (relation == null) return;
-            var band = DisplayLayout.Bands[1];
-            var cols = ShownColumns(band, DisplayLayout.Bands).Where(band.IsBound).ToList();
+            var cols = ChildColumns();
             childView.Columns.Clear();
             foreach (var c in cols) childView.Columns[childView.Columns.Add(c.Key, c.Header.Caption)].Width = c.Width;
             if (ActiveRow != null)
-                foreach (var r in ActiveRow.DataRow.GetChildRows(relation))
+                foreach (var r in ChildRows(ActiveRow))
                     childView.Rows.Add(cols.Select(c => (object)TextOf(c, r[c.Key])).ToArray());
         }
+
+        // The child band's shown bound columns, and a row's child rows (none without a second band).
+        internal List<UltraGridColumn> ChildColumns()
+        {
+            var band = DisplayLayout.Bands[1];
+            return ShownColumns(band, DisplayLayout.Bands).Where(band.IsBound).ToList();
+        }
+
+        internal DataRow[] ChildRows(UltraGridRow row) { return relation == null ? new DataRow[0] : row.DataRow.GetChildRows(relation); }
 
         internal void ShowSelection()
         {
@@ -678,22 +694,29 @@ namespace Infragistics.Win.UltraWinGrid
             return Band0.UseRowLayout ? Band0.Columns.Where(c => !c.Hidden && c.RowLayoutColumnInfo.LabelPosition != LabelPosition.Default) : Enumerable.Empty<UltraGridColumn>();
         }
 
-        void PaintHead(object sender, PaintEventArgs e)
+        // The group heads over the given shown columns: the line (one per OriginY), and the first to the last column whose
+        // origin lies in the head's span (heads over no shown column left out).
+        internal List<HeadCell> Heads(List<UltraGridColumn> cols)
         {
             var levels = Groups().Select(c => c.RowLayoutColumnInfo.OriginY).Distinct().OrderBy(y => y).ToList();
-            var centre = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center };
-            foreach (var g in Groups())
+            return Groups().Select(g =>
             {
                 var info = g.RowLayoutColumnInfo;
-                int x = (view.RowHeadersVisible ? view.RowHeadersWidth : 0) - view.HorizontalScrollingOffset, w = 0;
-                foreach (DataGridViewColumn vc in view.Columns)
-                {
-                    int ox = ((UltraGridColumn)vc.Tag).RowLayoutColumnInfo.OriginX;
-                    if (ox < info.OriginX) x += vc.Width; else if (ox < info.OriginX + info.SpanX) w += vc.Width;
-                }
-                var r = new Rectangle(x, levels.IndexOf(info.OriginY) * 22, w, 22);
+                var under = Enumerable.Range(0, cols.Count).Where(i => cols[i].RowLayoutColumnInfo.OriginX >= info.OriginX && cols[i].RowLayoutColumnInfo.OriginX < info.OriginX + info.SpanX).DefaultIfEmpty(-1).ToList();
+                return new HeadCell { Line = levels.IndexOf(info.OriginY), First = under.Min(), Count = under.Max() < 0 ? 0 : under.Max() - under.Min() + 1, Caption = g.Header.Caption };
+            }).Where(h => h.Count > 0).ToList();
+        }
+
+        void PaintHead(object sender, PaintEventArgs e)
+        {
+            var centre = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center };
+            var shown = view.Columns.Cast<DataGridViewColumn>().ToList();
+            int left = (view.RowHeadersVisible ? view.RowHeadersWidth : 0) - view.HorizontalScrollingOffset;
+            foreach (var h in Heads(shown.Select(vc => (UltraGridColumn)vc.Tag).ToList()))
+            {
+                var r = new Rectangle(left + shown.Take(h.First).Sum(vc => vc.Width), h.Line * 22, shown.Skip(h.First).Take(h.Count).Sum(vc => vc.Width), 22);
                 e.Graphics.DrawRectangle(SystemPens.ControlDark, r.X, r.Y, r.Width - 1, r.Height - 1);
-                e.Graphics.DrawString(g.Header.Caption, Font, Brushes.Black, r, centre);
+                e.Graphics.DrawString(h.Caption, Font, Brushes.Black, r, centre);
             }
         }
 
@@ -704,7 +727,7 @@ namespace Infragistics.Win.UltraWinGrid
         }
     }
 
-    // Prints the grid's shown columns and rows as a table, as many rows per page as fit.
+    // Prints the grid's group heads, shown columns and rows as a table, as many rows per page as fit.
     public class UltraGridPrintDocument : System.Drawing.Printing.PrintDocument
     {
         int next;
@@ -729,6 +752,14 @@ namespace Infragistics.Win.UltraWinGrid
                 }
                 y += h;
             };
+            var heads = Grid.Heads(cols);
+            foreach (var hc in heads)
+            {
+                var r = new RectangleF(e.MarginBounds.Left + cols.Take(hc.First).Sum(c => c.Width), y + hc.Line * h, cols.Skip(hc.First).Take(hc.Count).Sum(c => c.Width), h);
+                e.Graphics.DrawRectangle(Pens.Black, r.X, r.Y, r.Width, r.Height);
+                e.Graphics.DrawString(hc.Caption, font, Brushes.Black, r, new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center });
+            }
+            y += HeadCell.Lines(heads) * h;
             line(c => c.Header.Caption);
             while (next < rows.Count && y + 2 * h <= e.MarginBounds.Bottom) { var row = rows[next++]; line(c => row.Cells[c.Key].Text); }
             e.HasMorePages = next < rows.Count;

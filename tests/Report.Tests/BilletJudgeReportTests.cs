@@ -140,10 +140,10 @@ namespace Report.Tests
             using (FileStream fs = File.OpenRead(file))
             {
                 NPOI.SS.UserModel.ISheet sheet = new HSSFWorkbook(fs).GetSheetAt(0);
-                Assert.Equal("轧制编号", sheet.GetRow(0).GetCell(0).StringCellValue);
-                Assert.Equal(5, sheet.LastRowNum);
-                Assert.Equal("BJH005", sheet.GetRow(5).GetCell(0).StringCellValue);
-                Assert.Equal(new[] { "改判", "√" }, sheet.GetRow(1).Cells.Select(c => c.ToString()).Where(t => t == "改判" || t == "√"));
+                Assert.Equal("轧制编号", sheet.GetRow(1).GetCell(0).StringCellValue);
+                Assert.Equal(6, sheet.LastRowNum);
+                Assert.Equal("BJH005", sheet.GetRow(6).GetCell(0).StringCellValue);
+                Assert.Equal(new[] { "改判", "√" }, sheet.GetRow(2).Cells.Select(c => c.ToString()).Where(t => t == "改判" || t == "√"));
             }
         }
 

@@ -74,9 +74,9 @@ namespace Report.Tests
             using (FileStream fs = File.OpenRead(Path.Combine(Path.GetTempPath(), "yield-export.xls")))
             {
                 var sheet = new HSSFWorkbook(fs).GetSheetAt(0);
-                Assert.Equal(2, sheet.LastRowNum);
-                int zph = sheet.GetRow(0).Cells.FindIndex(c => c.StringCellValue == "轧批号");
-                Assert.Equal(new[] { "Y3R01", "Y3R02" }, new[] { 1, 2 }.Select(r => sheet.GetRow(r).GetCell(zph).StringCellValue).OrderBy(s => s));
+                Assert.Equal(3, sheet.LastRowNum);
+                int zph = sheet.GetRow(1).Cells.FindIndex(c => c.StringCellValue == "轧批号");
+                Assert.Equal(new[] { "Y3R01", "Y3R02" }, new[] { 2, 3 }.Select(r => sheet.GetRow(r).GetCell(zph).StringCellValue).OrderBy(s => s));
             }
         }
     }

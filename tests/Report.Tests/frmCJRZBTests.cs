@@ -1,10 +1,12 @@
 using System.Collections.Generic;
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Core.TelreNex.Client.ZLGL.Main;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
+using NPOI.HSSF.UserModel;
 using Xunit;
 
 namespace Report.Tests
@@ -75,6 +77,20 @@ namespace Report.Tests
             });
             Assert.Equal(new[] { "CJH004", "CJH005" }, Billets(1));
             Assert.Equal(new[] { "CJH001", "CJH002" }, Billets(0));
+        }
+
+        [Fact]
+        public void ExportWritesEachPlanFollowedByItsBillets()
+        {
+            ByInDate(1, 10);
+            string file = Path.Combine(Path.GetTempPath(), "cjrzb-" + Guid.NewGuid() + ".xls");
+            Ui.Export(() => Ui.Click(form, "tlbtnExcel"), file);
+            using (var fs = File.OpenRead(file))
+            {
+                var sheet = new HSSFWorkbook(fs).GetSheetAt(0);
+                Assert.Equal(new[] { "0 计划号", "0 CJH2412001", "1 板块号", "1 CJH001", "1 CJH002", "0 CJH2412002", "1 板块号", "1 CJH004", "1 CJH005" },
+                    Enumerable.Range(0, sheet.LastRowNum + 1).Select(sheet.GetRow).Select(r => r.FirstCellNum + " " + r.GetCell(r.FirstCellNum)));
+            }
         }
 
         [Fact]

@@ -88,10 +88,14 @@ namespace Report.Tests
             using (var fs = File.OpenRead(file))
             {
                 var sheet = new HSSFWorkbook(fs).GetSheetAt(0);
-                Assert.Equal(new[] { "序号", "指标", "当期", "月累" }, sheet.GetRow(0).Cells.Take(4).Select(c => c.StringCellValue));
-                Assert.Equal(22, sheet.LastRowNum);
-                Assert.Equal("现场检验量", sheet.GetRow(1).GetCell(1).StringCellValue);
-                Assert.Equal(230.5, sheet.GetRow(1).GetCell(2).NumericCellValue);
+                Assert.Equal(new[] { "炼钢一次命中率统计表", "报表日期 : 2025-03-10" }, new[] { 0, 1 }.Select(r => sheet.GetRow(r).GetCell(0).StringCellValue));
+                Assert.Equal(new[] { "班组", "1#", "2#", "3#", "4#", "全厂" }, new[] { 0, 2, 4, 6, 8, 10 }.Select(c => sheet.GetRow(2).GetCell(c).StringCellValue));
+                Assert.Equal(new[] { "A1:L1", "A2:L2", "A3:B3", "C3:D3", "E3:F3", "G3:H3", "I3:J3", "K3:L3" },
+                    Enumerable.Range(0, sheet.NumMergedRegions).Select(i => sheet.GetMergedRegion(i).FormatAsString()).OrderBy(a => a.Length).ThenBy(a => a));
+                Assert.Equal(new[] { "序号", "指标", "当期", "月累" }, sheet.GetRow(3).Cells.Take(4).Select(c => c.StringCellValue));
+                Assert.Equal(25, sheet.LastRowNum);
+                Assert.Equal("现场检验量", sheet.GetRow(4).GetCell(1).StringCellValue);
+                Assert.Equal(230.5, sheet.GetRow(4).GetCell(2).NumericCellValue);
             }
             File.Delete(file);
         }

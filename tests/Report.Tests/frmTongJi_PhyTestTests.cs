@@ -161,7 +161,7 @@ namespace Report.Tests
                 using (var fs = File.OpenRead(Path.Combine(dir, "物理性能异常统计报表" + n + ".xls")))
                     return new HSSFWorkbook(fs).GetSheetAt(0).LastRowNum;
             };
-            Assert.Equal(2, rows(1));
+            Assert.Equal(3, rows(1));
             if (opened) Assert.Equal(4, rows(2));
         }
 

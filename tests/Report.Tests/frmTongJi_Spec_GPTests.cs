@@ -144,9 +144,9 @@ namespace Report.Tests
                 var s = new HSSFWorkbook(fs).GetSheetAt(0);
                 Assert.Equal("2024年厚板改判分品种规格明细表", s.GetRow(0).GetCell(0).StringCellValue);
                 Assert.Equal(new DateTime(2024, 6, 11), s.GetRow(1).GetCell(0).DateCellValue);
-                Assert.Equal("月累", s.GetRow(2).GetCell(4).StringCellValue);
-                Assert.Equal("合计", s.GetRow(17).GetCell(0).StringCellValue);
-                Assert.Equal(21, s.GetRow(17).GetCell(2).NumericCellValue);
+                Assert.Equal("月累", s.GetRow(3).GetCell(4).StringCellValue);
+                Assert.Equal("合计", s.GetRow(18).GetCell(0).StringCellValue);
+                Assert.Equal(21, s.GetRow(18).GetCell(2).NumericCellValue);
             }
             Assert.True(Ui.Run(() => { Ui.Press(form, "关闭(&C)"); return form.IsDisposed; }));
         }

@@ -78,8 +78,8 @@ namespace Report.Tests
                 var sheet = new HSSFWorkbook(fs).GetSheetAt(0);
                 Assert.Equal("线材检验统计报表", sheet.GetRow(0).GetCell(0).StringCellValue);
                 Assert.Equal("产品名称：", sheet.GetRow(1).GetCell(1).StringCellValue);
-                Assert.Equal("日期", sheet.GetRow(2).GetCell(0).StringCellValue);
-                Assert.Equal(new[] { "G4R01", "G4R02" }, new[] { 3, 4 }.Select(r => sheet.GetRow(r).Cells.Select(c => c.ToString()).First(s => s.StartsWith("G4R"))).OrderBy(s => s));
+                Assert.Equal("日期", sheet.GetRow(3).GetCell(0).StringCellValue);
+                Assert.Equal(new[] { "G4R01", "G4R02" }, new[] { 4, 5 }.Select(r => sheet.GetRow(r).Cells.Select(c => c.ToString()).First(s => s.StartsWith("G4R"))).OrderBy(s => s));
             }
         }
 
