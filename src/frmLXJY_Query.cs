@@ -679,23 +679,27 @@ namespace Core.TelreNex.Client.ZLGL.Report
         /// <summary>
         /// Reloads the steel-grade list for the chosen plant by passing "4001" plus the plant code,
         /// for example "4001ZB1". Each item's data value is wrapped in single quotes, while the
-        /// query sends the item's Text (the unquoted name). Any failure is swallowed, and the
-        /// previous list stays.
+        /// query sends the item's Text (the unquoted name). The previous list is cleared first;
+        /// a failed call shows its error text.
         /// </summary>
         private void ulcmeSendUnit_ValueChanged(object sender, EventArgs e)
         {
             try
             {
                 string strRes = "";
+                ulcmeSteelName.Items.Clear();
                 object objRes = ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation", "Core.TelreNex.Server.ZLGL.LiXue", "getPLSteels", new object[] { "4001" + ulcmeSendUnit.Value }, ref strRes);
                 if (objRes != null)
                 {
                     DataView dv = ((DataSet)objRes).Tables[0].DefaultView;
-                    ulcmeSteelName.Items.Clear();
                     for (int i = 0; i < dv.Count; i++)
                         ulcmeSteelName.Items.Add("'" + dv[i][0].ToString() + "'", dv[i][0].ToString());
                     if (ulcmeSteelName.Items.Count > 0)
                         ulcmeSteelName.SelectedIndex = 0;
+                }
+                else
+                {
+                    MessageBox.Show(strRes);
                 }
             }
             catch
@@ -812,12 +816,12 @@ namespace Core.TelreNex.Client.ZLGL.Report
                         ultraGrid1.DisplayLayout.Bands[0].Columns["MEMO"].RowLayoutColumnInfo.SpanX = 1;
                         ultraGrid1.DisplayLayout.Bands[0].Columns["MEMO"].RowLayoutColumnInfo.SpanY = 1;
 
-                        // Everything from index 8 on is treated as a result column returned by the
-                        // server. Each gets its grid position set to its own index and has
-                        // filtering and sorting turned off. The blocks below may give later
-                        // columns a different position and then skip past them by moving i
-                        // forward.
-                        for (int i = 8; i < ultraGrid1.DisplayLayout.Bands[0].Columns.Count; i++)
+                        // Everything after the 13 designer columns (index 13 on, from MEMO) is
+                        // treated as a result column returned by the server. Each gets its grid
+                        // position set to its own index and has filtering and sorting turned off.
+                        // The blocks below may give later columns a different position and then
+                        // skip past them by moving i forward.
+                        for (int i = 13; i < ultraGrid1.DisplayLayout.Bands[0].Columns.Count; i++)
                         {
                             ultraGrid1.DisplayLayout.Bands[0].Columns[i].RowLayoutColumnInfo.OriginX = i;
                             ultraGrid1.DisplayLayout.Bands[0].Columns[i].RowLayoutColumnInfo.OriginY = 0;
@@ -1135,6 +1139,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
                     else
                     {
                         if (ultraGrid1.DataSource != null) ((DataSet)ultraGrid1.DataSource).Tables[0].Clear();
+                        MessageBox.Show(strRes);
                     }
 
                     // Filtering was turned off column by column above, and this loop turns it back

@@ -91,6 +91,19 @@ namespace Report.Tests
         }
 
         [Fact]
+        public void QueryKeepsTheDesignerColumnsPlacesAndSorting()
+        {
+            Query();
+            Ui.Run(() =>
+            {
+                var cols = Grid.DisplayLayout.Bands[0].Columns;
+                string[] keys = { "P_MB_CB_ID", "ISZQ", "RECODETIME", "SYZQ", "HEATNO" };
+                Assert.Equal(new[] { 3, 9, 7, 8, 4 }, keys.Select(k => cols[k].RowLayoutColumnInfo.OriginX));
+                Assert.DoesNotContain(keys, k => cols[k].SortIndicator == SortIndicator.Disabled);
+            });
+        }
+
+        [Fact]
         public void AFailedValueIsRedWithTheValuesOfItsGroup()
         {
             Query();
