@@ -1423,15 +1423,9 @@ namespace Core.TelreNex.Client.ZLGL.Report
                         sBeginDate = uldtpDate3.DateTime.ToString("yyyy-MM-dd");
                         sEndDate = uldtpDate4.DateTime.ToString("yyyy-MM-dd");
                 
-                        if (sPL == "HB1")
-                        {
-                            // 入库时间
-                            Condition += " AND A.INSTORAGETIME BETWEEN TO_DATE('" + sBeginDate + " 00:00:00','yyyy-mm-dd hh24:mi:ss') AND TO_DATE('" +
-                                    sEndDate + " 23:59:59','yyyy-mm-dd hh24:mi:ss')";
-                        }
-                        else // 新增加的入口时间信息
-                            Condition += "  AND A.INTIME BETWEEN TO_DATE('" + sBeginDate + " 00:00:00','yyyy-mm-dd hh24:mi:ss') AND TO_DATE('" +
-                                        sEndDate + " 23:59:59','yyyy-mm-dd hh24:mi:ss')";
+                        // 收样时间
+                        Condition += " AND A.RECEIVETIME BETWEEN TO_DATE('" + sBeginDate + " 00:00:00','yyyy-mm-dd hh24:mi:ss') AND TO_DATE('" +
+                                sEndDate + " 23:59:59','yyyy-mm-dd hh24:mi:ss')";
                     }
 
                     // 钢种，批次号，计划号
@@ -1514,6 +1508,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
                     {
                         if (ultraGrid1.DataSource != null)
                             (ultraGrid1.DataSource as DataSet).Tables[0].Clear();
+                        MessageBox.Show(sErrMsg);
                     }
                 }
                     break;

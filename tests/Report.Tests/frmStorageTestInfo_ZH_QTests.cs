@@ -79,6 +79,12 @@ namespace Report.Tests
         }
 
         [Fact]
+        public void QueryByReceiveDateShowsThePlatesReceivedThen()
+        {
+            Assert.Equal(new[] { "T250600202", "T250600301", "T250600302", "T250600303" }, Query(() => Range("rdbtnRecviceTime", "uldtpDate3", "uldtpDate4", 6, 12)));
+        }
+
+        [Fact]
         public void MediumPlateQueryUsesItsInTimeAndPlanNumber()
         {
             Ui.Run(form.Close);
