@@ -1309,11 +1309,15 @@ namespace Core.TelreNex.Client.ZLGL.Report
                                                                                         strBH2},
                                                                                       ref error);
 
-                    // A null result only leaves the grid empty; the error text filled by the call
-                    // is not shown here.
+                    // A null result leaves the grid empty and shows the error text filled by the
+                    // call.
                     if (o_Value != null)
                     {
                         ultraGrid1.DataSource = (DataSet)o_Value;
+                    }
+                    else
+                    {
+                        MessageBox.Show(error);
                     }
 
                     break;
@@ -1343,14 +1347,15 @@ namespace Core.TelreNex.Client.ZLGL.Report
 
         /// <summary>
         /// Runs whenever the mill changes, including when Load sets SelectedIndex, and refills the
-        /// grade list for that mill. Any exception is swallowed, leaving the previous list in
-        /// place.
+        /// grade list for that mill. The previous list is cleared first; a failed call or an
+        /// exception shows its message.
         /// </summary>
         private void ulcmePL_ValueChanged(object sender, EventArgs e)
         {
             try
             {
                 string error = "";
+                ulcmeSteelName.Items.Clear();
                 // The mill code is prefixed with "4001" to form the argument for getPLSteels.
                 object o_Value = ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation",
                                                                                   "Core.TelreNex.Server.ZLGL.LiXue",
@@ -1361,7 +1366,6 @@ namespace Core.TelreNex.Client.ZLGL.Report
                 if (o_Value != null)
                 {
                     DataView dv = ((DataSet)o_Value).Tables[0].DefaultView;
-                    ulcmeSteelName.Items.Clear();
                     for (int i = 0; i <dv.Count; i++)
                     {
                         // Each grade is stored with its display text wrapped in single quotes,
@@ -1373,8 +1377,15 @@ namespace Core.TelreNex.Client.ZLGL.Report
                     if (ulcmeSteelName.Items.Count > 0)
                         ulcmeSteelName.SelectedIndex = 0;
                 }
+                else
+                {
+                    MessageBox.Show(error);
+                }
             }
-            catch { }
+            catch (System.Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
 

@@ -836,10 +836,15 @@ namespace Core.TelreNex.Client.ZLGL.Report
                 }
                 #endregion
                 #region 牌号
+                strErr = "";
                 DataSet ds5 = (DataSet)ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation", "Core.TelreNex.Server.ZLGL.JinXiangJianYan", "getSteel", new object[] { }, ref strErr);
                 if (strErr == "")
                 {
                     Globals.FillComboEditor(ref this.ulcmeSteel_Q, ds5);
+                }
+                else
+                {
+                    MessageBox.Show(strErr);
                 }
                 #endregion
 
