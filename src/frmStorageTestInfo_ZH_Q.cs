@@ -1423,9 +1423,15 @@ namespace Core.TelreNex.Client.ZLGL.Report
                         sBeginDate = uldtpDate3.DateTime.ToString("yyyy-MM-dd");
                         sEndDate = uldtpDate4.DateTime.ToString("yyyy-MM-dd");
                 
-                        // 收样时间
-                        Condition += " AND A.RECEIVETIME BETWEEN TO_DATE('" + sBeginDate + " 00:00:00','yyyy-mm-dd hh24:mi:ss') AND TO_DATE('" +
-                                sEndDate + " 23:59:59','yyyy-mm-dd hh24:mi:ss')";
+                        if (sPL == "HB1")
+                        {
+                            // 收样时间
+                            Condition += " AND A.RECEIVETIME BETWEEN TO_DATE('" + sBeginDate + " 00:00:00','yyyy-mm-dd hh24:mi:ss') AND TO_DATE('" +
+                                    sEndDate + " 23:59:59','yyyy-mm-dd hh24:mi:ss')";
+                        }
+                        else // 收样时间
+                            Condition += "  AND A.RECEIVETIME BETWEEN TO_DATE('" + sBeginDate + " 00:00:00','yyyy-mm-dd hh24:mi:ss') AND TO_DATE('" +
+                                        sEndDate + " 23:59:59','yyyy-mm-dd hh24:mi:ss')";
                     }
 
                     // 钢种，批次号，计划号
