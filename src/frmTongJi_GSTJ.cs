@@ -539,7 +539,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 						"  ,(select name_ from scm_base_info b where id_= s_type)s_type   "+
 						"from lh_mechanics_main_rec  "+
 						"where RECODETIME between to_date('"+this.strBSDate+"','yyyy-MM-dd') "+
-						"         and  to_date('"+this.strBEDate+"','yyyy-MM-dd')"+ 
+						"         and  to_date('"+this.strBEDate+" 23:59:59','yyyy-MM-dd hh24:mi:ss')"+ 
 						" and HEIGHT >='"+strGG+"') m  "+
 						" left join (select to_char(RECODETIME, 'yyyy-mm-dd') 日期  "+
 						"  ,'4001' || substr(wtbh, 3, 3) 产线  "+
@@ -557,7 +557,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 						"'40089003','40089004',"+
 						"'400891062000','400892062000') and  to_number(testtemperature) >= 10 and  RECODETIME "+
 						"   between  to_date('"+this.strBSDate+"','yyyy-MM-dd') "+
-						"          and  to_date('"+this.strBEDate+"','yyyy-MM-dd')"+ 
+						"          and  to_date('"+this.strBEDate+" 23:59:59','yyyy-MM-dd hh24:mi:ss')"+ 
 						"    group by to_char(RECODETIME, 'yyyy-mm-dd')  "+
 						"  ,substr(wtbh, 3, 3)   "+
 						"  ,SAMPLINGTYPE   "+
@@ -579,7 +579,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 						"'40089003','40089004',"+
 						"'400891062000','400892062000') and  to_number(testtemperature) < 10 and  RECODETIME "+
 						"   between  to_date('"+this.strBSDate+"','yyyy-MM-dd') "+
-						"          and  to_date('"+this.strBEDate+"','yyyy-MM-dd')"+ 
+						"          and  to_date('"+this.strBEDate+" 23:59:59','yyyy-MM-dd hh24:mi:ss')"+ 
 						"    group by to_char(RECODETIME, 'yyyy-mm-dd') "+
 						"  ,substr(wtbh, 3, 3)  "+
 						"  ,SAMPLINGTYPE  "+
@@ -595,7 +595,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 						"from lh_impact  "+
 						"where val1 is not null and   PHYTESTCODE in ('400892062000', '400891062000') and  RECODETIME "+
 						"   between  to_date('"+this.strBSDate+"','yyyy-MM-dd') "+
-						"          and  to_date('"+this.strBEDate+"','yyyy-MM-dd')"+ 
+						"          and  to_date('"+this.strBEDate+" 23:59:59','yyyy-MM-dd hh24:mi:ss')"+ 
 						"   group by to_char(RECODETIME, 'yyyy-mm-dd')  ,substr(wtbh, 3, 3) "+
 						"  ,SAMPLINGTYPE  "+
 						"  ,s_type) c3 "+
@@ -610,7 +610,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 						"from lh_impact  "+
 						"where val1 is not null and    PHYTESTCODE in ('40089001', '40089002') and  RECODETIME "+
 						"   between  to_date('"+this.strBSDate+"','yyyy-MM-dd') "+
-						"          and  to_date('"+this.strBEDate+"','yyyy-MM-dd')"+ 
+						"          and  to_date('"+this.strBEDate+" 23:59:59','yyyy-MM-dd hh24:mi:ss')"+ 
 						"   group by to_char(RECODETIME, 'yyyy-mm-dd')  ,substr(wtbh, 3, 3)  "+
 						"  ,SAMPLINGTYPE  "+
 						"  ,s_type) c4 on (m.日期 = c4.日期 and m.产线 = c4.产线 and m.试样类型 = c4.试样类型 and  m.s_type = c4.s_type)  "+
@@ -628,7 +628,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 						"    '400854000040', '400854001000', '400854001020', "+
 						"    '400854002000', '400855001000', '400855001020') and  to_number(testtemperature) >= 10 and  RECODETIME "+
 						"   between  to_date('"+this.strBSDate+"','yyyy-MM-dd') "+
-						"          and  to_date('"+this.strBEDate+"','yyyy-MM-dd')"+ 
+						"          and  to_date('"+this.strBEDate+" 23:59:59','yyyy-MM-dd hh24:mi:ss')"+ 
 						"    group by to_char(RECODETIME, 'yyyy-mm-dd')  ,substr(wtbh, 3, 3) "+
 						"  ,SAMPLINGTYPE  "+
 						"  ,s_type) s1  "+
@@ -647,7 +647,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 						"     '400854000040', '400854001000',  '400854001020', "+
 						"     '400854002000', '400855001000',  '400855001020') and  to_number(testtemperature) < 10 and  RECODETIME "+
 						"   between  to_date('"+this.strBSDate+"','yyyy-MM-dd') "+
-						"          and  to_date('"+this.strBEDate+"','yyyy-MM-dd')"+ 
+						"          and  to_date('"+this.strBEDate+" 23:59:59','yyyy-MM-dd hh24:mi:ss')"+ 
 						"    group by to_char(RECODETIME, 'yyyy-mm-dd') "+
 						"  ,substr(wtbh, 3, 3)  "+
 						"  ,SAMPLINGTYPE  "+
@@ -664,7 +664,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 						"where val1 is not null and    val2 is not null and    PHYTESTCODE in "+
 						"    ('40089003',  '40089004') and  RECODETIME "+
 						"   between  to_date('"+this.strBSDate+"','yyyy-MM-dd') "+
-						"          and  to_date('"+this.strBEDate+"','yyyy-MM-dd')"+ 
+						"          and  to_date('"+this.strBEDate+" 23:59:59','yyyy-MM-dd hh24:mi:ss')"+ 
 						"       group by to_char(RECODETIME, 'yyyy-mm-dd') "+
 						"  ,substr(wtbh, 3, 3)    "+
 						"  ,SAMPLINGTYPE  "+
@@ -680,7 +680,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 						"from lh_pull    "+
 						"where val is not null and  RECODETIME "+
 						"   between  to_date('"+this.strBSDate+"','yyyy-MM-dd') "+
-						"          and  to_date('"+this.strBEDate+"','yyyy-MM-dd')"+ 
+						"          and  to_date('"+this.strBEDate+" 23:59:59','yyyy-MM-dd hh24:mi:ss')"+ 
 						"   and     substr(PHYTESTCODE, 5, 1) = '2' and  PHYTESTCODE not in "+
 						"    ('400830161050', '400830161080', '400830161100',"+
 						"     '400830161150', '400830161200', '400830161220',"+
@@ -704,7 +704,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 						"from lh_pull    "+
 						"where val is not null and  RECODETIME   "+
 						"   between  to_date('"+this.strBSDate+"','yyyy-MM-dd') "+
-						"          and  to_date('"+this.strBEDate+"','yyyy-MM-dd')"+ 
+						"          and  to_date('"+this.strBEDate+" 23:59:59','yyyy-MM-dd hh24:mi:ss')"+ 
 						"   and     substr(PHYTESTCODE, 5, 1) = '3' and  PHYTESTCODE not in "+
 						"    ('400830161050', '400830161080', '400830161100',"+
 						"     '400830161150', '400830161200', '400830161220',"+
@@ -728,7 +728,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 						"from lh_pull    "+
 						"where val is not null and  RECODETIME   "+
 						"   between  to_date('"+this.strBSDate+"','yyyy-MM-dd') "+
-						"          and  to_date('"+this.strBEDate+"','yyyy-MM-dd')"+ 
+						"          and  to_date('"+this.strBEDate+" 23:59:59','yyyy-MM-dd hh24:mi:ss')"+ 
 						"   and     substr(PHYTESTCODE, 5, 1) = '3' and  PHYTESTCODE  in "+
 						"    ('400830161050', '400830161080', '400830161100',"+
 						"     '400830161150', '400830161200', '400830161220',"+
@@ -752,7 +752,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 						"from LH_Z_WAY_SECTION      "+
 						"where val1 is not null and  RECODETIME   "+
 						"   between  to_date('"+this.strBSDate+"','yyyy-MM-dd') "+
-						"          and  to_date('"+this.strBEDate+"','yyyy-MM-dd')"+ 
+						"          and  to_date('"+this.strBEDate+" 23:59:59','yyyy-MM-dd hh24:mi:ss')"+ 
 						"        group by to_char(RECODETIME, 'yyyy-mm-dd')    "+
 						"  ,substr(wtbh, 3, 3)     "+
 						"  ,SAMPLINGTYPE       "+
@@ -767,7 +767,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 						"  ,count(*) 冷弯  "+
 						"from LH_BEND      where iseligible is not null and   RECODETIME   "+
 						"   between  to_date('"+this.strBSDate+"','yyyy-MM-dd') "+
-						"          and  to_date('"+this.strBEDate+"','yyyy-MM-dd')"+ 
+						"          and  to_date('"+this.strBEDate+" 23:59:59','yyyy-MM-dd hh24:mi:ss')"+ 
 						"        group by to_char(RECODETIME, 'yyyy-mm-dd')    "+
 						"  ,substr(wtbh, 3, 3)     "+
 						"  ,SAMPLINGTYPE       "+
@@ -782,7 +782,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 						"where "+
 						"   RECODETIME   "+
 						"   between  to_date('"+this.strBSDate+"','yyyy-MM-dd') "+
-						"          and  to_date('"+this.strBEDate+"','yyyy-MM-dd') "+
+						"          and  to_date('"+this.strBEDate+" 23:59:59','yyyy-MM-dd hh24:mi:ss') "+
 						"          AND STEELNAME LIKE 'NM%' and HEIGHT >='"+strGG+"' "+
 						"        group by to_char(RECODETIME, 'yyyy-mm-dd')    "+
 						"  ,substr(wtbh, 3, 3)     "+
@@ -808,7 +808,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 						"  ,(select name_ from scm_base_info b where id_= s_type)s_type   "+
 						"from lh_mechanics_main_rec  "+
 						"where RECODETIME between to_date('"+this.strBSDate+"','yyyy-MM-dd') "+
-						"         and  to_date('"+this.strBEDate+"','yyyy-MM-dd')) m  "+
+						"         and  to_date('"+this.strBEDate+" 23:59:59','yyyy-MM-dd hh24:mi:ss')) m  "+
 						" left join (select to_char(RECODETIME, 'yyyy-mm-dd') 日期  "+
 						"  ,'4001' || substr(wtbh, 3, 3) 产线  "+
 						"  ,(select name_ from scm_base_info b where id_= s_type)s_type  "+
@@ -825,7 +825,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 						"'40089003','40089004',"+
 						"'400891062000','400892062000') and  to_number(testtemperature) >= 10 and  RECODETIME "+
 						"   between  to_date('"+this.strBSDate+"','yyyy-MM-dd') "+
-						"          and  to_date('"+this.strBEDate+"','yyyy-MM-dd')"+ 
+						"          and  to_date('"+this.strBEDate+" 23:59:59','yyyy-MM-dd hh24:mi:ss')"+ 
 						"    group by to_char(RECODETIME, 'yyyy-mm-dd')  "+
 						"  ,substr(wtbh, 3, 3)   "+
 						"  ,SAMPLINGTYPE   "+
@@ -847,7 +847,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 						"'40089003','40089004',"+
 						"'400891062000','400892062000') and  to_number(testtemperature) < 10 and  RECODETIME "+
 						"   between  to_date('"+this.strBSDate+"','yyyy-MM-dd') "+
-						"          and  to_date('"+this.strBEDate+"','yyyy-MM-dd')"+ 
+						"          and  to_date('"+this.strBEDate+" 23:59:59','yyyy-MM-dd hh24:mi:ss')"+ 
 						"    group by to_char(RECODETIME, 'yyyy-mm-dd') "+
 						"  ,substr(wtbh, 3, 3)  "+
 						"  ,SAMPLINGTYPE  "+
@@ -863,7 +863,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 						"from lh_impact  "+
 						"where val1 is not null and   PHYTESTCODE in ('400892062000', '400891062000') and  RECODETIME "+
 						"   between  to_date('"+this.strBSDate+"','yyyy-MM-dd') "+
-						"          and  to_date('"+this.strBEDate+"','yyyy-MM-dd')"+ 
+						"          and  to_date('"+this.strBEDate+" 23:59:59','yyyy-MM-dd hh24:mi:ss')"+ 
 						"   group by to_char(RECODETIME, 'yyyy-mm-dd')  ,substr(wtbh, 3, 3) "+
 						"  ,SAMPLINGTYPE  "+
 						"  ,s_type) c3 "+
@@ -878,7 +878,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 						"from lh_impact  "+
 						"where val1 is not null and    PHYTESTCODE in ('40089001', '40089002') and  RECODETIME "+
 						"   between  to_date('"+this.strBSDate+"','yyyy-MM-dd') "+
-						"          and  to_date('"+this.strBEDate+"','yyyy-MM-dd')"+ 
+						"          and  to_date('"+this.strBEDate+" 23:59:59','yyyy-MM-dd hh24:mi:ss')"+ 
 						"   group by to_char(RECODETIME, 'yyyy-mm-dd')  ,substr(wtbh, 3, 3)  "+
 						"  ,SAMPLINGTYPE  "+
 						"  ,s_type) c4 on (m.日期 = c4.日期 and m.产线 = c4.产线 and m.试样类型 = c4.试样类型 and  m.s_type = c4.s_type)  "+
@@ -896,7 +896,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 						"    '400854000040', '400854001000', '400854001020', "+
 						"    '400854002000', '400855001000', '400855001020') and  to_number(testtemperature) >= 10 and  RECODETIME "+
 						"   between  to_date('"+this.strBSDate+"','yyyy-MM-dd') "+
-						"          and  to_date('"+this.strBEDate+"','yyyy-MM-dd')"+ 
+						"          and  to_date('"+this.strBEDate+" 23:59:59','yyyy-MM-dd hh24:mi:ss')"+ 
 						"    group by to_char(RECODETIME, 'yyyy-mm-dd')  ,substr(wtbh, 3, 3) "+
 						"  ,SAMPLINGTYPE  "+
 						"  ,s_type) s1  "+
@@ -915,7 +915,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 						"     '400854000040', '400854001000',  '400854001020', "+
 						"     '400854002000', '400855001000',  '400855001020') and  to_number(testtemperature) < 10 and  RECODETIME "+
 						"   between  to_date('"+this.strBSDate+"','yyyy-MM-dd') "+
-						"          and  to_date('"+this.strBEDate+"','yyyy-MM-dd')"+ 
+						"          and  to_date('"+this.strBEDate+" 23:59:59','yyyy-MM-dd hh24:mi:ss')"+ 
 						"    group by to_char(RECODETIME, 'yyyy-mm-dd') "+
 						"  ,substr(wtbh, 3, 3)  "+
 						"  ,SAMPLINGTYPE  "+
@@ -932,7 +932,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 						"where val1 is not null and    val2 is not null and    PHYTESTCODE in "+
 						"    ('40089003',  '40089004') and  RECODETIME "+
 						"   between  to_date('"+this.strBSDate+"','yyyy-MM-dd') "+
-						"          and  to_date('"+this.strBEDate+"','yyyy-MM-dd')"+ 
+						"          and  to_date('"+this.strBEDate+" 23:59:59','yyyy-MM-dd hh24:mi:ss')"+ 
 						"       group by to_char(RECODETIME, 'yyyy-mm-dd') "+
 						"  ,substr(wtbh, 3, 3)    "+
 						"  ,SAMPLINGTYPE  "+
@@ -948,7 +948,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 						"from lh_pull    "+
 						"where val is not null and  RECODETIME "+
 						"   between  to_date('"+this.strBSDate+"','yyyy-MM-dd') "+
-						"          and  to_date('"+this.strBEDate+"','yyyy-MM-dd')"+ 
+						"          and  to_date('"+this.strBEDate+" 23:59:59','yyyy-MM-dd hh24:mi:ss')"+ 
 						"   and     substr(PHYTESTCODE, 5, 1) = '2' and  PHYTESTCODE not in "+
 						"    ('400830161050', '400830161080', '400830161100',"+
 						"     '400830161150', '400830161200', '400830161220',"+
@@ -972,7 +972,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 						"from lh_pull    "+
 						"where val is not null and  RECODETIME   "+
 						"   between  to_date('"+this.strBSDate+"','yyyy-MM-dd') "+
-						"          and  to_date('"+this.strBEDate+"','yyyy-MM-dd')"+ 
+						"          and  to_date('"+this.strBEDate+" 23:59:59','yyyy-MM-dd hh24:mi:ss')"+ 
 						"   and     substr(PHYTESTCODE, 5, 1) = '3' and  PHYTESTCODE not in "+
 						"    ('400830161050', '400830161080', '400830161100',"+
 						"     '400830161150', '400830161200', '400830161220',"+
@@ -996,7 +996,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 						"from lh_pull    "+
 						"where val is not null and  RECODETIME   "+
 						"   between  to_date('"+this.strBSDate+"','yyyy-MM-dd') "+
-						"          and  to_date('"+this.strBEDate+"','yyyy-MM-dd')"+ 
+						"          and  to_date('"+this.strBEDate+" 23:59:59','yyyy-MM-dd hh24:mi:ss')"+ 
 						"   and     substr(PHYTESTCODE, 5, 1) = '3' and  PHYTESTCODE  in "+
 						"    ('400830161050', '400830161080', '400830161100',"+
 						"     '400830161150', '400830161200', '400830161220',"+
@@ -1020,7 +1020,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 						"from LH_Z_WAY_SECTION      "+
 						"where val1 is not null and  RECODETIME   "+
 						"   between  to_date('"+this.strBSDate+"','yyyy-MM-dd') "+
-						"          and  to_date('"+this.strBEDate+"','yyyy-MM-dd')"+ 
+						"          and  to_date('"+this.strBEDate+" 23:59:59','yyyy-MM-dd hh24:mi:ss')"+ 
 						"        group by to_char(RECODETIME, 'yyyy-mm-dd')    "+
 						"  ,substr(wtbh, 3, 3)     "+
 						"  ,SAMPLINGTYPE       "+
@@ -1035,7 +1035,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 						"  ,count(*) 冷弯  "+
 						"from LH_BEND      where iseligible is not null and   RECODETIME   "+
 						"   between  to_date('"+this.strBSDate+"','yyyy-MM-dd') "+
-						"          and  to_date('"+this.strBEDate+"','yyyy-MM-dd')"+ 
+						"          and  to_date('"+this.strBEDate+" 23:59:59','yyyy-MM-dd hh24:mi:ss')"+ 
 						"        group by to_char(RECODETIME, 'yyyy-mm-dd')    "+
 						"  ,substr(wtbh, 3, 3)     "+
 						"  ,SAMPLINGTYPE       "+
@@ -1050,7 +1050,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 						"where "+
 						"   RECODETIME   "+
 						"   between  to_date('"+this.strBSDate+"','yyyy-MM-dd') "+
-						"          and  to_date('"+this.strBEDate+"','yyyy-MM-dd') "+
+						"          and  to_date('"+this.strBEDate+" 23:59:59','yyyy-MM-dd hh24:mi:ss') "+
 						"          AND STEELNAME LIKE 'NM%'  "+
 						"        group by to_char(RECODETIME, 'yyyy-mm-dd')    "+
 						"  ,substr(wtbh, 3, 3)     "+
@@ -1066,6 +1066,11 @@ namespace Core.TelreNex.Client.ZLGL.Report
 				dstIndexcfg = ((DataSet)(ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation",
 					"Core.TelreNex.Server.ZLGL.Report_XiaoHao",
 					"ExecuteQuerySQL",new object[]{strSQL},ref strErr)));
+				if(strErr!="")
+				{
+					System.Windows.Forms.MessageBox.Show(strErr);
+					return;
+				}
 				ulgridShowData.DataSource=(DataTable)dstIndexcfg.Tables[0];		
 			}
 			catch (System.Exception e) 
@@ -1181,6 +1186,10 @@ namespace Core.TelreNex.Client.ZLGL.Report
 				{
 					Globals.FillComboEditor_HaveEmpty(ref cmb_qylx,dstIndexcfg);
 				}
+				else
+				{
+					System.Windows.Forms.MessageBox.Show(strErr);
+				}
 
 				strSQL="select ID_ ,Name_ from SCM_Base_Info where Sort_Code='4022'  order by ID_";
 				dstIndexcfg=((DataSet)(ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation",
@@ -1189,6 +1198,10 @@ namespace Core.TelreNex.Client.ZLGL.Report
 				if (strErr=="")
 				{
 					Globals.FillComboEditor_HaveEmpty(ref utlcmd_QYLX,dstIndexcfg);
+				}
+				else
+				{
+					System.Windows.Forms.MessageBox.Show(strErr);
 				}
 			}
 			catch(System.Exception)

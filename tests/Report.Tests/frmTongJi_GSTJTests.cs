@@ -54,6 +54,12 @@ namespace Report.Tests
         }
 
         [Fact]
+        public void EndDayCountsItsRecordsAfterMidnight()
+        {
+            Assert.Equal(new[] { HB1Day1 }, Query(() => Ui.Field<UltraDateTimeEditor>(form, "uldteBYSJ_E").Value = new DateTime(2024, 8, 5)));
+        }
+
+        [Fact]
         public void ThicknessKeepsPlatesFromIt()
         {
             string[] rows = Query(() =>
