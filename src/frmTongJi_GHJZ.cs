@@ -917,6 +917,10 @@ namespace Core.TelreNex.Client.ZLGL.Report
 			{
 				this.ulgridAllSteel.DataSource=dst.Tables[0];
 			}
+			else
+			{
+				MessageBox.Show(strError);
+			}
 		}
 		
 		private void SaveSteel()
@@ -935,6 +939,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 				if(strError!="")
 				{
 					MessageBox.Show(strError);
+					return;
 				}
 				((DataTable)this.ulgridSSteel.DataSource).AcceptChanges();
 			}
@@ -1029,6 +1034,11 @@ namespace Core.TelreNex.Client.ZLGL.Report
 					"ExecuteQuerySQL",
 					new object[]{strCondition},
 					ref strMessage);
+				if(strMessage!="")
+				{
+					MessageBox.Show(strMessage);
+					return;
+				}
 
 				//显示查询结果
 				this.ulgridShowData.DataSource=dst.Tables[0];
@@ -1046,7 +1056,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 		{
 			string strError="";
 			if(this.ulgridSSteel.ActiveCell==null)return;
-			if(this.ulgridSSteel.ActiveRow.Index==1)
+			if(this.ulgridSSteel.ActiveRow.Index!=0)
 			{
 				MessageBox.Show("请在第一行进行统计牌号维护，请重新点击第一行！","提示",MessageBoxButtons.OK,MessageBoxIcon.Information);
 				return;
@@ -1075,7 +1085,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 				if(this.ulgridSpecInfo.ActiveRow==null)return;
 				if(this.ulgridSSteel.ActiveRow==null)return;
 
-				if(this.ulgridSSteel.ActiveRow.Index==0)
+				if(this.ulgridSSteel.ActiveRow.Index!=2)
 				{
 					MessageBox.Show("请在第三行进行统计规格维护，请重新点击第三行！","提示",MessageBoxButtons.OK,MessageBoxIcon.Information);
 					return;
@@ -1307,7 +1317,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 
 		private void btnClear_Click(object sender, System.EventArgs e)
 		{
-			if(this.ulgridSSteel.ActiveRow==null)return;
+			if(this.ulgridSSteel.ActiveCell==null)return;
 			this.ulgridSSteel.ActiveCell.Value="";
 		}
 

@@ -121,6 +121,14 @@ namespace Report.Tests
         }
 
         [Fact]
+        public void ClearWithTheFirstRowButNoCellActiveChangesNothing()
+        {
+            string before = Ui.Run(() => Config.Rows[0].Cells[1].Text);
+            Assert.Empty(Messages(() => Press("btnClear")));
+            Assert.Equal(before, Ui.Run(() => Config.Rows[0].Cells[1].Text));
+        }
+
+        [Fact]
         public void QuerySumsTheOutputPerAliasAndTheSavedConfigurationLoadsNextTime()
         {
             var row = Ui.Run(() =>
