@@ -686,8 +686,9 @@ namespace Core.TelreNex.Client.ZLGL.Report
                     MessageBox.Show(strErr);
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 

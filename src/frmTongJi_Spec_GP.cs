@@ -857,6 +857,10 @@ namespace Core . TelreNex . Client . ZLGL . Report
             {
                 this.ulgridAllSteel.DataSource = dstShowSteelResult.Tables[0];
             }
+            else
+            {
+                MessageBox.Show(strErrMsg);
+            }
         }
 
         private void SaveSteel()
@@ -870,6 +874,7 @@ namespace Core . TelreNex . Client . ZLGL . Report
                 if (strErr != "")
                 {
                     MessageBox.Show(strErr);
+                    return;
                 }
                 ((DataTable)ulgridSSteel.DataSource).AcceptChanges();
             }
@@ -1062,9 +1067,14 @@ namespace Core . TelreNex . Client . ZLGL . Report
 					MessageBox.Show("您还没有添加要查询的牌号！请先添加您要查询的牌号！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
 					return;
 				}
+				if ( strSQL8 == "" ) 
+				{
+					MessageBox.Show("您还没有选择要统计的规格！请先选择您要统计的规格！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+					return;
+				}
 				strSQL6 = "where " + strSQL12 + " and (" + strSQL8 + ")";
 
-                string strSQL = "select to_char(ply) as 产品规格," +  strSQL3 + "," + strCPGGFW + "  from RPTTMP_HB_TURNOFFQUALITY " + strSQL6 + " group by Ply";
+                string strSQL = "select to_char(ply) as 产品规格," +  strSQL3 + "," + strCPGGFW + "  from RPTTMP_HB_TURNOFFQUALITY " + strSQL6 + " group by Ply order by Ply";
 
 				DataSet QueryResult = (DataSet)ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation", "Core.TelreNex.Server.ZLGL.ZHB_SteelSpec", "ExecuteQuerySQL", new object[]{strSQL}, ref strErr);
 

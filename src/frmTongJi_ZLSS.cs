@@ -367,9 +367,9 @@ namespace Core.TelreNex.Client.ZLGL.Report
                 string as_EndTime;
                 DateTime adtm_CreateTime;
                 adtm_CreateTime = uldteBYSJ_S.DateTime.Date;
-                as_StartTime = adtm_CreateTime.ToShortDateString();
+                as_StartTime = adtm_CreateTime.ToString("yyyy-MM-dd");
                 adtm_CreateTime = uldteBYSJ_E.DateTime.Date;
-                as_EndTime = adtm_CreateTime.ToShortDateString();
+                as_EndTime = adtm_CreateTime.ToString("yyyy-MM-dd");
 
                 timeWhere = " and to_date(to_char(CREATTIME,'yyyy-MM-dd'),'yyyy-MM-dd') between to_date('" + as_StartTime +
                     "','yyyy-MM-dd') and to_date('" + as_EndTime + "','yyyy-MM-dd')";
@@ -401,6 +401,11 @@ namespace Core.TelreNex.Client.ZLGL.Report
                 " group by CX,CPMC";
 
                 rtn = ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation", "Core.TelreNex.Server.ZLGL.Report_XiaoHao", "ExecuteQuerySQL", new object[] { strSQL }, ref as_Message) as DataSet;
+                if (as_Message != "")
+                {
+                    MessageBox.Show(as_Message);
+                    return;
+                }
 
                 this.ulgridShowData.DataSource = rtn.Tables[0];
                 this.ulgridShowData.DisplayLayout.Bands[0].UseRowLayout = true;

@@ -565,7 +565,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
                                         "else '其它'end ) PLCD, "+
                         "CTM,ZPH,ZHH,LH,(select a.BILLETPLY||'*'||a.BILLETWIDTH from ZYHB_PLANOFBATCH a where a.BATCHNO=REPLACE(ZPH,'R') and rownum=1) BPGG,JHPH,PH,ZHZZ,ZZGG,(select Name_ from SCM_Base_Info where ID_=QBFS) QBFS," +
                         "nvl(sum(YL),0)-nvl(sum(XJGPC),0)*1.12 YL2, SUM(YL) YL, SUM(HGL) HGL, SUM(PZL) PZL," +
-                        "decode((nvl(sum(YL),0)-nvl(sum(XJGPC),0)),0,0,round(nvl(sum(HGL),0)/(nvl(sum(YL),0)-nvl(sum(XJGPC),0)*1.12)*100,3)) CCN,"+
+                        "decode((nvl(sum(YL),0)-nvl(sum(XJGPC),0)*1.12),0,0,round(nvl(sum(HGL),0)/(nvl(sum(YL),0)-nvl(sum(XJGPC),0)*1.12)*100,3)) CCN,"+
                         "decode((nvl(sum(HGL),0)+nvl(sum(XJYPC),0)),0,0,round(nvl(sum(HGL),0)/(nvl(sum(HGL),0)+nvl(sum(XJYPC),0))*100,3)) HGN,"+
                         "SUM(XNYPC) XNYPC,sum(HLPC) HLPC,sum(HSPC) HSPC,sum(PQPC) PQPC,sum(ZSPC) ZSPC,sum(HDPC) HDPC,"+
                         "SUM(MDPC) MDPC,sum(ZDPC) ZDPC,SUM(QTYPC) QTYPC,SUM(XJYPC) XJYPC,SUM(FCPC) FCPC,SUM(JZPC) JZPC,SUM(LWPC) LWPC,SUM(AKPC) AKPC,"+
@@ -611,6 +611,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
                 
 
                 DataSet ds = (DataSet)ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation", "Core.TelreNex.Server.ZLGL.Report_XiaoHao", "ExecuteQuerySQL", new object[] { strOutSql }, ref resultValue);
+                if (resultValue != "") { MessageBox.Show(resultValue); return; }
                 ulgridShowData.DataSource = ds.Tables[0];
 
                 double dblHGL = double.Parse(ulgridShowData.Rows.SummaryValues["HGL"].Value.ToString());
@@ -619,7 +620,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
                 if (ds.Tables[0].Columns.Contains("XJGPC")) double.TryParse(ds.Tables[0].Compute("Sum(XJGPC)", "").ToString(), out dblXJGPC);
                 if (ds.Tables[0].Columns.Contains("XJYPC")) double.TryParse(ds.Tables[0].Compute("Sum(XJYPC)", "").ToString(), out dblHGLX);
 
-                ulgridShowData.Rows.SummaryValues["CCN"].SummarySettings.DisplayFormat = ((dblYL - dblXJGPC) > 0) ? (Convert.ToDouble(100.0 * dblHGL / (dblYL - dblXJGPC * 1.12))).ToString("0.000") : "0.000";
+                ulgridShowData.Rows.SummaryValues["CCN"].SummarySettings.DisplayFormat = ((dblYL - dblXJGPC * 1.12) > 0) ? (Convert.ToDouble(100.0 * dblHGL / (dblYL - dblXJGPC * 1.12))).ToString("0.000") : "0.000";
                 ulgridShowData.Rows.SummaryValues["HGN"].SummarySettings.DisplayFormat = ((dblHGL + dblHGLX) > 0) ? (Convert.ToDouble(100.0 * dblHGL / (dblHGL + dblHGLX))).ToString("0.000") : "0.000";
 
             }
