@@ -703,7 +703,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 
         private void ultraGrid1_InitializeRow(object sender, Infragistics.Win.UltraWinGrid.InitializeRowEventArgs e)
         {
-            if (e.Row.Cells["DETERMINANTRESULT"].Value.ToString().Substring(0, 6) == "401402")
+            if (e.Row.Cells["DETERMINANTRESULT"].Value.ToString().StartsWith("401402"))
             {
 
                 switch (e.Row.Cells["JUDGEEASONCODE"].Value.ToString().Substring(8, 2))
@@ -727,7 +727,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
                         break;
                 }
             }
-            else if (e.Row.Cells["DETERMINANTRESULT"].Value.ToString().Substring(0, 6) == "401403")
+            else if (e.Row.Cells["DETERMINANTRESULT"].Value.ToString().StartsWith("401403"))
             {
                 switch (e.Row.Cells["JUDGEEASONCODE"].Value.ToString().Substring(8, 2))
                 {

@@ -118,6 +118,13 @@ namespace Report.Tests
         }
 
         [Fact]
+        public void RowNotYetJudgedIsShownUnmarked()
+        {
+            Assert.Equal(new[] { "BJZ005" }, Query("中板", "rdbtnPMCID", () => F<UltraTextEditor>("ultxtBH").Text = "BJR10001"));
+            Assert.Empty(Ui.Messages);
+        }
+
+        [Fact]
         public void RangeTheWrongWayRoundIsRefused()
         {
             Assert.Empty(ByInDate(new DateTime(2024, 11, 10), new DateTime(2024, 11, 1)));
