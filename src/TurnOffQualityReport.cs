@@ -845,15 +845,20 @@ namespace Core.TelreNex.Client.ZLGL.Report
                 double GZCQT = 0;
                 double CCN=0;
                 double HGN=0;
+                // The running totals of each line (CX), in the order of the variables above.
+                System.Collections.Hashtable htLine = new System.Collections.Hashtable();
 
-                // Every row adds to one set of running totals, whatever its CX or RQ. Each daily
-                // row is copied and then followed by a '月累' row holding the sums of all rows up to
-                // and including it. Because the query orders by RQ, the last '月累' row for a day
-                // carries the total for the whole range up to that day.
+                // Every row adds to the running totals of its own CX. Each daily row is copied and
+                // then followed by a '月累' row holding the sums of that line's rows up to and
+                // including it. Because the query orders by RQ, a line's last '月累' row carries
+                // its total for the whole range.
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     strRQ = dt.Rows[i]["RQ"].ToString();
                     strCX = dt.Rows[i]["CX"].ToString();
+                    double[] t = (double[])htLine[strCX] ?? new double[18];
+                    YL = t[0]; HGYL = t[1]; HGL = t[2]; GYCHJ = t[3]; GYCMD = t[4]; GYCPQ = t[5]; GYCZD = t[6]; GYCHS = t[7]; GYCHD = t[8];
+                    GYCZS = t[9]; GYCQT = t[10]; GZCHJ = t[11]; GZCJS = t[12]; GZCLW = t[13]; GZCAK = t[14]; GZCQP = t[15]; GZCFC = t[16]; GZCQT = t[17];
                     YL += dt.Rows[i]["YL"].ToString() != "" ? double.Parse(dt.Rows[i]["YL"].ToString()) : 0;
                     HGYL += dt.Rows[i]["HGYL"].ToString() != "" ? double.Parse(dt.Rows[i]["HGYL"].ToString()) : 0;
                     HGL += dt.Rows[i]["HGL"].ToString() != "" ? double.Parse(dt.Rows[i]["HGL"].ToString()) : 0;
@@ -872,6 +877,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
                     GZCQP += dt.Rows[i]["GZCQP"].ToString() != "" ? double.Parse(dt.Rows[i]["GZCQP"].ToString()) : 0;
                     GZCFC += dt.Rows[i]["GZCFC"].ToString() != "" ? double.Parse(dt.Rows[i]["GZCFC"].ToString()) : 0;
                     GZCQT += dt.Rows[i]["GZCQT"].ToString() != "" ? double.Parse(dt.Rows[i]["GZCQT"].ToString()) : 0;
+                    htLine[strCX] = new double[] { YL, HGYL, HGL, GYCHJ, GYCMD, GYCPQ, GYCZD, GYCHS, GYCHD, GYCZS, GYCQT, GZCHJ, GZCJS, GZCLW, GZCAK, GZCQP, GZCFC, GZCQT };
 
                     // The rates are recomputed from the cumulative weights, not summed from the
                     // daily rates. Two days at 90% each give 90%, not 180%.
@@ -1037,10 +1043,11 @@ namespace Core.TelreNex.Client.ZLGL.Report
                         this.chart1.Series["Series2"]["PieLabelStyle"] = "Outside";
                         this.chart1.Series["Series2"]["PieLineColor"] = "64,64,64";
                         this.chart1.Series["Series2"].Label = "#VALX: #PERCENT{P0}";
-                        // max(RQ) picks the latest day, so the pie shows the running totals for
-                        // the whole range on the chosen line. If no row matches, dv[0] throws and
-                        // the catch below shows the message.
-                        dv.RowFilter = "FL='月累' and RQ=max(RQ) and CX = '" + ProdLine + "'";
+                        // Sorted latest day first, dv[0] is the chosen line's last '月累' row, so the
+                        // pie shows its running totals for the whole range. If the line has no row,
+                        // dv[0] throws and the catch below shows the message.
+                        dv.RowFilter = "FL='月累' and CX = '" + ProdLine + "'";
+                        dv.Sort = "RQ DESC";
                         // The labels pair with the values below by position. Reordering one array
                         // without the other mislabels the slices.
                         string[] xValue = new string[] { "麻点", "剽取", "折叠", "划伤", "厚度出格", "轧损", "其他" };

@@ -92,6 +92,18 @@ namespace Report.Tests
             Assert.Empty(Ui.Messages);
         }
 
+        [Fact]
+        public void PieChartTotalsOnlyTheChosenLinesRows()
+        {
+            Open("HB1", new DateTime(2024, 7, 1), new DateTime(2024, 7, 31));
+            Assert.Equal(new[]
+            {
+                "Pie 麻点=1 剽取=1 折叠=1.5 划伤=1.5 厚度出格=0 轧损=1 其他=0.5",
+                "Pie 夹杂=1 裂纹=0.5 凹坑=1.5 气泡=0 分层=0 其他=1",
+            }, Chart(1));
+            Assert.Empty(Ui.Messages);
+        }
+
         [Theory]
         [InlineData(2024, 2, 29, 2024, 2, 3, "请选择正确的时间范围！")]
         [InlineData(2024, 2, 1, 2024, 3, 3, "查询时间的范围不可超过31天！")]
