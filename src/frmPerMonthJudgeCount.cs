@@ -235,6 +235,11 @@ namespace Core.TelreNex.Client.ZLGL.Report
                 MessageBox.Show("请选择正确的时间范围！");
                 this.uldtpDate2.Focus();
             }
+            else if (this.ultPlid.Value == null)
+            {
+                MessageBox.Show("请选择产线！");
+                this.ultPlid.Focus();
+            }
             else
             {
                 sPL = this.ultPlid.Value.ToString();

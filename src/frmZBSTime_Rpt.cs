@@ -430,6 +430,12 @@ namespace Core.TelreNex.Client.ZLGL.Report
 				
 			// 取得产线
 
+			if (ulcmePL.Value == null)
+			{
+				ulcmePL.Focus();
+				MessageBox.Show("请选择产线！");
+				return;
+			}
             strPL = ulcmePL.Value.ToString();
 			//判断查询条件
 			if(this.rdbtnCreateTime.Checked == true)

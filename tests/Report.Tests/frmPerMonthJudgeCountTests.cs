@@ -102,6 +102,14 @@ namespace Report.Tests
         }
 
         [Fact]
+        public void ClearedLineAsksForOne()
+        {
+            Ui.Run(() => { UltraComboEditor c = Ui.Field<UltraComboEditor>(form, "ultPlid"); c.SelectedIndex = -1; c.Text = ""; });
+            Query(new DateTime(2025, 7, 1), new DateTime(2025, 7, 31));
+            Assert.Equal(new[] { "请选择产线！" }, Ui.Messages);
+        }
+
+        [Fact]
         public void ExportWritesTheShownGrid()
         {
             Query(new DateTime(2025, 7, 1), new DateTime(2025, 7, 31));

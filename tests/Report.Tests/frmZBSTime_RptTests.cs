@@ -62,6 +62,14 @@ namespace Report.Tests
             Assert.Equal("ZT0401,ZT0403", Query("rdbtnCarNo", "ultxtCarNo", "JA8801"));
         }
 
+        [Fact]
+        public void ClearedPlantAsksForOne()
+        {
+            Ui.Run(() => { UltraComboEditor c = Ui.Field<UltraComboEditor>(form, "ulcmePL"); c.SelectedIndex = -1; c.Text = ""; });
+            Assert.Equal("", Query("rdbtnCreateTime"));
+            Assert.Equal(new[] { "请选择产线！" }, Ui.Messages);
+        }
+
         [Theory]
         [InlineData("rdbtnCreateTime", null, "请选择正确的时间范围！")]
         [InlineData("rdbtnSendID", "ultxtSendID", "请输入要查询的发货号！")]
