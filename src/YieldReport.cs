@@ -530,7 +530,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
                 { 
                     Infragistics.Win.UltraWinGrid.SummarySettings mySum = this.ulgridShowData.DisplayLayout.Bands[0].Summaries.Add(this.ulgridShowData.DisplayLayout.Bands[0].Columns[i].Key, Infragistics.Win.UltraWinGrid.SummaryType.Sum, this.ulgridShowData.DisplayLayout.Bands[0].Columns[i]); 
                     // Every total, including the rate columns tagged 2, is shown with three
-                    // decimals; rates are summed, not averaged.
+                    // decimals; after a GX1 query the rate columns show the rates of the totals.
                     mySum.DisplayFormat = "{0:0.000}"; 
                 } 
             } 
@@ -540,7 +540,8 @@ namespace Core.TelreNex.Client.ZLGL.Report
             try 
             { 
                 // Only the date part is used; the GX1 query extends the end date to 23:59:59 so
-                // the whole last day is included.
+                // the whole last day is included. With "统计时间段" unticked neither query filters
+                // by date.
                 string stmBEGIN = uldteBYSJ_S.DateTime.Date.ToString("yyyy-MM-dd");
                 string stmEND = uldteBYSJ_E.DateTime.Date.ToString("yyyy-MM-dd");
                 
@@ -554,21 +555,20 @@ namespace Core.TelreNex.Client.ZLGL.Report
                     // 4-6 map to the two named origins, anything else to the third label. Yield
                     // divides qualified weight by raw weight less 1.12 times the steel-making
                     // scrap; for example 100 t raw, 5 t scrap and 90 t qualified give 90 / (100 -
-                    // 5.6) * 100 = 95.339. The decode returns 0 when raw minus scrap is zero,
-                    // though that check leaves out the 1.12 factor.
+                    // 5.6) * 100 = 95.339. The decode returns 0 when that denominator is zero.
                     strSql = "select ( case when substr(LH, 3, 1) in ('7','8','9') THEN '炼钢'" +
                         "when substr(LH, 3, 1) in ('4','5','6') THEN '三钢'" +
                         "else '其它'end ) PLCD, "+
                         "CTM,ZPH,ZHH,LH,(select a.BILLETPLY||'*'||a.BILLETWIDTH from ZYHB_PLANOFBATCH a where a.BATCHNO=REPLACE(ZPH,'R') and rownum=1) BPGG,JHPH,PH,ZHZZ,ZZGG" +
                         ",(select Name_ from SCM_Base_Info where ID_=QBFS) QBFS,"+
-                        "nvl(sum(YL),0)-nvl(sum(XJGPC),0)*1.12 YL2, SUM(YL) YL, SUM(HGL) HGL, SUM(PZL) PZL,decode((nvl(sum(YL),0)-nvl(sum(XJGPC),0)),0,0,round(nvl(sum(HGL),0)/(nvl(sum(YL),0)-nvl(sum(XJGPC),0)*1.12)*100,3)) CCN," +
+                        "nvl(sum(YL),0)-nvl(sum(XJGPC),0)*1.12 YL2, SUM(YL) YL, SUM(HGL) HGL, SUM(PZL) PZL,decode((nvl(sum(YL),0)-nvl(sum(XJGPC),0)*1.12),0,0,round(nvl(sum(HGL),0)/(nvl(sum(YL),0)-nvl(sum(XJGPC),0)*1.12)*100,3)) CCN," +
                         "decode((nvl(sum(HGL),0)+nvl(sum(XJYPC),0)),0,0,round(nvl(sum(HGL),0)/(nvl(sum(HGL),0)+nvl(sum(XJYPC),0))*100,3)) HGN,SUM(XNYPC) XNYPC,sum(HLPC) HLPC,sum(HSPC) HSPC,sum(PQPC) PQPC,sum(ZSPC) ZSPC,sum(HDPC) HDPC,SUM(MDPC) MDPC,sum(ZDPC) ZDPC,SUM(QTYPC) QTYPC,SUM(XJYPC) XJYPC,SUM(FCPC) FCPC," +
                         "SUM(JZPC) JZPC,SUM(LWPC) LWPC,SUM(AKPC) AKPC,SUM(QTGPC) QTGPC,SUM(QPPC) QPPC,SUM(XJGPC) XJGPC,SUM(XKB) XKB,SUM(JZGP) JZGP,SUM(LWGP) LWGP,SUM(AKGP) AKGP,SUM(QPGP) QPGP,SUM(FCGP) FCGP,SUM(QTGGP) QTGGP," +
                         "SUM(XJGGP) XJGGP,SUM(CDGP) CDGP,SUM(KDGP) KDGP,SUM(HDGP) HDGP,SUM(ZDGP) ZDGP,SUM(PQGP) PQGP,SUM(HSGP) HSGP,SUM(QTYGP) QTYGP,SUM(XJYGP) XJYGP, sum(RZJJ) RZJJ, sum(ZHJJ) ZHJJ, sum(TSJJ) TSJJ from (" +
                         "select to_char(INSTORAGETIME,'yyyy-MM-dd') CTM,ROLLNUMBER ZPH,PLANNUMBER ZHH,PLANCARDNUMBER JHPH,DETERMINANTCARDNUMBER PH,decode(ISHEATROLL,'1','是','否') ZHZZ,STOVENO LH,PLY||'*'||WIDTH||'*'||LENGTH ZZGG,CUTSIDESTATE QBFS," +
                         "STUFFWEIGHT YL, ((CASE WHEN (STATFLAG='1' AND ZZFJHCP=0 AND ZZFJHFP=0) THEN STUFFWEIGHT ELSE 0 END)-LGFJHCP-ZZFJHCP-LGFJHFP-ZZFJHFP) HGL, (STUFFWEIGHT-LGFJHCP-ZZFJHCP-LGFJHFP-ZZFJHFP-DB-LGFJHGP-ZZFJHGP-GGCDFJH-GGKDFJH-GGHDGP-GGHDCP) PZL,(ZHBHG+XNBHG) XNYPC,LGHLCP HLPC,ZZGUSCP HSPC,ZZPQCP PQPC,ZZFJHFP ZSPC,GGHDCP HDPC,ZZMDCP MDPC,ZZZDCP ZDPC,(ZZFJHCP-ZZGUSCP-ZZPQCP-ZZMDCP-ZZZDCP-GGHDCP) QTYPC," +
-                        "(ZZFJHCP+ZZFJHFP) XJYPC,LGFCCP FCPC,LGJZSCP JZPC,LGLFCP LWPC,LGAKCP AKPC,LGQPCP QPPC,(LGFJHCP+LGFJHFP-LGFCCP-LGJZSCP-LGLFCP-LGAKCP-LGQPCP) QTGPC,(LGFJHCP+LGFJHFP) XJGPC,DB XKB,LGJZSGP JZGP,LGLFGP LWGP,LGAKGP AKGP,LGQPGP QPGP,LGFCGP FCGP,(LGFJHGP-LGJZSGP-LGLFGP-LGAKGP-LGQPGP-LGFCGP) QTGGP,LGFJHGP XJGGP,GGCDFJH CDGP,GGKDFJH KDGP,(GGHDGP+GGHDCP) HDGP,ZZZDGP ZDGP,ZZPQGP PQGP,ZZGUSGP HSGP,(ZZFJHGP-ZZZDGP-ZZPQGP-ZZGUSGP) QTYGP,(ZZFJHGP+GGCDFJH+GGKDFJH+GGHDGP+GGHDCP) XJYGP, ZZGZJJ RZJJ, ZHGZJJ ZHJJ, TSBHG TSJJ from RPTTMP_HB_TURNOFFQUALITY where STATFLAG='1' and INSTORAGETIME " +
-                        " between to_date('"+stmBEGIN+"','yyyy-mm-dd') and to_date('"+stmEND+" 23:59:59','yyyy-mm-dd hh24:mi:ss') "+
+                        "(ZZFJHCP+ZZFJHFP) XJYPC,LGFCCP FCPC,LGJZSCP JZPC,LGLFCP LWPC,LGAKCP AKPC,LGQPCP QPPC,(LGFJHCP+LGFJHFP-LGFCCP-LGJZSCP-LGLFCP-LGAKCP-LGQPCP) QTGPC,(LGFJHCP+LGFJHFP) XJGPC,DB XKB,LGJZSGP JZGP,LGLFGP LWGP,LGAKGP AKGP,LGQPGP QPGP,LGFCGP FCGP,(LGFJHGP-LGJZSGP-LGLFGP-LGAKGP-LGQPGP-LGFCGP) QTGGP,LGFJHGP XJGGP,GGCDFJH CDGP,GGKDFJH KDGP,(GGHDGP+GGHDCP) HDGP,ZZZDGP ZDGP,ZZPQGP PQGP,ZZGUSGP HSGP,(ZZFJHGP-ZZZDGP-ZZPQGP-ZZGUSGP) QTYGP,(ZZFJHGP+GGCDFJH+GGKDFJH+GGHDGP+GGHDCP) XJYGP, ZZGZJJ RZJJ, ZHGZJJ ZHJJ, TSBHG TSJJ from RPTTMP_HB_TURNOFFQUALITY where STATFLAG='1' " + (this.ultraCheckEditor1.Checked ? "and INSTORAGETIME " +
+                        " between to_date('"+stmBEGIN+"','yyyy-mm-dd') and to_date('"+stmEND+" 23:59:59','yyyy-mm-dd hh24:mi:ss') " : "") +
                         ") group by CTM,ZPH,ZHH,LH,JHPH,PH,ZHZZ,ZZGG,QBFS";
                 }
                 else if(this._PL == "GX2")
@@ -598,8 +598,8 @@ namespace Core.TelreNex.Client.ZLGL.Report
                   " (T2.ROLLNO = KCX_TURNOFFLIST.ROLLNUMBER)" +
                   " LEFT JOIN XC_ZF B on( B.ROLLNO=KCX_TURNOFFLIST.ROLLNUMBER)"+
                   " where " +
-                  " KCX_TURNOFFLIST.ISVALID ='1' and to_char(INTIME, 'yyyy-mm-dd') between '" + stmBEGIN + "' and '" + stmEND +
-                  "') group by CTM,ZPH,LH,BPGG,JHPH,PH";
+                  " KCX_TURNOFFLIST.ISVALID ='1'" + (this.ultraCheckEditor1.Checked ? " and to_char(INTIME, 'yyyy-mm-dd') between '" + stmBEGIN + "' and '" + stmEND + "'" : "") +
+                  ") group by CTM,ZPH,LH,BPGG,JHPH,PH";
                 }
 
 				string msg="";
@@ -610,6 +610,16 @@ namespace Core.TelreNex.Client.ZLGL.Report
 				// those tags makes this lookup throw.
 				double fl = double.Parse(this.ulgridShowData.Rows.SummaryValues["HGL"].Value.ToString());
 				double zhl = double.Parse(this.ulgridShowData.Rows.SummaryValues["YL"].Value.ToString());
+				// Only the GX1 result has XJGPC and XJYPC: its rate footers show the rates of the
+				// totals, computed as each row's rates are, not the sum of the rows' rates.
+				if (dataset.Tables[0].Columns.Contains("XJGPC"))
+				{
+					double xjgpc, xjypc;
+					double.TryParse(dataset.Tables[0].Compute("Sum(XJGPC)", "").ToString(), out xjgpc);
+					double.TryParse(dataset.Tables[0].Compute("Sum(XJYPC)", "").ToString(), out xjypc);
+					this.ulgridShowData.Rows.SummaryValues["CCN"].SummarySettings.DisplayFormat = (zhl - xjgpc * 1.12) == 0 ? "0.000" : (100 * fl / (zhl - xjgpc * 1.12)).ToString("0.000");
+					this.ulgridShowData.Rows.SummaryValues["HGN"].SummarySettings.DisplayFormat = (fl + xjypc) == 0 ? "0.000" : (100 * fl / (fl + xjypc)).ToString("0.000");
+				}
             }
             catch (System.Exception ex)
             {
