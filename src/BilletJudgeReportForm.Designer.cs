@@ -695,6 +695,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
             }
             else
             {
+                MessageBox.Show(sMsg);
                 DataSet dsOld = ultraGrid1.DataSource as DataSet;
                 if (dsOld != null)
                     dsOld.Tables[0].Clear();

@@ -411,6 +411,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
             }
             else
             {
+                if (ob == null) MessageBox.Show(sErr);
                 // Only the rows are cleared, so the grid keeps its bound columns and layout. The
                 // clear is handled for both a DataTable and a DataSet as data source.
                 if (ultraGrid1.DataSource is DataTable)

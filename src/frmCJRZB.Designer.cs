@@ -603,6 +603,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
             }
             else
             {
+                MessageBox.Show(strError);
                 if (ultraGrid1.DataSource != null)
                 {
                     ((System.Data.DataSet)ultraGrid1.DataSource).Tables[1].Clear();

@@ -125,7 +125,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 
                             // Row 14 is the sum of rows 15 to 21. It must be computed before rows
                             // 7, 5 and 4, which read it.
-                            ultraGrid1.Rows[14].Cells[col].Value = System.Convert.ToSingle(ultraGrid1.Rows[15].Cells[col].Value) + System.Convert.ToSingle(ultraGrid1.Rows[16].Cells[col].Value) + System.Convert.ToSingle(ultraGrid1.Rows[17].Cells[col].Value) + System.Convert.ToSingle(ultraGrid1.Rows[18].Cells[col].Value) + System.Convert.ToSingle(ultraGrid1.Rows[19].Cells[col].Value) + System.Convert.ToSingle(ultraGrid1.Rows[20].Cells[col].Value) + System.Convert.ToSingle(ultraGrid1.Rows[21].Cells[col].Value);
+                            ultraGrid1.Rows[14].Cells[col].Value = System.Convert.ToDecimal(ultraGrid1.Rows[15].Cells[col].Value) + System.Convert.ToDecimal(ultraGrid1.Rows[16].Cells[col].Value) + System.Convert.ToDecimal(ultraGrid1.Rows[17].Cells[col].Value) + System.Convert.ToDecimal(ultraGrid1.Rows[18].Cells[col].Value) + System.Convert.ToDecimal(ultraGrid1.Rows[19].Cells[col].Value) + System.Convert.ToDecimal(ultraGrid1.Rows[20].Cells[col].Value) + System.Convert.ToDecimal(ultraGrid1.Rows[21].Cells[col].Value);
                         }
                         catch
                         {
@@ -142,7 +142,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 
                             // Row 8 is the sum of rows 9 to 13. It must be computed before rows 7
                             // and 0, which read it.
-                            ultraGrid1.Rows[8].Cells[col].Value = System.Convert.ToSingle(ultraGrid1.Rows[9].Cells[col].Value) + System.Convert.ToSingle(ultraGrid1.Rows[10].Cells[col].Value) + System.Convert.ToSingle(ultraGrid1.Rows[11].Cells[col].Value) + System.Convert.ToSingle(ultraGrid1.Rows[12].Cells[col].Value) + System.Convert.ToSingle(ultraGrid1.Rows[13].Cells[col].Value);
+                            ultraGrid1.Rows[8].Cells[col].Value = System.Convert.ToDecimal(ultraGrid1.Rows[9].Cells[col].Value) + System.Convert.ToDecimal(ultraGrid1.Rows[10].Cells[col].Value) + System.Convert.ToDecimal(ultraGrid1.Rows[11].Cells[col].Value) + System.Convert.ToDecimal(ultraGrid1.Rows[12].Cells[col].Value) + System.Convert.ToDecimal(ultraGrid1.Rows[13].Cells[col].Value);
                         }
                         catch
                         {
@@ -153,7 +153,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
                         {
                             // Row 7 is row 8 plus row 14. Both must already be filled in this
                             // pass.
-                            ultraGrid1.Rows[7].Cells[col].Value = System.Convert.ToSingle(ultraGrid1.Rows[8].Cells[col].Value) + System.Convert.ToSingle(ultraGrid1.Rows[14].Cells[col].Value);
+                            ultraGrid1.Rows[7].Cells[col].Value = System.Convert.ToDecimal(ultraGrid1.Rows[8].Cells[col].Value) + System.Convert.ToDecimal(ultraGrid1.Rows[14].Cells[col].Value);
                         }
                         catch
                         {
@@ -250,7 +250,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
         {
             string fileName = System.IO.Path.Combine(System.IO.Directory.GetCurrentDirectory(), this.Text + DateTime.Now.ToString("yyMMdd") + ".xls");
             ultraGridExcelExporter1.Export(ultraGrid1, fileName);
-            Process.Start(fileName);
+            Process.Start(fileName)?.Dispose();
         }
         #region Component Designer generated code
 

@@ -228,7 +228,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 
 				ProcessStartInfo startInfo = new ProcessStartInfo(excelFile);
                 startInfo.WorkingDirectory = Path.GetDirectoryName(excelFile);
-				Process.Start(startInfo);
+				Process.Start(startInfo)?.Dispose();
 			}
 		}
     }

@@ -310,6 +310,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
                 }
                 else
                 {
+                    MessageBox.Show(strError);
                     // A null result clears the rows but leaves the columns and totals from the
                     // previous query.
                     this.ultraDataSource1.Rows.Clear();
