@@ -695,6 +695,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
             }
             else
             {
+                MessageBox.Show(sMsg);
                 DataSet dsOld = ultraGrid1.DataSource as DataSet;
                 if (dsOld != null)
                     dsOld.Tables[0].Clear();
@@ -703,7 +704,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 
         private void ultraGrid1_InitializeRow(object sender, Infragistics.Win.UltraWinGrid.InitializeRowEventArgs e)
         {
-            if (e.Row.Cells["DETERMINANTRESULT"].Value.ToString().Substring(0, 6) == "401402")
+            if (e.Row.Cells["DETERMINANTRESULT"].Value.ToString().StartsWith("401402"))
             {
 
                 switch (e.Row.Cells["JUDGEEASONCODE"].Value.ToString().Substring(8, 2))
@@ -727,7 +728,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
                         break;
                 }
             }
-            else if (e.Row.Cells["DETERMINANTRESULT"].Value.ToString().Substring(0, 6) == "401403")
+            else if (e.Row.Cells["DETERMINANTRESULT"].Value.ToString().StartsWith("401403"))
             {
                 switch (e.Row.Cells["JUDGEEASONCODE"].Value.ToString().Substring(8, 2))
                 {

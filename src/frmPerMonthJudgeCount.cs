@@ -235,6 +235,11 @@ namespace Core.TelreNex.Client.ZLGL.Report
                 MessageBox.Show("请选择正确的时间范围！");
                 this.uldtpDate2.Focus();
             }
+            else if (this.ultPlid.Value == null)
+            {
+                MessageBox.Show("请选择产线！");
+                this.ultPlid.Focus();
+            }
             else
             {
                 sPL = this.ultPlid.Value.ToString();
@@ -305,6 +310,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
                 }
                 else
                 {
+                    MessageBox.Show(strError);
                     // A null result clears the rows but leaves the columns and totals from the
                     // previous query.
                     this.ultraDataSource1.Rows.Clear();
