@@ -371,8 +371,9 @@ namespace Core.TelreNex.Client.ZLGL.Report
                 adtm_CreateTime = uldteBYSJ_E.DateTime.Date;
                 as_EndTime = adtm_CreateTime.ToString("yyyy-MM-dd");
 
-                timeWhere = " and to_date(to_char(CREATTIME,'yyyy-MM-dd'),'yyyy-MM-dd') between to_date('" + as_StartTime +
-                    "','yyyy-MM-dd') and to_date('" + as_EndTime + "','yyyy-MM-dd')";
+                if (ulchkBYSJ.Checked)
+                    timeWhere = " and to_date(to_char(CREATTIME,'yyyy-MM-dd'),'yyyy-MM-dd') between to_date('" + as_StartTime +
+                        "','yyyy-MM-dd') and to_date('" + as_EndTime + "','yyyy-MM-dd')";
 
                 //钢质次-厚板
                 strCLQK = "select '厚板' CX,'钢质次' CPMC,null ZLHJ,null JEHJ,null FPSS,null JEFP,null FYSL,null JEFY,sum(THEORYWEIGHT) WBSS,null JEWBSS " +
@@ -392,8 +393,8 @@ namespace Core.TelreNex.Client.ZLGL.Report
                 //复验
                 strFY = strFY + "select '厚板' CX,'复验' CPMC,null ZLHJ,null JEHJ,null FPSS,null JEFP,count(P_MB_CB_ID) FYSL,null JEFY,null WBSS,null JEWBSS " +
                     "from lh_mechanics_main_rec E where (E.SAMPLINGTYPE='400202' or E.SAMPLINGTYPE='400205') " +
-                    "and to_date(to_char(RECODETIME,'yyyy-MM-dd'),'yyyy-MM-dd') between to_date('" + as_StartTime +
-                    "','yyyy-MM-dd') and to_date('" + as_EndTime + "','yyyy-MM-dd') group by '厚板','复验'";
+                    (ulchkBYSJ.Checked ? "and to_date(to_char(RECODETIME,'yyyy-MM-dd'),'yyyy-MM-dd') between to_date('" + as_StartTime +
+                    "','yyyy-MM-dd') and to_date('" + as_EndTime + "','yyyy-MM-dd') " : "") + "group by '厚板','复验'";
 
                 strSQL = "select CX 产地,CPMC 产品名称,nvl(sum(FPSS),0)+nvl(sum(WBSS),0) \"" + "总量合计(吨)" + "\",sum(JEHJ) \"" + "总量合计(元)" + "\",sum(FPSS) \""
                     + "废品损失(吨)" + "\",sum(JEFP) \"" + "废品损失(元)" + "\",sum(FYSL) \"" + "复样试样数(个)" + "\",sum(JEFY) \"" + "复样试样数(元)" + "\",null \"" + "改判损失(吨)" + "\",null \"" +
