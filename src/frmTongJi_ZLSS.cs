@@ -371,9 +371,10 @@ namespace Core.TelreNex.Client.ZLGL.Report
                 adtm_CreateTime = uldteBYSJ_E.DateTime.Date;
                 as_EndTime = adtm_CreateTime.ToString("yyyy-MM-dd");
 
-                if (ulchkBYSJ.Checked)
-                    timeWhere = " and to_date(to_char(CREATTIME,'yyyy-MM-dd'),'yyyy-MM-dd') between to_date('" + as_StartTime +
-                        "','yyyy-MM-dd') and to_date('" + as_EndTime + "','yyyy-MM-dd')";
+                timeWhere = " and to_date(to_char(CREATTIME,'yyyy-MM-dd'),'yyyy-MM-dd') between to_date('" + as_StartTime +
+                    "','yyyy-MM-dd') and to_date('" + as_EndTime + "','yyyy-MM-dd')";
+                if (!ulchkBYSJ.Checked)
+                    timeWhere = "";
 
                 //钢质次-厚板
                 strCLQK = "select '厚板' CX,'钢质次' CPMC,null ZLHJ,null JEHJ,null FPSS,null JEFP,null FYSL,null JEFY,sum(THEORYWEIGHT) WBSS,null JEWBSS " +
