@@ -487,10 +487,10 @@ namespace Core.TelreNex.Client.ZLGL.Report
 
 		    try
 		    {
-                string Action_Scope = String.Empty;
+                string strError = String.Empty;
                 object objDs = ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation",
                     "Core.TelreNex.Server.ZLGL.StorageTestInfo_ZH",
-                    "getZBSTime_Rpt_Data", new object[] { strPL, strDate1, strDate2, strSendID, strPactNo, strCarNo }, ref Action_Scope);
+                    "getZBSTime_Rpt_Data", new object[] { strPL, strDate1, strDate2, strSendID, strPactNo, strCarNo }, ref strError);
                 //将查询得到的结果集绑定到Grid
                 if (objDs != null)
                 {
