@@ -487,7 +487,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
                 rowNumber = ulgridShowData.Rows.Count;
                 objExcel.Visible = true;
 
-                Excel.Range range = (Excel.Range)objExcel.get_Range(objExcel.Cells[1, 2], objExcel.Cells[1, 2]);
+                Excel.Range range = objExcel.get_Range(objExcel.Cells[1, 2], objExcel.Cells[1, 2]);
                 range.EntireRow.Insert(1);
                 range.EntireRow.Insert(1);
                 //添加头标题
@@ -502,7 +502,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
                 objExcel.get_Range(objExcel.Cells[5 + rowNumber, 7], objExcel.Cells[5 + rowNumber, 7]).NumberFormatLocal = "yyyy年m月d日";
                 //设置样式
                 //第1行
-                Excel.Range range1 = (Excel.Range)objExcel.get_Range(objExcel.Cells[1, 1], objExcel.Cells[1, columnNumber]);
+                Excel.Range range1 = objExcel.get_Range(objExcel.Cells[1, 1], objExcel.Cells[1, columnNumber]);
                 range1.Select();
                 range1.RowHeight = 45;
                 range1.HorizontalAlignment = Excel.XlVAlign.xlVAlignCenter;
@@ -517,15 +517,15 @@ namespace Core.TelreNex.Client.ZLGL.Report
                 range1.Interior.ColorIndex = null;
 
                 //第2行
-                range1 = (Excel.Range)objExcel.get_Range(objExcel.Cells[2, 1], objExcel.Cells[2, 1]);
+                range1 = objExcel.get_Range(objExcel.Cells[2, 1], objExcel.Cells[2, 1]);
 
                 range1.Font.Size = 13;
                 //倒数第1行
-                range1 = (Excel.Range)objExcel.get_Range(objExcel.Cells[5 + rowNumber, 7], objExcel.Cells[5 + rowNumber, columnNumber]);
+                range1 = objExcel.get_Range(objExcel.Cells[5 + rowNumber, 7], objExcel.Cells[5 + rowNumber, columnNumber]);
                 range1.MergeCells = true;
                 range1.Merge(0);
                 //第2行
-                range1 = (Excel.Range)objExcel.get_Range(objExcel.Cells[2, columnNumber - 1], objExcel.Cells[2, columnNumber]);
+                range1 = objExcel.get_Range(objExcel.Cells[2, columnNumber - 1], objExcel.Cells[2, columnNumber]);
                 range1.Select();
                 range1.RowHeight = 22;
                 range1.HorizontalAlignment = Excel.XlVAlign.xlVAlignCenter;
@@ -540,7 +540,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
                 range1.Interior.ColorIndex = null;
 
                 //第3行
-                range1 = (Excel.Range)objExcel.get_Range(objExcel.Cells[3, 1], objExcel.Cells[3, columnNumber]);
+                range1 = objExcel.get_Range(objExcel.Cells[3, 1], objExcel.Cells[3, columnNumber]);
                 range1.RowHeight = 42;
                 range1.ColumnWidth = 12.5;
                 range1.Interior.ColorIndex = null;
@@ -550,7 +550,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
                 range1.AddIndent = false;
                 range1.ShrinkToFit = false;
                 //从第4行开始
-                range1 = (Excel.Range)objExcel.get_Range(objExcel.Cells[4, 1], objExcel.Cells[5 + rowNumber, columnNumber]);
+                range1 = objExcel.get_Range(objExcel.Cells[4, 1], objExcel.Cells[5 + rowNumber, columnNumber]);
                 range1.Select();
                 range1.Font.Size = 13;
                 range1.RowHeight = 21;
