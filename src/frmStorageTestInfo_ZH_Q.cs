@@ -1241,7 +1241,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
                     new object[] { "ID_, NAME_", "SORT_CODE in ('4001')" }, ref strErrMsg);
                 if (obj != null)
                 {
-                    this.comboBox1.DataSource = (DataTable)(obj as System.Data.DataSet).Tables[0];
+                    this.comboBox1.DataSource = (obj as System.Data.DataSet).Tables[0];
                     this.comboBox1.DisplayMember = "NAME_";
                     this.comboBox1.ValueMember = "ID_";
 
