@@ -1317,7 +1317,7 @@ namespace Core . TelreNex . Client . ZLGL . Report
 
 				excel.Cells[1,2] = uldteDQSJ.DateTime.Year + "年厚板改判分品种规格明细表";
 				
-				excel.Cells[2,1] = (string)uldteDQSJ.Value.ToString();
+				excel.Cells[2,1] = uldteDQSJ.Value.ToString();
 				excel.get_Range(excel.Cells[2,1],excel.Cells[2,2]).NumberFormatLocal = "yyyy年m月d日";
 
 				//设置标题格式
