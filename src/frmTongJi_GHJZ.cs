@@ -1054,7 +1054,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 
 		private void btnAddSteel_Click(object sender, System.EventArgs e)
 		{
-			string strError="";
+			string strPH="";
 			if(this.ulgridSSteel.ActiveCell==null)return;
 			if(this.ulgridSSteel.ActiveRow.Index!=0)
 			{
@@ -1065,21 +1065,21 @@ namespace Core.TelreNex.Client.ZLGL.Report
 			{
 				if(i!=this.ulgridAllSteel.Selected.Rows.Count-1)
 				{
-					strError=strError+this.ulgridAllSteel.Selected.Rows[i].Cells[0].Value.ToString()+"、";
+					strPH=strPH+this.ulgridAllSteel.Selected.Rows[i].Cells[0].Value.ToString()+"、";
 				}
 				else
 				{
-					strError=strError+this.ulgridAllSteel.Selected.Rows[i].Cells[0].Value.ToString();
+					strPH=strPH+this.ulgridAllSteel.Selected.Rows[i].Cells[0].Value.ToString();
 				}
 			}
-			this.ulgridSSteel.ActiveCell.Value=strError;
+			this.ulgridSSteel.ActiveCell.Value=strPH;
 			return;
 		
 		}
 
 		private void btnAddSpec_Click(object sender, System.EventArgs e)
 		{
-			string strError="";
+			string strGG="";
 			try
 			{
 				if(this.ulgridSpecInfo.ActiveRow==null)return;
@@ -1101,7 +1101,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 								MessageBox.Show("下限或上限不能为空，请检查！","提示",MessageBoxButtons.OK,MessageBoxIcon.Information);
 								return;
 							}
-							strError="ply "+this.ulgridSpecInfo.ActiveRow.Cells[1].Text+" "+this.ulgridSpecInfo.ActiveRow.Cells[0].Text+" ";
+							strGG="ply "+this.ulgridSpecInfo.ActiveRow.Cells[1].Text+" "+this.ulgridSpecInfo.ActiveRow.Cells[0].Text+" ";
 							break;
 						case ">":
 							if(this.ulgridSpecInfo.ActiveRow.Cells[0].Text=="")
@@ -1109,7 +1109,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 								MessageBox.Show("下限或上限不能为空，请检查！","提示",MessageBoxButtons.OK,MessageBoxIcon.Information);
 								return;
 							}
-							strError="ply "+this.ulgridSpecInfo.ActiveRow.Cells[1].Text+" "+this.ulgridSpecInfo.ActiveRow.Cells[0].Text+" ";
+							strGG="ply "+this.ulgridSpecInfo.ActiveRow.Cells[1].Text+" "+this.ulgridSpecInfo.ActiveRow.Cells[0].Text+" ";
 							break;
 						case ">=":
 							if(this.ulgridSpecInfo.ActiveRow.Cells[0].Text=="")
@@ -1117,7 +1117,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 								MessageBox.Show("下限或上限不能为空，请检查！","提示",MessageBoxButtons.OK,MessageBoxIcon.Information);
 								return;
 							}
-							strError="ply "+this.ulgridSpecInfo.ActiveRow.Cells[1].Text+" "+this.ulgridSpecInfo.ActiveRow.Cells[0].Text+" ";
+							strGG="ply "+this.ulgridSpecInfo.ActiveRow.Cells[1].Text+" "+this.ulgridSpecInfo.ActiveRow.Cells[0].Text+" ";
 							break;
 						case "<":
 							if(this.ulgridSpecInfo.ActiveRow.Cells[2].Text=="")
@@ -1125,7 +1125,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 								MessageBox.Show("下限或上限不能为空，请检查！","提示",MessageBoxButtons.OK,MessageBoxIcon.Information);
 								return;
 							}
-							strError="ply "+this.ulgridSpecInfo.ActiveRow.Cells[1].Text+" "+this.ulgridSpecInfo.ActiveRow.Cells[2].Text+" ";
+							strGG="ply "+this.ulgridSpecInfo.ActiveRow.Cells[1].Text+" "+this.ulgridSpecInfo.ActiveRow.Cells[2].Text+" ";
 							break;
 						case "<=":
 							if(this.ulgridSpecInfo.ActiveRow.Cells[2].Text=="")
@@ -1133,7 +1133,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 								MessageBox.Show("下限或上限不能为空，请检查！","提示",MessageBoxButtons.OK,MessageBoxIcon.Information);
 								return;
 							}
-							strError="ply "+this.ulgridSpecInfo.ActiveRow.Cells[1].Text+" "+this.ulgridSpecInfo.ActiveRow.Cells[2].Text+" ";
+							strGG="ply "+this.ulgridSpecInfo.ActiveRow.Cells[1].Text+" "+this.ulgridSpecInfo.ActiveRow.Cells[2].Text+" ";
 							break;
 						case "~":
 							if(this.ulgridSpecInfo.ActiveRow.Cells[0].Text==""||this.ulgridSpecInfo.ActiveRow.Cells[2].Text=="")
@@ -1141,11 +1141,11 @@ namespace Core.TelreNex.Client.ZLGL.Report
 								MessageBox.Show("下限或上限不能为空，请检查！","提示",MessageBoxButtons.OK,MessageBoxIcon.Information);
 								return;
 							}
-							strError="(ply >="+this.ulgridSpecInfo.ActiveRow.Cells[0].Text+" and ply <="+this.ulgridSpecInfo.ActiveRow.Cells[2].Text+")";
+							strGG="(ply >="+this.ulgridSpecInfo.ActiveRow.Cells[0].Text+" and ply <="+this.ulgridSpecInfo.ActiveRow.Cells[2].Text+")";
 							break;
 					}
 				}
-				this.ulgridSSteel.ActiveCell.Value=strError;
+				this.ulgridSSteel.ActiveCell.Value=strGG;
 
 			}
 			catch(System.Exception err)
