@@ -1101,14 +1101,14 @@ namespace Core.TelreNex.Client.ZLGL.Report
 
         private void ExportData(string strFileName)
         {
-            int _a = 0;				//总列数（不含分组的列）
+            int _colcount = 0;				//总列数（不含分组的列）
             int _rowcount = 0;		//总行数
 
             try
             {
                 this.Cursor = Cursors.WaitCursor;
 
-                DateTime dt11 = DateTime.Now;
+                DateTime dtStart = DateTime.Now;
 
                 Excel.ApplicationClass _ExcelApp = new Excel.ApplicationClass();
 
@@ -1117,22 +1117,22 @@ namespace Core.TelreNex.Client.ZLGL.Report
                 _ExcelApp.Application.Workbooks.Open(strFileName, missing, missing, missing, missing, missing,
                     missing, missing, missing, missing, missing, missing, missing);
 
-                DateTime dt12 = DateTime.Now;
+                DateTime dtEnd = DateTime.Now;
 
                 // Records the time window in which this Excel instance was started. The Closing
                 // handler uses it to kill only the Excel processes that started inside a recorded
                 // window. SortedList.Add throws on a duplicate key. That exception lands in the
                 // catch below and shows as a message.
-                slstAllDate.Add(dt11, dt12);
+                slstAllDate.Add(dtStart, dtEnd);
 
                 //获取总列数
-                _a = this.ultraGrid1.DisplayLayout.Bands[0].Columns[this.ultraGrid1.DisplayLayout.Bands[0].Columns.Count - 2].RowLayoutColumnInfo.OriginX + 1;
+                _colcount = this.ultraGrid1.DisplayLayout.Bands[0].Columns[this.ultraGrid1.DisplayLayout.Bands[0].Columns.Count - 2].RowLayoutColumnInfo.OriginX + 1;
 
                 for (int i = this.ultraGrid1.DisplayLayout.Bands[0].Columns.Count - 1; i > -1; i--)
                 {
                     if (!this.ultraGrid1.DisplayLayout.Bands[0].Columns[i].Hidden)
                     {
-                        _a = this.ultraGrid1.DisplayLayout.Bands[0].Columns[i].RowLayoutColumnInfo.OriginX + 1;
+                        _colcount = this.ultraGrid1.DisplayLayout.Bands[0].Columns[i].RowLayoutColumnInfo.OriginX + 1;
                         break;
                     }
                 }
@@ -1150,10 +1150,10 @@ namespace Core.TelreNex.Client.ZLGL.Report
                 //设置报表标题和填报单位、时间
                 _ExcelApp.Cells[1, 1] = "物  理  性  能  异  常  统  计  报  表";
                 _ExcelApp.Cells[2, 4] = "填报单位：";
-                _ExcelApp.Cells[2, (_a - 2) * 2 - 18] = DateTime.Today.ToShortDateString();
-                _ExcelApp.get_Range(_ExcelApp.Cells[2, (_a - 2) * 2 - 18], _ExcelApp.Cells[2, (_a - 2) * 2 - 6]).NumberFormatLocal = "yyyy年m月d日";
+                _ExcelApp.Cells[2, (_colcount - 2) * 2 - 18] = DateTime.Today.ToShortDateString();
+                _ExcelApp.get_Range(_ExcelApp.Cells[2, (_colcount - 2) * 2 - 18], _ExcelApp.Cells[2, (_colcount - 2) * 2 - 6]).NumberFormatLocal = "yyyy年m月d日";
 
-                Excel.Range range1 = _ExcelApp.get_Range(_ExcelApp.Cells[1, 1], _ExcelApp.Cells[1, (_a - 2) * 2 - 2]);
+                Excel.Range range1 = _ExcelApp.get_Range(_ExcelApp.Cells[1, 1], _ExcelApp.Cells[1, (_colcount - 2) * 2 - 2]);
                 range1.Select();
 
                 //设置表头
@@ -1172,14 +1172,14 @@ namespace Core.TelreNex.Client.ZLGL.Report
                 range1.Interior.ColorIndex = null; //底色
 
                 //标题行
-                range1 = _ExcelApp.get_Range(_ExcelApp.Cells[2, 1], _ExcelApp.Cells[3, _a]);
+                range1 = _ExcelApp.get_Range(_ExcelApp.Cells[2, 1], _ExcelApp.Cells[3, _colcount]);
                 range1.RowHeight = 20;
                 range1.HorizontalAlignment = Excel.XlVAlign.xlVAlignCenter;
                 range1.VerticalAlignment = 3;
                 range1.Font.Size = 13;
 
                 //设置填报单位和时间
-                range1 = _ExcelApp.get_Range(_ExcelApp.Cells[2, (_a - 2) * 2 - 18], _ExcelApp.Cells[2, (_a - 2) * 2 - 6]);
+                range1 = _ExcelApp.get_Range(_ExcelApp.Cells[2, (_colcount - 2) * 2 - 18], _ExcelApp.Cells[2, (_colcount - 2) * 2 - 6]);
                 range1.MergeCells = true;
                 range1.Merge(0);
                 range1.Font.Size = 13;
@@ -1188,7 +1188,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
                 _ExcelApp.get_Range(_ExcelApp.Cells[6, 1], _ExcelApp.Cells[6, 1]).RowHeight = 40;
 
                 //数据行
-                range1 = _ExcelApp.get_Range(_ExcelApp.Cells[3, 2], _ExcelApp.Cells[6, (_a - 2) * 2]);
+                range1 = _ExcelApp.get_Range(_ExcelApp.Cells[3, 2], _ExcelApp.Cells[6, (_colcount - 2) * 2]);
                 range1.Font.Size = 12;
                 range1.WrapText = true;
                 range1.ShrinkToFit = true;
