@@ -94,11 +94,11 @@ namespace Core.TelreNex.Client.ZLGL.Report
             Infragistics.Win.ValueListItem valueListItem8 = new Infragistics.Win.ValueListItem();
             Infragistics.Win.UltraWinGrid.UltraGridBand UltraGrid2_DisplayLayout_Band0 = new Infragistics.Win.UltraWinGrid.UltraGridBand("Band 0", -1);
             Infragistics.Win.UltraWinGrid.UltraGridColumn UltraGrid2_DisplayLayout_Band0_Column0 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("PID");
-            Infragistics.Win.UltraWinGrid.UltraGridColumn UltraGrid1_DisplayLayout_Band0_Column1 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("STEELNAME");
-            Infragistics.Win.UltraWinGrid.UltraGridColumn UltraGrid1_DisplayLayout_Band0_Column2 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("JUDGESTEELNAME");
-            Infragistics.Win.UltraWinGrid.UltraGridColumn UltraGrid1_DisplayLayout_Band0_Column3 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("PHYRESULT");
-            Infragistics.Win.UltraWinGrid.UltraGridColumn UltraGrid1_DisplayLayout_Band0_Column4 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("HEIGHT");
-            Infragistics.Win.UltraWinGrid.UltraGridColumn UltraGrid1_DisplayLayout_Band0_Column5 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("WEIGHT");
+            Infragistics.Win.UltraWinGrid.UltraGridColumn UltraGrid2_DisplayLayout_Band0_Column1 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("STEELNAME");
+            Infragistics.Win.UltraWinGrid.UltraGridColumn UltraGrid2_DisplayLayout_Band0_Column2 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("JUDGESTEELNAME");
+            Infragistics.Win.UltraWinGrid.UltraGridColumn UltraGrid2_DisplayLayout_Band0_Column3 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("PHYRESULT");
+            Infragistics.Win.UltraWinGrid.UltraGridColumn UltraGrid2_DisplayLayout_Band0_Column4 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("HEIGHT");
+            Infragistics.Win.UltraWinGrid.UltraGridColumn UltraGrid2_DisplayLayout_Band0_Column5 = new Infragistics.Win.UltraWinGrid.UltraGridColumn("WEIGHT");
             Infragistics.Win.Appearance appearance8 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance9 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance10 = new Infragistics.Win.Appearance();
@@ -412,41 +412,41 @@ namespace Core.TelreNex.Client.ZLGL.Report
             UltraGrid2_DisplayLayout_Band0_Column0.RowLayoutColumnInfo.SpanX = 2;
             UltraGrid2_DisplayLayout_Band0_Column0.RowLayoutColumnInfo.SpanY = 4;
             UltraGrid2_DisplayLayout_Band0_Column0.Width = 90;
-            UltraGrid1_DisplayLayout_Band0_Column1.CellActivation = Infragistics.Win.UltraWinGrid.Activation.ActivateOnly;
-            UltraGrid1_DisplayLayout_Band0_Column1.Header.Caption = "牌号";
-            UltraGrid1_DisplayLayout_Band0_Column1.Header.VisiblePosition = 1;
-            UltraGrid1_DisplayLayout_Band0_Column1.RowLayoutColumnInfo.OriginX = 4;
-            UltraGrid1_DisplayLayout_Band0_Column1.RowLayoutColumnInfo.OriginY = 0;
-            UltraGrid1_DisplayLayout_Band0_Column1.RowLayoutColumnInfo.SpanX = 2;
-            UltraGrid1_DisplayLayout_Band0_Column1.RowLayoutColumnInfo.SpanY = 4;
-            UltraGrid1_DisplayLayout_Band0_Column1.Width = 100;
-            UltraGrid1_DisplayLayout_Band0_Column2.CellActivation = Infragistics.Win.UltraWinGrid.Activation.ActivateOnly;
-            UltraGrid1_DisplayLayout_Band0_Column2.Header.Caption = "判定牌号";
-            UltraGrid1_DisplayLayout_Band0_Column2.Header.VisiblePosition = 2;
-            UltraGrid1_DisplayLayout_Band0_Column2.Width = 100;
-            UltraGrid1_DisplayLayout_Band0_Column3.CellActivation = Infragistics.Win.UltraWinGrid.Activation.ActivateOnly;
-            UltraGrid1_DisplayLayout_Band0_Column3.Header.Caption = "物理结果";
-            UltraGrid1_DisplayLayout_Band0_Column3.Header.VisiblePosition = 3;
-            UltraGrid1_DisplayLayout_Band0_Column3.Width = 100;
-            UltraGrid1_DisplayLayout_Band0_Column4.CellActivation = Infragistics.Win.UltraWinGrid.Activation.ActivateOnly;
-            UltraGrid1_DisplayLayout_Band0_Column4.Header.Caption = "规格";
-            UltraGrid1_DisplayLayout_Band0_Column4.Header.VisiblePosition = 4;
-            UltraGrid1_DisplayLayout_Band0_Column4.RowLayoutColumnInfo.OriginX = 10;
-            UltraGrid1_DisplayLayout_Band0_Column4.RowLayoutColumnInfo.OriginY = 0;
-            UltraGrid1_DisplayLayout_Band0_Column4.RowLayoutColumnInfo.SpanX = 2;
-            UltraGrid1_DisplayLayout_Band0_Column4.RowLayoutColumnInfo.SpanY = 4;
-            UltraGrid1_DisplayLayout_Band0_Column4.Width = 50;
-            UltraGrid1_DisplayLayout_Band0_Column5.CellActivation = Infragistics.Win.UltraWinGrid.Activation.ActivateOnly;
-            UltraGrid1_DisplayLayout_Band0_Column5.Header.Caption = "重量";
-            UltraGrid1_DisplayLayout_Band0_Column5.Header.VisiblePosition = 5;
-            UltraGrid1_DisplayLayout_Band0_Column5.Width = 50;
+            UltraGrid2_DisplayLayout_Band0_Column1.CellActivation = Infragistics.Win.UltraWinGrid.Activation.ActivateOnly;
+            UltraGrid2_DisplayLayout_Band0_Column1.Header.Caption = "牌号";
+            UltraGrid2_DisplayLayout_Band0_Column1.Header.VisiblePosition = 1;
+            UltraGrid2_DisplayLayout_Band0_Column1.RowLayoutColumnInfo.OriginX = 4;
+            UltraGrid2_DisplayLayout_Band0_Column1.RowLayoutColumnInfo.OriginY = 0;
+            UltraGrid2_DisplayLayout_Band0_Column1.RowLayoutColumnInfo.SpanX = 2;
+            UltraGrid2_DisplayLayout_Band0_Column1.RowLayoutColumnInfo.SpanY = 4;
+            UltraGrid2_DisplayLayout_Band0_Column1.Width = 100;
+            UltraGrid2_DisplayLayout_Band0_Column2.CellActivation = Infragistics.Win.UltraWinGrid.Activation.ActivateOnly;
+            UltraGrid2_DisplayLayout_Band0_Column2.Header.Caption = "判定牌号";
+            UltraGrid2_DisplayLayout_Band0_Column2.Header.VisiblePosition = 2;
+            UltraGrid2_DisplayLayout_Band0_Column2.Width = 100;
+            UltraGrid2_DisplayLayout_Band0_Column3.CellActivation = Infragistics.Win.UltraWinGrid.Activation.ActivateOnly;
+            UltraGrid2_DisplayLayout_Band0_Column3.Header.Caption = "物理结果";
+            UltraGrid2_DisplayLayout_Band0_Column3.Header.VisiblePosition = 3;
+            UltraGrid2_DisplayLayout_Band0_Column3.Width = 100;
+            UltraGrid2_DisplayLayout_Band0_Column4.CellActivation = Infragistics.Win.UltraWinGrid.Activation.ActivateOnly;
+            UltraGrid2_DisplayLayout_Band0_Column4.Header.Caption = "规格";
+            UltraGrid2_DisplayLayout_Band0_Column4.Header.VisiblePosition = 4;
+            UltraGrid2_DisplayLayout_Band0_Column4.RowLayoutColumnInfo.OriginX = 10;
+            UltraGrid2_DisplayLayout_Band0_Column4.RowLayoutColumnInfo.OriginY = 0;
+            UltraGrid2_DisplayLayout_Band0_Column4.RowLayoutColumnInfo.SpanX = 2;
+            UltraGrid2_DisplayLayout_Band0_Column4.RowLayoutColumnInfo.SpanY = 4;
+            UltraGrid2_DisplayLayout_Band0_Column4.Width = 50;
+            UltraGrid2_DisplayLayout_Band0_Column5.CellActivation = Infragistics.Win.UltraWinGrid.Activation.ActivateOnly;
+            UltraGrid2_DisplayLayout_Band0_Column5.Header.Caption = "重量";
+            UltraGrid2_DisplayLayout_Band0_Column5.Header.VisiblePosition = 5;
+            UltraGrid2_DisplayLayout_Band0_Column5.Width = 50;
             UltraGrid2_DisplayLayout_Band0.Columns.AddRange(new object[] {
             UltraGrid2_DisplayLayout_Band0_Column0,
-            UltraGrid1_DisplayLayout_Band0_Column1,
-            UltraGrid1_DisplayLayout_Band0_Column2,
-            UltraGrid1_DisplayLayout_Band0_Column3,
-            UltraGrid1_DisplayLayout_Band0_Column4,
-            UltraGrid1_DisplayLayout_Band0_Column5});
+            UltraGrid2_DisplayLayout_Band0_Column1,
+            UltraGrid2_DisplayLayout_Band0_Column2,
+            UltraGrid2_DisplayLayout_Band0_Column3,
+            UltraGrid2_DisplayLayout_Band0_Column4,
+            UltraGrid2_DisplayLayout_Band0_Column5});
             this.ultraGrid2.DisplayLayout.BandsSerializer.Add(UltraGrid2_DisplayLayout_Band0);
             this.ultraGrid2.DisplayLayout.CaptionVisible = Infragistics.Win.DefaultableBoolean.False;
             appearance8.BackColor = System.Drawing.SystemColors.ActiveBorder;
