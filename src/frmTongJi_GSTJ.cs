@@ -1071,7 +1071,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 					System.Windows.Forms.MessageBox.Show(strErr);
 					return;
 				}
-				ulgridShowData.DataSource=(DataTable)dstIndexcfg.Tables[0];		
+				ulgridShowData.DataSource=dstIndexcfg.Tables[0];		
 			}
 			catch (System.Exception e) 
 			{
