@@ -656,10 +656,10 @@ namespace Core.TelreNex.Client.ZLGL.Report
         {
             try
             {
-                string baseInfoInfos = "";
+                string strErr = "";
                 // One call fetches every code category the grid needs. Each region below then
                 // filters the same view by its sort code.
-                object objBaseInfo = ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation", "Core.TelreNex.Server.ZLGL.GongYiFuZhu_Base_Info", "Select_Sort", new object[] { "ID_, NAME_, MEMO, SORT_CODE", "SORT_CODE in ('1022','1030','4019','4025','4013','4014','5016','5019')" }, ref baseInfoInfos);
+                object objBaseInfo = ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation", "Core.TelreNex.Server.ZLGL.GongYiFuZhu_Base_Info", "Select_Sort", new object[] { "ID_, NAME_, MEMO, SORT_CODE", "SORT_CODE in ('1022','1030','4019','4025','4013','4014','5016','5019')" }, ref strErr);
                 if (objBaseInfo != null)
                 {
                     DataView dvBaseInfo = ((System.Data.DataSet)(objBaseInfo)).Tables[0].DefaultView;
@@ -737,14 +737,14 @@ namespace Core.TelreNex.Client.ZLGL.Report
                 {
                     // Without the lookup data the coded columns cannot show names, so the message
                     // is shown and the form closes.
-                    MessageBox.Show((string)baseInfoInfos);
+                    MessageBox.Show((string)strErr);
                     this.Close();
                 }
 
-                object obj2 = ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation", "Core.TelreNex.Server.ZLGL.GongYiFuZhu_Base_Info", "Select_Sort", new object[] { "ID_, NAME_", "SORT_CODE in ('4001')" }, ref baseInfoInfos);
-                if (obj2 != null)
+                object objProdLine = ClientCommon._RemotingHelp.ExecuteMethod("ZlOperation", "Core.TelreNex.Server.ZLGL.GongYiFuZhu_Base_Info", "Select_Sort", new object[] { "ID_, NAME_", "SORT_CODE in ('4001')" }, ref strErr);
+                if (objProdLine != null)
                 {
-                    comboBox1.DataSource = (obj2 as System.Data.DataSet).Tables[0];
+                    comboBox1.DataSource = (objProdLine as System.Data.DataSet).Tables[0];
                     comboBox1.DisplayMember = "NAME_";
                     comboBox1.ValueMember = "ID_";
                     // This selects the entry whose ID is "4001" plus the current line code. It
