@@ -737,7 +737,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
                 {
                     // Without the lookup data the coded columns cannot show names, so the message
                     // is shown and the form closes.
-                    MessageBox.Show((string)strErr);
+                    MessageBox.Show(strErr);
                     this.Close();
                 }
 
