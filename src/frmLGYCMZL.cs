@@ -63,10 +63,10 @@ namespace Core.TelreNex.Client.ZLGL.Report
             // True when the end date is in a later year, or in a later month number, than the
             // start date. Example: a start in March and an end in May gives true, so t is the
             // start-to-end range.
-            bool _hiden = dateTimePicker2.Value.Year > dateTimePicker1.Value.Year || dateTimePicker2.Value.Month > dateTimePicker1.Value.Month;
+            bool diffMonth = dateTimePicker2.Value.Year > dateTimePicker1.Value.Year || dateTimePicker2.Value.Month > dateTimePicker1.Value.Month;
             // In the same month t is month-to-date up to the end date. Otherwise t is the chosen
             // range itself.
-            if (!(_hiden || false)) //同年同月
+            if (!(diffMonth || false)) //同年同月
             {
                 t = t1;
             }
