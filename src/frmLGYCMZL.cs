@@ -66,7 +66,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
             bool diffMonth = dateTimePicker2.Value.Year > dateTimePicker1.Value.Year || dateTimePicker2.Value.Month > dateTimePicker1.Value.Month;
             // In the same month t is month-to-date up to the end date. Otherwise t is the chosen
             // range itself.
-            if (!(diffMonth || false)) //同年同月
+            if (!diffMonth) //同年同月
             {
                 t = t1;
             }
