@@ -620,8 +620,8 @@ namespace Core.TelreNex.Client.ZLGL.Report
                 if (ds.Tables[0].Columns.Contains("XJGPC")) double.TryParse(ds.Tables[0].Compute("Sum(XJGPC)", "").ToString(), out dblXJGPC);
                 if (ds.Tables[0].Columns.Contains("XJYPC")) double.TryParse(ds.Tables[0].Compute("Sum(XJYPC)", "").ToString(), out dblHGLX);
 
-                ulgridShowData.Rows.SummaryValues["CCN"].SummarySettings.DisplayFormat = ((dblYL - dblXJGPC * 1.12) > 0) ? (Convert.ToDouble(100.0 * dblHGL / (dblYL - dblXJGPC * 1.12))).ToString("0.000") : "0.000";
-                ulgridShowData.Rows.SummaryValues["HGN"].SummarySettings.DisplayFormat = ((dblHGL + dblHGLX) > 0) ? (Convert.ToDouble(100.0 * dblHGL / (dblHGL + dblHGLX))).ToString("0.000") : "0.000";
+                ulgridShowData.Rows.SummaryValues["CCN"].SummarySettings.DisplayFormat = ((dblYL - dblXJGPC * 1.12) > 0) ? (100.0 * dblHGL / (dblYL - dblXJGPC * 1.12)).ToString("0.000") : "0.000";
+                ulgridShowData.Rows.SummaryValues["HGN"].SummarySettings.DisplayFormat = ((dblHGL + dblHGLX) > 0) ? (100.0 * dblHGL / (dblHGL + dblHGLX)).ToString("0.000") : "0.000";
 
             }
             catch (Exception e) { MessageBox.Show(e.Message); }
