@@ -608,8 +608,8 @@ namespace Core.TelreNex.Client.ZLGL.Report
 				// The summary rows keyed "HGL" and "YL" exist only because TJGX_Load added a Sum
 				// summary for every column from index 5 onward whose Tag is "1" or "2"; removing
 				// those tags makes this lookup throw.
-				double fl = double.Parse(this.ulgridShowData.Rows.SummaryValues["HGL"].Value.ToString());
-				double zhl = double.Parse(this.ulgridShowData.Rows.SummaryValues["YL"].Value.ToString());
+				double hgl = double.Parse(this.ulgridShowData.Rows.SummaryValues["HGL"].Value.ToString());
+				double yl = double.Parse(this.ulgridShowData.Rows.SummaryValues["YL"].Value.ToString());
 				// Only the GX1 result has XJGPC and XJYPC: its rate footers show the rates of the
 				// totals, computed as each row's rates are, not the sum of the rows' rates.
 				if (dataset.Tables[0].Columns.Contains("XJGPC"))
@@ -617,8 +617,8 @@ namespace Core.TelreNex.Client.ZLGL.Report
 					double xjgpc, xjypc;
 					double.TryParse(dataset.Tables[0].Compute("Sum(XJGPC)", "").ToString(), out xjgpc);
 					double.TryParse(dataset.Tables[0].Compute("Sum(XJYPC)", "").ToString(), out xjypc);
-					this.ulgridShowData.Rows.SummaryValues["CCN"].SummarySettings.DisplayFormat = (zhl - xjgpc * 1.12) == 0 ? "0.000" : (100 * fl / (zhl - xjgpc * 1.12)).ToString("0.000");
-					this.ulgridShowData.Rows.SummaryValues["HGN"].SummarySettings.DisplayFormat = (fl + xjypc) == 0 ? "0.000" : (100 * fl / (fl + xjypc)).ToString("0.000");
+					this.ulgridShowData.Rows.SummaryValues["CCN"].SummarySettings.DisplayFormat = (yl - xjgpc * 1.12) == 0 ? "0.000" : (100 * hgl / (yl - xjgpc * 1.12)).ToString("0.000");
+					this.ulgridShowData.Rows.SummaryValues["HGN"].SummarySettings.DisplayFormat = (hgl + xjypc) == 0 ? "0.000" : (100 * hgl / (hgl + xjypc)).ToString("0.000");
 				}
             }
             catch (System.Exception ex)
