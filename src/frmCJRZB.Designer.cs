@@ -335,7 +335,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
             this.ultraGrid1.DisplayLayout.Override.RowAlternateAppearance = appearance44;
             appearance45.BackColor = System.Drawing.Color.LightSteelBlue;
             this.ultraGrid1.DisplayLayout.Override.RowSelectorAppearance = appearance45;
-            this.ultraGrid1.DisplayLayout.Override.RowSelectorNumberStyle = Infragistics.Win.UltraWinGrid.RowSelectorNumberStyle.RowNumbers;
+            this.ultraGrid1.DisplayLayout.Override.RowSelectorNumberStyle = Infragistics.Win.UltraWinGrid.RowSelectorNumberStyle.RowIndex;
             this.ultraGrid1.DisplayLayout.Override.RowSelectors = Infragistics.Win.DefaultableBoolean.True;
             this.ultraGrid1.DisplayLayout.Override.RowSelectorWidth = 35;
             this.ultraGrid1.DisplayLayout.Override.WrapHeaderText = Infragistics.Win.DefaultableBoolean.True;
