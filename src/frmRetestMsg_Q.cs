@@ -143,7 +143,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
             this.ultraGrid1.DisplayLayout.Override.RowAlternateAppearance = appearance5;
             appearance6.BackColor = System.Drawing.Color.LightSteelBlue;
             this.ultraGrid1.DisplayLayout.Override.RowSelectorAppearance = appearance6;
-            this.ultraGrid1.DisplayLayout.Override.RowSelectorNumberStyle = Infragistics.Win.UltraWinGrid.RowSelectorNumberStyle.RowNumber;
+            this.ultraGrid1.DisplayLayout.Override.RowSelectorNumberStyle = Infragistics.Win.UltraWinGrid.RowSelectorNumberStyle.RowIndex;
             this.ultraGrid1.DisplayLayout.Override.RowSelectors = Infragistics.Win.DefaultableBoolean.True;
             this.ultraGrid1.DisplayLayout.Override.RowSelectorWidth = 35;
             this.ultraGrid1.DisplayLayout.Override.WrapHeaderText = Infragistics.Win.DefaultableBoolean.True;
