@@ -56,8 +56,7 @@ namespace Core.TelreNex.Client.ZLGL.Main
             MenuStrip menu = new MenuStrip();
             foreach (Entry entry in Entries)
             {
-                Entry en = entry;
-                ReportMenu.DropDownItems.Add(en.Text, null, delegate { Open(en); });
+                ReportMenu.DropDownItems.Add(entry.Text, null, delegate { Open(entry); });
             }
             menu.Items.Add(ReportMenu);
             MainMenuStrip = menu;
