@@ -12,7 +12,7 @@ namespace Infragistics.Win.Misc
 
     public class UltraLabel : Label
     {
-        public new Appearance Appearance
+        public Appearance Appearance
         {
             set { if (!value.ForeColor.IsEmpty) ForeColor = value.ForeColor; if (!value.BackColor.IsEmpty) BackColor = value.BackColor; }
         }
