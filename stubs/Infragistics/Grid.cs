@@ -399,7 +399,7 @@ namespace Infragistics.Win.UltraWinGrid
             view.MouseDown += (s, e) => { var h = view.HitTest(e.X, e.Y); dragged = h.Type == DataGridViewHitTestType.ColumnHeader && groupByBox.Visible ? (UltraGridColumn)view.Columns[h.ColumnIndex].Tag : null; };
             view.MouseUp += (s, e) => { if (dragged != null && e.Y < 0) { groupBy = dragged; dirty = true; } dragged = null; };
             view.CellValuePushed += (s, e) => { var c = CellAt(e.RowIndex, e.ColumnIndex); if (c != null) c.Value = e.Value; };
-            view.CellFormatting += (s, e) => Paint(CellAt(e.RowIndex, e.ColumnIndex), e.CellStyle);
+            view.CellFormatting += (s, e) => ApplyAppearance(CellAt(e.RowIndex, e.ColumnIndex), e.CellStyle);
             view.CurrentCellChanged += (s, e) => { if (!syncing && view.CurrentCell != null) Activate(CellAt(view.CurrentCell.RowIndex, view.CurrentCell.ColumnIndex)); };
             view.CellClick += (s, e) => Activate(CellAt(e.RowIndex, e.ColumnIndex));
             view.SelectionChanged += (s, e) =>
@@ -575,7 +575,7 @@ namespace Infragistics.Win.UltraWinGrid
             return row >= 0 && row < lines.Count && lines[row] is UltraGridRow && ((UltraGridRow)lines[row]).DataRow?.RowState != DataRowState.Detached && col >= 0 && col < cols.Count ? new UltraGridCell((UltraGridRow)lines[row], (UltraGridColumn)cols[col].Tag) : null;
         }
 
-        static void Paint(UltraGridCell c, DataGridViewCellStyle style)
+        static void ApplyAppearance(UltraGridCell c, DataGridViewCellStyle style)
         {
             if (c == null) return;
             Appearance a;
