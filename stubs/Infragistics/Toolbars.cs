@@ -102,9 +102,8 @@ namespace Infragistics.Win.UltraWinToolbars
                 {
                     if (Tools.Contains(t.Key)) t.SharedProps = Tools[t.Key].SharedProps;
                     if (t.InstanceProps.IsFirstInGroup && bar.Strip.Items.Count > 0) bar.Strip.Items.Add(new ToolStripSeparator());
-                    var tool = t;
                     var b = new ToolStripButton(t.SharedProps.Caption ?? t.Key) { Visible = t.SharedProps.Visible };
-                    b.Click += (s, e) => ToolClick?.Invoke(this, new ToolClickEventArgs(tool));
+                    b.Click += (s, e) => ToolClick?.Invoke(this, new ToolClickEventArgs(t));
                     t.SharedProps.Item = b;
                     bar.Strip.Items.Add(b);
                 }
