@@ -20,7 +20,7 @@ namespace Infragistics.Win.UltraWinGrid
     public enum SelectType { None, Extended }
     public enum HeaderClickAction { SortSingle, SortMulti }
     public enum FixedHeaderIndicator { Button }
-    public enum RowSelectorNumberStyle { RowIndex, VisibleIndex, RowNumbers, RowNumber, ListIndex }
+    public enum RowSelectorNumberStyle { RowIndex, VisibleIndex, ListIndex }
     public enum SummaryPosition { UseSummaryPositionColumn, Left, Right }
     public enum FilterComparisionOperator { Equals, NotEquals }
     public enum ColumnStyle { Default, CheckBox }
