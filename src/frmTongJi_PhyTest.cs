@@ -943,7 +943,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
                         // Columns[i + j] throws and QueryData's catch shows the message.
                         if(this.ultraGrid1.DisplayLayout.Bands[0].Columns[i].Key=="C_40084001")
                         {
-                            this.ultraGrid1.DisplayLayout.Bands[0].Columns[i].RowLayoutColumnInfo.LabelPosition = Infragistics.Win.UltraWinGrid.LabelPosition.CellWithinBand;
+                            this.ultraGrid1.DisplayLayout.Bands[0].Columns[i].RowLayoutColumnInfo.LabelPosition = Infragistics.Win.UltraWinGrid.LabelPosition.LabelOnly;
                             this.ultraGrid1.DisplayLayout.Bands[0].Columns[i].RowLayoutColumnInfo.OriginY = 0;
                             this.ultraGrid1.DisplayLayout.Bands[0].Columns[i].RowLayoutColumnInfo.SpanX = 4;
                             this.ultraGrid1.DisplayLayout.Bands[0].Columns[i].RowLayoutColumnInfo.SpanY = 1;
@@ -979,7 +979,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
                             this.ultraGrid1.DisplayLayout.Bands[0].Columns[i].Key == "C_40085300" ||
                             this.ultraGrid1.DisplayLayout.Bands[0].Columns[i].Key == "C_40085400")
                         {
-                            this.ultraGrid1.DisplayLayout.Bands[0].Columns[i].RowLayoutColumnInfo.LabelPosition = Infragistics.Win.UltraWinGrid.LabelPosition.CellWithinBand;
+                            this.ultraGrid1.DisplayLayout.Bands[0].Columns[i].RowLayoutColumnInfo.LabelPosition = Infragistics.Win.UltraWinGrid.LabelPosition.LabelOnly;
                             this.ultraGrid1.DisplayLayout.Bands[0].Columns[i].RowLayoutColumnInfo.OriginY = 0;
                             this.ultraGrid1.DisplayLayout.Bands[0].Columns[i].RowLayoutColumnInfo.SpanX = 5;
                             this.ultraGrid1.DisplayLayout.Bands[0].Columns[i].RowLayoutColumnInfo.SpanY = 1;
@@ -1018,7 +1018,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
                         // average), so it spans 4.
                         if (this.ultraGrid1.DisplayLayout.Bands[0].Columns[i].Key == "C_40085500")
                         {
-                            this.ultraGrid1.DisplayLayout.Bands[0].Columns[i].RowLayoutColumnInfo.LabelPosition = Infragistics.Win.UltraWinGrid.LabelPosition.CellWithinBand;
+                            this.ultraGrid1.DisplayLayout.Bands[0].Columns[i].RowLayoutColumnInfo.LabelPosition = Infragistics.Win.UltraWinGrid.LabelPosition.LabelOnly;
                             this.ultraGrid1.DisplayLayout.Bands[0].Columns[i].RowLayoutColumnInfo.OriginY = 0;
                             this.ultraGrid1.DisplayLayout.Bands[0].Columns[i].RowLayoutColumnInfo.SpanX = 4;
                             this.ultraGrid1.DisplayLayout.Bands[0].Columns[i].RowLayoutColumnInfo.SpanY = 1;
@@ -1047,7 +1047,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
                         // spans 3.
                         if (this.ultraGrid1.DisplayLayout.Bands[0].Columns[i].Key == "C_40085600")
                         {
-                            this.ultraGrid1.DisplayLayout.Bands[0].Columns[i].RowLayoutColumnInfo.LabelPosition = Infragistics.Win.UltraWinGrid.LabelPosition.CellWithinBand;
+                            this.ultraGrid1.DisplayLayout.Bands[0].Columns[i].RowLayoutColumnInfo.LabelPosition = Infragistics.Win.UltraWinGrid.LabelPosition.LabelOnly;
                             this.ultraGrid1.DisplayLayout.Bands[0].Columns[i].RowLayoutColumnInfo.OriginY = 0;
                             this.ultraGrid1.DisplayLayout.Bands[0].Columns[i].RowLayoutColumnInfo.SpanX = 3;
                             this.ultraGrid1.DisplayLayout.Bands[0].Columns[i].RowLayoutColumnInfo.SpanY = 1;

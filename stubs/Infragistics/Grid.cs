@@ -25,7 +25,7 @@ namespace Infragistics.Win.UltraWinGrid
     public enum FilterComparisionOperator { Equals, NotEquals }
     public enum ColumnStyle { Default, CheckBox }
     [Flags] public enum SummaryDisplayAreas { Bottom = 1, TopFixed = 2 }
-    public enum LabelPosition { Default, LabelOnly, CellWithinBand }
+    public enum LabelPosition { Default, LabelOnly }
     public enum MergedCellStyle { Always }
     public enum CellClickAction { RowSelect, EditAndSelectText }
     public enum ViewStyleBand { Vertical, OutlookGroupBy }
