@@ -537,7 +537,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
             {
                 if (Convert.ToString(this.ulgridShowData.DisplayLayout.Bands[0].Columns[i].Tag) == "1" || Convert.ToString(this.ulgridShowData.DisplayLayout.Bands[0].Columns[i].Tag) == "2")
                 {
-                    UltraGridSummary usum = this.ulgridShowData.DisplayLayout.Bands[0].Summaries.Add(this.ulgridShowData.DisplayLayout.Bands[0].Columns[i].Key, Infragistics.Win.UltraWinGrid.SummaryType.Sum, this.ulgridShowData.DisplayLayout.Bands[0].Columns[i]);
+                    SummarySettings usum = this.ulgridShowData.DisplayLayout.Bands[0].Summaries.Add(this.ulgridShowData.DisplayLayout.Bands[0].Columns[i].Key, Infragistics.Win.UltraWinGrid.SummaryType.Sum, this.ulgridShowData.DisplayLayout.Bands[0].Columns[i]);
 
                     usum.DisplayFormat = "{0:0.000}";
                 }

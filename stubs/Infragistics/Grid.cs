@@ -153,18 +153,14 @@ namespace Infragistics.Win.UltraWinGrid
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
-    public class UltraGridSummary
-    {
-        public string DisplayFormat { get; set; }
-    }
-
-    public class SummarySettings : UltraGridSummary
+    public class SummarySettings
     {
         public SummarySettings(string key, SummaryType summaryType, object customSummaryCalculator, string sourceColumnKey, int sourceColumnIndex, bool sourceColumnIsBound,
             string bandKey, int bandIndex, SummaryPosition summaryPosition, string summaryPositionColumnKey, int summaryPositionColumnIndex, bool summaryPositionColumnIsBound)
         { Key = key; SummaryType = summaryType; SourceColumnKey = sourceColumnKey; }
         internal string SourceColumnKey;
         public string Key { get; }
+        public string DisplayFormat { get; set; }
         public SummaryType SummaryType { get; }
         public Appearance GroupBySummaryValueAppearance { get; set; }
         public SummaryDisplayAreas SummaryDisplayArea { get; set; }
