@@ -13,7 +13,6 @@ using Infragistics.Win.UltraWinGrid.ExcelExport;
 using System.IO;
 using System.Diagnostics;
 using Infragistics.Win.UltraWinDataSource;
-using Infragistics.Win.UltraWinPrintPreviewDialog;
 using Infragistics.Excel;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win;

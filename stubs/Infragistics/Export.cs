@@ -93,9 +93,3 @@ namespace Infragistics.Win.Printing
         }
     }
 }
-
-namespace Infragistics.Win.UltraWinPrintPreviewDialog
-{
-    // The screens only import this namespace; a namespace needs a type to exist.
-    public class UltraPrintPreviewControl { }
-}
