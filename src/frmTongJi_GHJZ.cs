@@ -620,7 +620,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 			appearance13.FontData.SizeInPoints = 12F;
 			appearance13.ForeColor = System.Drawing.Color.DarkOrchid;
 			this.ultraExpandableGroupBox1.HeaderAppearance = appearance13;
-			this.ultraExpandableGroupBox1.HeaderPosition = Infragistics.Win.Misc.GroupBoxHeaderPosition.TopLeft;
+			this.ultraExpandableGroupBox1.HeaderPosition = Infragistics.Win.Misc.GroupBoxHeaderPosition.LeftInsideBorder;
 			this.ultraExpandableGroupBox1.Location = new System.Drawing.Point(0, 76);
 			this.ultraExpandableGroupBox1.Name = "ultraExpandableGroupBox1";
 			this.ultraExpandableGroupBox1.Size = new System.Drawing.Size(320, 570);

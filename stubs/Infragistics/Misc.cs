@@ -7,7 +7,7 @@ using System.Windows.Forms;
 namespace Infragistics.Win.Misc
 {
     public enum GroupBoxViewStyle { Office2003, Excel }
-    public enum GroupBoxHeaderPosition { TopLeft, LeftInsideBorder }
+    public enum GroupBoxHeaderPosition { LeftInsideBorder }
     public enum GroupBoxVerticalTextOrientation { UpRotated, Down }
 
     public class UltraLabel : Label
