@@ -554,7 +554,7 @@ namespace Core . TelreNex . Client . ZLGL . Report
 			this.ultraExpandableGroupBox1.TabIndex = 113;
 			this.ultraExpandableGroupBox1.Text = "添加需要统计的牌号号";
 			this.ultraExpandableGroupBox1.VerticalTextOrientation = Infragistics.Win.Misc.GroupBoxVerticalTextOrientation.Down;
-			this.ultraExpandableGroupBox1.ViewStyle = Infragistics.Win.Misc.GroupBoxViewStyle.Excel;
+			this.ultraExpandableGroupBox1.ViewStyle = Infragistics.Win.Misc.GroupBoxViewStyle.Office2003;
 			// 
 			// ultraExpandableGroupBoxPanel1
 			// 

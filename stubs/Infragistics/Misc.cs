@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.Misc
 {
-    public enum GroupBoxViewStyle { Office2003, Excel }
+    public enum GroupBoxViewStyle { Office2003 }
     public enum GroupBoxHeaderPosition { LeftInsideBorder }
     public enum GroupBoxVerticalTextOrientation { UpRotated, Down }
 
