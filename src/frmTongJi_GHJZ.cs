@@ -652,7 +652,7 @@ namespace Core.TelreNex.Client.ZLGL.Report
 			this.ultraTabControl1.SharedControlsPage = this.ultraTabSharedControlsPage1;
 			this.ultraTabControl1.Size = new System.Drawing.Size(293, 566);
 			this.ultraTabControl1.TabIndex = 116;
-			this.ultraTabControl1.TabLayoutStyle = Infragistics.Win.UltraWinTabs.TabLayoutStyle.MultiLine;
+			this.ultraTabControl1.TabLayoutStyle = Infragistics.Win.UltraWinTabs.TabLayoutStyle.MultiRowAutoSize;
 			appearance16.FontData.SizeInPoints = 10F;
 			ultraTab1.Appearance = appearance16;
 			ultraTab1.Key = "PH";

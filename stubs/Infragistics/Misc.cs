@@ -39,7 +39,7 @@ namespace Infragistics.Win.Misc
 
 namespace Infragistics.Win.UltraWinTabs
 {
-    public enum TabLayoutStyle { MultiLine }
+    public enum TabLayoutStyle { MultiRowAutoSize }
     public enum TextOrientation { VerticalLeftFacing }
 }
 
